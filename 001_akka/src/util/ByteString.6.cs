@@ -1,0 +1,84 @@
+namespace akka.util {
+    using System;
+    
+    [IKVM.Attributes.ImplementsAttribute(new string[] {
+        "scala.collection.immutable.IndexedSeq", "scala.collection.IndexedSeqOptimized"})]
+    [IKVM.Attributes.SignatureAttribute("Ljava/lang/Object;Lscala/collection/immutable/IndexedSeq<Ljava/lang/Object;>;Lscala/collection/IndexedSeqOptimized<Ljava/lang/Object;Lakka/util/ByteString;>;")]
+    [IKVM.Attributes.SourceFileAttribute("ByteString.scala")]
+    [scala.reflect.ScalaSignatureAttribute(new object[] {
+        ((byte)64), 
+        "Lscala/reflect/ScalaSignature;", 
+        "bytes", 
+        ""})]
+    public abstract partial class ByteString : object, scala.collection.immutable.IndexedSeq, scala.collection.immutable.Seq, scala.collection.immutable.Iterable, scala.collection.immutable.Traversable, scala.collection.Traversable, scala.collection.TraversableLike, scala.collection.generic.HasNewBuilder, scala.collection.generic.FilterMonadic, scala.collection.TraversableOnce, scala.collection.GenTraversableOnce, scala.collection.GenTraversableLike, scala.collection.Parallelizable, scala.collection.GenTraversable, scala.collection.generic.GenericTraversableTemplate, scala.Immutable, scala.collection.Iterable, scala.collection.GenIterable, scala.collection.GenIterableLike, scala.collection.IterableLike, scala.Equals, scala.collection.Seq, scala.PartialFunction, scala.Function1, scala.collection.GenSeq, scala.collection.GenSeqLike, scala.collection.SeqLike, scala.collection.IndexedSeq, scala.collection.IndexedSeqLike, scala.collection.IndexedSeqOptimized {
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [IKVM.Attributes.SignatureAttribute("<A:Ljava/lang/Object;>(Lscala/Function1<Ljava/lang/Object;TA;>;)Lscala/Function1<Ljava/lang/Object;TA;>;")]
+        [IKVM.Attributes.LineNumberTableAttribute(((ushort)(251)))]
+        public virtual scala.Function1 ApplyFunctionOne(scala.Function1 g) {
+            return ByteStringOps.kos(this, g);
+        }
+        
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [IKVM.Attributes.SignatureAttribute("<A:Ljava/lang/Object;>(Lscala/Function1<Ljava/lang/Object;TA;>;)Lscala/Function1<Ljava/lang/Object;TA;>;")]
+        [IKVM.Attributes.LineNumberTableAttribute(((ushort)(251)))]
+        public virtual scala.Function1 ApplyFunctionTwo(scala.Function1 g) {
+            return ByteStringOps.kot(this, g);
+        }
+        
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [IKVM.Attributes.SignatureAttribute("<A:Ljava/lang/Object;>(Lscala/Function1<Ljava/lang/Object;TA;>;)Lscala/Function1<Ljava/lang/Object;TA;>;")]
+        [IKVM.Attributes.LineNumberTableAttribute(((ushort)(251)))]
+        public virtual scala.Function1 ApplyFunctionThree(scala.Function1 g) {
+            return ByteStringOps.kou(this, g);
+        }
+        
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [IKVM.Attributes.SignatureAttribute("<A:Ljava/lang/Object;>(Lscala/Function1<Lscala/runtime/BoxedUnit;TA;>;)Lscala/Function1<Ljava/lang/Object;TA;>;")]
+        [IKVM.Attributes.LineNumberTableAttribute(((ushort)(251)))]
+        public virtual scala.Function1 ApplyUnitFunction(scala.Function1 g) {
+            return ByteStringOps.kov(this, g);
+        }
+        
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [IKVM.Attributes.SignatureAttribute("<A:Ljava/lang/Object;>(Lscala/Function1<Ljava/lang/Object;TA;>;)Lscala/Function1<Ljava/lang/Object;TA;>;")]
+        [IKVM.Attributes.LineNumberTableAttribute(((ushort)(251)))]
+        public virtual scala.Function1 ApplyFunctionFour(scala.Function1 g) {
+            return ByteStringOps.kow(this, g);
+        }
+        
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [IKVM.Attributes.SignatureAttribute("<A:Ljava/lang/Object;>(Lscala/Function1<Ljava/lang/Object;TA;>;)Lscala/Function1<Ljava/lang/Object;TA;>;")]
+        [IKVM.Attributes.LineNumberTableAttribute(((ushort)(251)))]
+        public virtual scala.Function1 ApplyFunctionFive(scala.Function1 g) {
+            return ByteStringOps.kox(this, g);
+        }
+        
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [IKVM.Attributes.SignatureAttribute("<A:Ljava/lang/Object;>(Lscala/Function1<Ljava/lang/Object;TA;>;)Lscala/Function1<Ljava/lang/Object;TA;>;")]
+        [IKVM.Attributes.LineNumberTableAttribute(((ushort)(251)))]
+        public virtual scala.Function1 ApplyFunctionSix(scala.Function1 g) {
+            return ByteStringOps.koy(this, g);
+        }
+        
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [IKVM.Attributes.SignatureAttribute("<A:Ljava/lang/Object;>(Lscala/Function1<Ljava/lang/Object;TA;>;)Lscala/Function1<Ljava/lang/Object;TA;>;")]
+        [IKVM.Attributes.LineNumberTableAttribute(((ushort)(251)))]
+        public virtual scala.Function1 ApplyFunctionSeven(scala.Function1 g) {
+            return ByteStringOps.koz(this, g);
+        }
+        
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [IKVM.Attributes.SignatureAttribute("<A:Ljava/lang/Object;>(Lscala/Function1<Ljava/lang/Object;TA;>;)Lscala/Function1<Ljava/lang/Object;TA;>;")]
+        [IKVM.Attributes.LineNumberTableAttribute(((ushort)(251)))]
+        public virtual scala.Function1 ApplyFunctionEight(scala.Function1 g) {
+            return ByteStringOps.kpa(this, g);
+        }
+        
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        [IKVM.Attributes.SignatureAttribute("<A:Ljava/lang/Object;>(Lscala/Function1<Lscala/runtime/BoxedUnit;TA;>;)Lscala/Function1<Ljava/lang/Object;TA;>;")]
+        [IKVM.Attributes.LineNumberTableAttribute(((ushort)(251)))]
+        public virtual scala.Function1 ApplyUnitFunctionTwo(scala.Function1 g) {
+            return ByteStringOps.kpb(this, g);
+        }
+    }
+}

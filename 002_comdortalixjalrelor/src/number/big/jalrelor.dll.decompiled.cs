@@ -1,0 +1,849 @@
+using System;
+
+namespace com.dortalix.jalrelor.number.big
+{
+	[global::IKVM.Attributes.SourceFile("jdb")]
+	public sealed class BigDecimalUtils : global::java.lang.Object
+	{
+		internal static global::java.math.BigDecimal PiValue;
+
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[global::System.Runtime.CompilerServices.SpecialName]
+		public static void InitializeBigDecimalStatics()
+		{
+		}
+
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[global::IKVM.Attributes.LineNumberTable(new byte[] {
+			53, 228, 160, 158, 248, 42
+		})]
+		public static global::java.math.BigDecimal pow(global::java.math.BigDecimal a, int n, int scale)
+		{
+			// A negative exponent becomes 1 / a^|n| at the requested scale with HALF_EVEN
+			// rounding; a zero base then makes the library divide throw. n = 0 gives 1.
+			if (n < 0)
+			{
+				return global::java.math.BigDecimal.ONE.divide(pow(a, -n, scale), scale, 6);
+			}
+			global::java.math.BigDecimal valObj = a.pow(n);
+			// a.pow(n) is exact, so this rounding is the only loss of precision for non-negative
+			// n.
+			return valObj.setScale(scale, 6);
+		}
+
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[global::IKVM.Attributes.LineNumberTable(new byte[]
+		{
+			159, 186, 236, 160, 153, 237, 159, 132, 232, 125
+		})]
+		public static int compare(global::java.math.BigDecimal n1, global::java.math.BigDecimal n2, int p)
+		{
+			// The tolerance is 10^-p; p = 3 gives 0.001, so 1.0005 and 1.0 compare as 0 while
+			// 1.002 and 1.0 compare as 1.
+			global::java.math.BigDecimal a = global::java.math.BigDecimal.ONE.movePointLeft(p);
+			global::java.math.BigDecimal valObj = n1.subtract(n2);
+			global::java.math.BigDecimal valObj2 = valObj.abs();
+			int num = valObj2.compareTo(a);
+			// A difference exactly equal to the tolerance still counts as equal; only a strictly
+			// larger gap falls back to the exact ordering.
+			return (!(num > 0)) ? 0 : n1.compareTo(n2);
+		}
+
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[global::IKVM.Attributes.LineNumberTable(new byte[]
+		{
+			160, 107, 233, 159, 153
+		})]
+		public static global::java.math.BigDecimal getWhole(global::java.math.BigDecimal num)
+		{
+			// Rounding mode 1 is DOWN, truncating toward zero: 2.7 gives 2 and -2.7 gives -2.
+			global::java.math.BigDecimal result = num.setScale(0, 1);
+			return result;
+		}
+
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[global::IKVM.Attributes.LineNumberTable(new byte[]
+		{
+			75, 226, 160, 71, 238, 159, 111, 232, 160, 81
+		})]
+		public static global::java.math.BigDecimal pow(global::java.math.BigDecimal a, global::java.math.BigDecimal b, int scale)
+		{
+			// Computes a^b as exp(b * ln a), so a must be positive, and the error of the logarithm
+			// is scaled by b before exp sees it.
+			global::java.math.BigDecimal bigDecimal = b;
+			global::java.math.BigDecimal a2 = log(a, scale);
+			bigDecimal = bigDecimal.multiply(a2);
+			return exp(bigDecimal, scale);
+		}
+
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[global::IKVM.Attributes.LineNumberTable(new byte[]
+		{
+			159, 172, 238, 160, 208, 234, 159, 186, 240, 159,
+			173, 239, 94, 40, 240, 159, 171, 233, 93, 246,
+			160, 178
+		})]
+		public static global::java.math.BigDecimal log(global::java.math.BigDecimal x, int scale)
+		{
+			global::java.math.BigDecimal result;
+			// Values below 10, including those below 1, go straight to NaturalLog; non-positive
+			// values are rejected there.
+			if (x.compareTo(global::java.math.BigDecimal.TEN) < 0)
+			{
+				result = NaturalLog(x, scale);
+			}
+			else
+			{
+				// Writes x as m * 10^k with 1 <= m < 10, so NaturalLog only sees small arguments.
+				// For 1234.5, precision is 5 and scale is 1, giving k = 3 and m = 1.2345, so ln x
+				// = 3 ln 10 + ln 1.2345.
+				int num = x.precision() - x.scale() - 1;
+				global::java.math.BigDecimal bigDecimal = global::java.math.BigDecimal.valueOf(10L);
+				global::java.math.BigDecimal bigDecimal2 = bigDecimal.pow(num);
+				// Dividing by an exact power of ten always has an exact quotient, so this divide
+				// needs no scale or rounding.
+				global::java.math.BigDecimal bigDecimal3 = x.divide(bigDecimal2);
+				global::java.math.BigDecimal a = NaturalLog(global::java.math.BigDecimal.valueOf(10L), scale);
+				global::java.math.BigDecimal a2 = NaturalLog(bigDecimal3, scale);
+				global::java.math.BigDecimal bigDecimal4 = global::java.math.BigDecimal.valueOf((long)num);
+				global::java.math.BigDecimal bigDecimal5 = bigDecimal4.multiply(a);
+				result = bigDecimal5.@add(a2);
+			}
+			return result.setScale(scale, 6);
+		}
+
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[global::IKVM.Attributes.LineNumberTable(new byte[]
+		{
+			160, 179, 236, 160, 116, 231, 99, 236, 18, 233,
+			73, 233, 160, 69, 234, 159, 109
+		})]
+		public static global::java.math.BigDecimal exp(global::java.math.BigDecimal x, int scale)
+		{
+			// Splits x so that e^x = e^whole * e^frac. The whole part is truncated toward zero, so
+			// 2.5 gives e^2 * e^0.5 and -2.5 gives e^-2 * e^-0.5; a negative whole part reaches
+			// pow as a reciprocal.
+			int num = getWhole(x).intValue();
+			global::java.math.BigDecimal fractional = getFractional(x);
+			// e itself comes from the series at x = 1 and is then raised to the integer power.
+			global::java.math.BigDecimal n = ExpTaylor(global::java.math.BigDecimal.ONE, scale);
+			global::java.math.BigDecimal bigDecimal = pow(n, num, scale);
+			global::java.math.BigDecimal n2 = ExpTaylor(fractional, scale);
+			global::java.math.BigDecimal result = bigDecimal.multiply(n2);
+			return result.setScale(scale, 6);
+		}
+
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[global::IKVM.Attributes.LineNumberTable(new byte[]
+		{
+			160, 65, 245, 74, 228, 31, 226, 159, 113, 240,
+			79, 241, 61, 239, 44, 230, 161, 13, 244, 159,
+			132, 232, 159, 139, 244, 160, 232, 232, 159, 113,
+			226, 159, 168
+		})]
+		private static global::java.math.BigDecimal NaturalLog(global::java.math.BigDecimal x, int scale)
+		{
+			// Only positive x is accepted, so zero and negative input to log, and a non-positive
+			// base in the BigDecimal pow overload, fail here before any iteration.
+			com.dortalix.jalrelor.misc.ArgumentAssertion.assertPositive(global::java.lang.Integer.valueOf(x.signum()), "x");
+			// The inner exp and divide work at twice the requested scale, so their rounding stays
+			// below the stopping tolerance; for scale 20 they use 40 digits.
+			int num = scale << 1;
+			global::java.math.BigDecimal number = x;
+			if (number.compareTo(global::java.math.BigDecimal.valueOf(10L)) == 0)
+			{
+				number = global::java.math.BigDecimal.valueOf(2.302585092994);
+			}
+			else if (number.compareTo(global::java.math.BigDecimal.valueOf(1L)) == 0)
+			{
+				number = global::java.math.BigDecimal.ZERO;
+			}
+			global::java.math.BigDecimal bigDecimal = global::java.math.BigDecimal.ONE;
+			// Newton iteration on f(y) = e^y - x: each step subtracts 1 - x/e^y, and it stops once
+			// that correction is within 10^-scale of zero. The starting guess is x itself, except
+			// for 10 and 1, which get a near or exact answer so the loop ends almost at once.
+			while (true)
+			{
+				if (equals(bigDecimal, global::java.math.BigDecimal.ZERO, scale))
+				{
+					break;
+				}
+				global::java.math.BigDecimal n = exp(number, num);
+				// Rounding mode 6 is HALF_EVEN. The quotient x/e^y tends to 1 as y approaches ln
+				// x.
+				global::java.math.BigDecimal bigDecimal2 = x.divide(n, num, 6);
+				bigDecimal = global::java.math.BigDecimal.ONE.subtract(bigDecimal2);
+				global::java.math.BigDecimal valObj = number.subtract(bigDecimal);
+				number = valObj;
+			}
+			global::java.math.BigDecimal valObj2 = number;
+			return valObj2.setScale(scale, 6);
+		}
+
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[global::IKVM.Attributes.LineNumberTable(158)]
+		public static bool equals(global::java.math.BigDecimal n1, global::java.math.BigDecimal n2, int precision)
+		{
+			return compare(n1, n2, precision) == 0;
+		}
+
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[global::IKVM.Attributes.LineNumberTable(431)]
+		public static global::java.math.BigDecimal exp(double x, int scale)
+		{
+			return exp(global::java.math.BigDecimal.valueOf(x), scale);
+		}
+
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[global::IKVM.Attributes.LineNumberTable(new byte[]
+		{
+			4, 237, 14
+		})]
+		public static global::java.math.BigDecimal getFractional(global::java.math.BigDecimal num)
+		{
+			global::java.math.BigDecimal whole = getWhole(num);
+			// The fractional part keeps the sign of num, so -2.7 gives -0.7.
+			return num.subtract(whole);
+		}
+
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[global::IKVM.Attributes.LineNumberTable(new byte[]
+		{
+			160, 223, 231, 109, 236, 160, 79, 232, 19, 237,
+			69, 226, 108, 233, 33, 243, 159, 140, 232, 160,
+			98, 232, 14
+		})]
+		private static global::java.math.BigDecimal ExpTaylor(global::java.math.BigDecimal x, int scale)
+		{
+			// MathContext counts significant digits rather than decimal places, so the running
+			// term keeps scale significant digits while the division below keeps scale + 1 places.
+			global::java.math.MathContext mathContext = new global::java.math.MathContext(scale);
+			global::java.math.BigDecimal a = global::java.math.BigDecimal.ZERO;
+			global::java.math.BigDecimal a2 = global::java.math.BigDecimal.ONE;
+			global::java.math.BigDecimal a3 = new global::java.math.BigDecimal(1, mathContext);
+			int num = 1;
+			// Sums the series term by term, with term k = term k-1 * x / k, until two successive
+			// partial sums are within 10^-scale of each other. For x = 0 the second sum equals the
+			// first and the result is 1.
+			while (!equals(a, a2, scale))
+			{
+				a = a2;
+				a3 = a3.multiply(x, mathContext);
+				a3 = a3.divide(global::java.math.BigDecimal.valueOf((long)num), scale + 1, 6);
+				a2 = a.@add(a3);
+				num++;
+			}
+			// The earlier of the two converged sums is returned; they differ by at most 10^-scale.
+			global::java.math.BigDecimal valObj = a;
+			return valObj.setScale(scale, 6);
+		}
+
+		[IKVM.Attributes.LineNumberTable(new byte[]
+		{
+			63, 235, 159, 185
+		})]
+		static BigDecimalUtils()
+		{
+			// The license check runs before PiValue is assigned, so if it throws, the type cannot
+			// be initialized and PI is never set.
+			com.dortalix.jalrelor.misc.license.Package.validate("BASIC");
+			PiValue = new global::java.math.BigDecimal("3.1415926535897932384626433832795028841971693993751058209749445923078164062862089986280348253421170679");
+		}
+
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[global::IKVM.Attributes.LineNumberTable(164)]
+		public static global::java.math.BigDecimal pow(global::java.math.BigDecimal a, int n)
+		{
+			return pow(a, n, global::com.dortalix.jalrelor.misc.Constants.ckp);
+		}
+
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[global::IKVM.Attributes.LineNumberTable(23)]
+		public static global::java.math.BigDecimal pow(global::java.math.BigDecimal a, global::java.math.BigDecimal b)
+		{
+			return pow(a, b, global::com.dortalix.jalrelor.misc.Constants.ckp);
+		}
+
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[global::IKVM.Attributes.LineNumberTable(new byte[]
+		{
+			160, 88, 230, 85, 240, 89, 238, 39, 230, 39
+		})]
+		public static global::java.math.BigDecimal sum(params double[] big)
+		{
+			global::java.math.BigDecimal a = global::java.math.BigDecimal.ZERO;
+			int num = big.Length;
+			for (int i = 0; i < num; i++)
+			{
+				// BigDecimal.valueOf(double) goes through the shortest decimal string of the
+				// double, so 0.1 adds as 0.1 rather than its binary expansion. An empty argument
+				// list returns zero.
+				double val = big[i];
+				a = a.@add(global::java.math.BigDecimal.valueOf(val));
+			}
+			return a;
+		}
+
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[global::IKVM.Attributes.LineNumberTable(new byte[]
+		{
+			160, 161, 230, 49, 240, 31, 233, 97, 198
+		})]
+		public static global::java.math.BigDecimal sum(params global::java.math.BigDecimal[] big)
+		{
+			// No rounding is applied, so the result scale is the largest scale among the inputs;
+			// an empty list returns zero.
+			global::java.math.BigDecimal a = global::java.math.BigDecimal.ZERO;
+			for (int i = 0; i < big.Length; i++)
+			{
+				a = a.@add(big[i]);
+			}
+			return a;
+		}
+
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[global::IKVM.Attributes.LineNumberTable(new byte[]
+		{
+			159, 168, 232, 160, 125
+		})]
+		private BigDecimalUtils()
+		{
+		}
+
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[global::IKVM.Attributes.LineNumberTable(288)]
+		public static global::java.math.BigDecimal exp(double x)
+		{
+			return exp(x, global::com.dortalix.jalrelor.misc.Constants.ckp);
+		}
+
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[global::IKVM.Attributes.LineNumberTable(24)]
+		public static global::java.math.BigDecimal log(global::java.math.BigDecimal x)
+		{
+			return log(x, global::com.dortalix.jalrelor.misc.Constants.ckp);
+		}
+
+		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[global::IKVM.Attributes.LineNumberTable(401)]
+		public static global::java.math.BigDecimal exp(global::java.math.BigDecimal x)
+		{
+			return exp(x, global::com.dortalix.jalrelor.misc.Constants.ckp);
+		}
+
+		[global::IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Public | global::IKVM.Attributes.Modifiers.Static | global::IKVM.Attributes.Modifiers.Final)]
+		public static global::java.math.BigDecimal PI
+		{
+			[global::IKVM.Attributes.HideFromJava]
+			get
+			{
+				// All callers share one instance; BigDecimal is immutable, so this is not a
+				// problem.
+				return PiValue;
+			}
+		}
+	}
+}
+namespace com.dortalix.jalrelor.misc
+{
+	[IKVM.Attributes.SourceFile("okb")]
+	public sealed class StringUtils : global::java.lang.Object
+	{
+		[System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[IKVM.Attributes.LineNumberTable(new byte[]
+		{
+			160, 97, 232, 84
+		})]
+		private StringUtils()
+		{
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[IKVM.Attributes.Signature("(Ljava/util/Collection<Ljava/lang/String;>;Ljava/lang/String;)Ljava/lang/String;")]
+		[IKVM.Attributes.LineNumberTable(new byte[]
+		{
+			57, 8, 230, 159, 163, 231, 161, 1, 241, 159,
+			31, 232, 160, 153, 250, 159, 62
+		})]
+		public static string paste(global::java.util.Collection collection, string delimiter)
+		{
+			// An empty collection gives an empty string; otherwise the first element is written
+			// without a leading delimiter, so three items give "a,b,c" for delimiter ",".
+			if (collection.isEmpty())
+			{
+				return "";
+			}
+			global::java.util.Iterator iterator = collection.iterator();
+			// Every element is cast to string, so a non-string element throws a cast exception.
+			global::java.lang.StringBuilder stringBuilder = new global::java.lang.StringBuilder((string)iterator.next());
+			while (iterator.hasNext())
+			{
+				stringBuilder.append(delimiter).append((string)iterator.next());
+			}
+			return stringBuilder.toString();
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[IKVM.Attributes.LineNumberTable(97)]
+		public static bool isNullOrEmpty(string s)
+		{
+			return s == null || s.Length == 0;
+		}
+	}
+}
+namespace com.dortalix.jalrelor.misc
+{
+	[global::IKVM.Attributes.SourceFile("ckb")]
+	internal class Singleton : global::java.lang.Object
+	{
+		[global::IKVM.Attributes.InnerClass(null, global::IKVM.Attributes.Modifiers.Static | global::IKVM.Attributes.Modifiers.Synthetic)]
+		[global::IKVM.Attributes.EnclosingMethod("com.dortalix.jalrelor.misc.Singleton", null, null)]
+		[global::IKVM.Attributes.SourceFile("ckb")]
+		[global::IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Super | global::IKVM.Attributes.Modifiers.Synthetic)]
+		internal class PrivateConstructorMarker : global::java.lang.Object
+		{
+			internal PrivateConstructorMarker()
+			{
+			}
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[global::IKVM.Attributes.LineNumberTable(new byte[]
+		{
+			44, 232, 160, 82
+		})]
+		private Singleton()
+		{
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[global::IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Synthetic)]
+		[global::IKVM.Attributes.LineNumberTable(104)]
+		internal Singleton(Singleton.PrivateConstructorMarker x)
+			: this()
+		{
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[global::IKVM.Attributes.LineNumberTable(121)]
+		public static Singleton getInstance()
+		{
+			// Always returns the same instance.
+			return global::com.dortalix.jalrelor.misc.Singleton.Inner.GetHeldInstance();
+		}
+
+		[global::IKVM.Attributes.InnerClass(null, global::IKVM.Attributes.Modifiers.Private | global::IKVM.Attributes.Modifiers.Static)]
+		[global::IKVM.Attributes.SourceFile("ckb")]
+		internal class Inner : global::java.lang.Object
+		{
+			[global::IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Private | global::IKVM.Attributes.Modifiers.Static | global::IKVM.Attributes.Modifiers.Final)]
+			private static global::com.dortalix.jalrelor.misc.Singleton instance;
+
+			[System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			[global::System.Runtime.CompilerServices.SpecialName]
+			public static void InitializeHolderStatics()
+			{
+			}
+
+			[global::IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Static | global::IKVM.Attributes.Modifiers.Synthetic)]
+			internal static Singleton GetHeldInstance()
+			{
+				return global::com.dortalix.jalrelor.misc.Singleton.Inner.instance;
+			}
+
+			/// <summary>
+			/// Holder idiom: this static constructor runs only on first access to Inner, so the
+			/// single instance is created lazily, and the runtime's type initialization makes that
+			/// creation happen once even under concurrent calls.
+			/// </summary>
+			[global::IKVM.Attributes.LineNumberTable(38)]
+			static Inner()
+			{
+				global::com.dortalix.jalrelor.misc.Singleton.Inner.instance = new global::com.dortalix.jalrelor.misc.Singleton(null);
+			}
+
+			[System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			[global::IKVM.Attributes.LineNumberTable(271)]
+			private Inner()
+			{
+			}
+		}
+	}
+}
+namespace com.dortalix.jalrelor.misc
+{
+	[IKVM.Attributes.SourceFile("wcb")]
+	public sealed class PrecisionUtils : global::java.lang.Object
+	{
+		[System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[global::System.Runtime.CompilerServices.SpecialName]
+		public static void InitializePrecisionStatics()
+		{
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[IKVM.Attributes.LineNumberTable(220)]
+		public static double autoEpsilon(com.dortalix.jalrelor.algebra.linear.matrix.doubles.MatrixTable A)
+		{
+			return autoEpsilon(global::com.dortalix.jalrelor.algebra.linear.matrix.doubles.operation.MatrixUtils.to1DArray(A));
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[IKVM.Attributes.LineNumberTable(new byte[]
+		{
+			110, 230, 159, 108, 240, 161, 1, 234, 159, 31,
+			229, 160, 153, 227, 159, 71, 230, 55, 253, 160,
+			106, 233, 159, 168, 235, 82
+		})]
+		public static double autoEpsilon(params double[] inputs)
+		{
+			// The tolerance grows with the largest magnitude and with the square root of the
+			// count: a largest value of 3 across 4 inputs gives 3 * 2 * ckr * 10 = 60 * ckr.
+			double num = 0.0;
+			int num2 = inputs.Length;
+			for (int i = 0; i < num2; i++)
+			{
+				double num3 = inputs[i];
+				double num4 = global::java.lang.Math.abs(num3);
+				if (num4 > num)
+				{
+					num = num4;
+				}
+			}
+			double num5 = num * global::java.lang.Math.sqrt(inputs.Length) * global::com.dortalix.jalrelor.misc.Constants.ckr * 10.0;
+			// An empty array or all-zero input would yield a zero tolerance, so the smallest
+			// normal positive double is used instead.
+			if (num5 == 0.0)
+			{
+				num5 = 2.2250738585072014E-308;
+			}
+			return num5;
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[global::IKVM.Attributes.LineNumberTable(new byte[]
+		{
+			44, 232, 159, 188
+		})]
+		private PrecisionUtils()
+		{
+		}
+
+		[global::IKVM.Attributes.LineNumberTable(new byte[]
+		{
+			160, 117, 107
+		})]
+		static PrecisionUtils()
+		{
+			com.dortalix.jalrelor.misc.license.Package.validate("BASIC");
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[global::IKVM.Attributes.LineNumberTable(new byte[]
+		{
+			160, 146, 230, 159, 32, 240, 160, 150, 234, 160,
+			78, 229, 159, 73, 227, 19, 230, 160, 151
+		})]
+		public static double autoEpsilon(params double[][] inputs)
+		{
+			// Takes the largest tolerance over all rows. Each row is scaled by its own length, not
+			// the total count. An empty outer array returns 0.0 without the floor applied in the
+			// one-dimensional overload.
+			double num = 0.0;
+			int num2 = inputs.Length;
+			for (int i = 0; i < num2; i++)
+			{
+				double[] inputs2 = inputs[i];
+				double num3 = autoEpsilon(inputs2);
+				if (num3 > num)
+				{
+					num = num3;
+				}
+			}
+			return num;
+		}
+	}
+	[IKVM.Attributes.SourceFile("ceb")]
+	public sealed class PhysicalConstants : global::java.lang.Object
+	{
+		public const double STEFAN_BOLTZMANN_SIGMA = 5.670373E-08;
+
+		public const double RYDBERG_RINF = 10973731.568539;
+
+		public const double CONDUCTANCE_QUANTUM_G0 = 7.7480917346E-05;
+
+		public const double MAGNETIC_MU0 = 1.2566370614359173E-06;
+
+		public const double MAGNETIC_FLUX_QUANTUM_PHI0 = 2.067833758E-15;
+
+		public const double PROTON_MASS_MP = 1.672621777E-27;
+
+		public const double MOLAR_GAS_R = 8.3144621;
+
+		public const double FINE_STRUCTURE_ALPHA = 0.0072973525698;
+
+		public const double ELECTRON_VOLT_EV = 1.602176565E-19;
+
+		public const double FARADAY_F = 96485.3365;
+
+		public const int LIGHT_SPEED_C = 299792458;
+
+		public const double GRAVITATIONAL_G = 6.67384E-11;
+
+		public const double ELEMENTARY_CHARGE_E = 1.602176565E-19;
+
+		public const double ABSOLUTE_ZERO_T0 = -273.15;
+
+		public const double ELECTRIC_EPSILON0 = 8.854187817E-12;
+
+		public const double ATOMIC_MASS_MU = 1.660538921E-27;
+
+		public const double AVOGADRO_NA = 6.02214129E+23;
+
+		public const double NEUTRON_MASS_M = 1.674927351E-27;
+
+		public const double PROTON_ELECTRON_MASS_RATIO = 1836.15267245;
+
+		public const double PLANCK_REDUCED_HBAR = 1.054571726E-34;
+
+		public const double INVERSE_FINE_STRUCTURE_ALPHA1 = 137.035999074;
+
+		public const double CHARACTERISTIC_IMPEDANCE_Z0 = 376.730313461;
+
+		public const double PLANCK_H = 6.62606957E-34;
+
+		public const double ELECTRON_MASS_ME = 9.10938291E-31;
+
+		public const double BOLTZMANN_K = 1.3806488E-23;
+
+		[System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[global::System.Runtime.CompilerServices.SpecialName]
+		public static void InitializePhysicalStatics()
+		{
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[IKVM.Attributes.LineNumberTable(new byte[]
+		{
+			126, 232, 160, 95
+		})]
+		private PhysicalConstants()
+		{
+		}
+
+		[IKVM.Attributes.LineNumberTable(new byte[]
+		{
+			160, 118, 235, 159, 137
+		})]
+		static PhysicalConstants()
+		{
+			com.dortalix.jalrelor.misc.license.Package.validate("BASIC");
+		}
+	}
+}
+namespace com.dortalix.jalrelor.misc.parallel
+{
+	[IKVM.Attributes.Signature("<T:Ljava/lang/Object;>Ljava/lang/Object;")]
+	[IKVM.Attributes.SourceFile("pcb")]
+	internal partial class SynchronizedIterator : global::java.lang.Object
+	{
+		[IKVM.Attributes.InnerClass(null, global::IKVM.Attributes.Modifiers.Static)]
+		[IKVM.Attributes.Signature("<T:Ljava/lang/Object;>Ljava/lang/Object;")]
+		[IKVM.Attributes.SourceFile("pcb")]
+		internal partial class Element : global::java.lang.Object
+		{
+			[IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Private | global::IKVM.Attributes.Modifiers.Final)]
+			private bool hasValue;
+
+			[IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Private | global::IKVM.Attributes.Modifiers.Final)]
+			[IKVM.Attributes.Signature("TT;")]
+			private object value;
+
+			[System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			[IKVM.Attributes.Signature("(ZTT;)V")]
+			[IKVM.Attributes.LineNumberTable(new byte[]
+			{
+				159, 142, 130, 232, 160, 119, 231, 113, 231, 159,
+				117
+			})]
+			private Element(bool flag, object element)
+			{
+				hasValue = flag;
+				value = element;
+			}
+
+			internal virtual bool exists()
+			{
+				return hasValue;
+			}
+
+			[System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+			[IKVM.Attributes.Signature("()TT;")]
+			[IKVM.Attributes.LineNumberTable(new byte[]
+			{
+				159, 186, 232, 160, 153, 235, 1
+			})]
+			internal virtual object @get()
+			{
+				// hasValue, not a null check, marks emptiness, because null is an allowed element
+				// value.
+				if (!hasValue)
+				{
+					throw new global::java.util.NoSuchElementException();
+				}
+				return value;
+			}
+		}
+
+		[global::IKVM.Attributes.InnerClass(null, global::IKVM.Attributes.Modifiers.Static | global::IKVM.Attributes.Modifiers.Synthetic)]
+		[global::IKVM.Attributes.EnclosingMethod("com.dortalix.jalrelor.misc.parallel.SynchronizedIterator", null, null)]
+		[global::IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Super | global::IKVM.Attributes.Modifiers.Synthetic)]
+		[global::IKVM.Attributes.SourceFile("pcb")]
+		internal class ElementConstructorMarker : global::java.lang.Object
+		{
+			internal ElementConstructorMarker()
+			{
+			}
+		}
+
+		[global::IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Private | global::IKVM.Attributes.Modifiers.Final)]
+		[global::IKVM.Attributes.Signature("Ljava/util/Iterator<TT;>;")]
+		private global::java.util.Iterator iterator;
+
+		/// <summary>
+		/// Synchronized so that hasNext and next run as one step; otherwise two threads could both
+		/// see an element left, and one of them would fail on next.
+		/// </summary>
+		[System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining | global::System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
+		[IKVM.Attributes.Signature("()Lcom/dortalix/jalrelor/misc/parallel/SynchronizedIterator$Element<TT;>;")]
+		[IKVM.Attributes.LineNumberTable(new byte[]
+		{
+			160, 93, 237, 97, 245, 99
+		})]
+		internal virtual global::com.dortalix.jalrelor.misc.parallel.SynchronizedIterator.Element next()
+		{
+			if (iterator.hasNext())
+			{
+				return new com.dortalix.jalrelor.misc.parallel.SynchronizedIterator.Element(true, iterator.next(), null);
+			}
+			// End of input is reported as an Element with exists() false rather than as an
+			// exception, so a worker can test it without catching anything.
+			return new com.dortalix.jalrelor.misc.parallel.SynchronizedIterator.Element(false, null, null);
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[IKVM.Attributes.Signature("(Ljava/util/Iterator<TT;>;)V")]
+		[IKVM.Attributes.LineNumberTable(new byte[]
+		{
+			160, 166, 232, 158, 248, 231, 160, 142
+		})]
+		internal SynchronizedIterator(global::java.util.Iterator source)
+		{
+			iterator = source;
+		}
+	}
+}
+namespace com.dortalix.jalrelor.misc.parallel
+{
+	[IKVM.Attributes.Signature("<T:Ljava/lang/Object;>Ljava/lang/Object;")]
+	[IKVM.Attributes.SourceFile("hkb")]
+	public class Reference : global::java.lang.Object
+	{
+		[IKVM.Attributes.Signature("TT;")]
+		private object value;
+
+		[System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[IKVM.Attributes.LineNumberTable(new byte[]
+		{
+			26, 232, 127
+		})]
+		public Reference()
+		{
+			value = null;
+		}
+
+		/// <summary>
+		/// Returns the value that was replaced, so the caller can see what it overwrote. The stored
+		/// value starts as null.
+		/// </summary>
+		[IKVM.Attributes.Signature("(TT;)TT;")]
+		public virtual object @set(object newValue)
+		{
+			object obj = value;
+			value = newValue;
+			object obj2 = obj;
+			return obj2;
+		}
+
+		[IKVM.Attributes.Signature("()TT;")]
+		public virtual object @get()
+		{
+			return value;
+		}
+	}
+}
+namespace com.dortalix.jalrelor.misc.parallel
+{
+	[IKVM.Attributes.Implements(new string[] { "java.util.concurrent.Callable" })]
+	[IKVM.Attributes.Signature("Ljava/lang/Object;Ljava/util/concurrent/Callable<Ljava/lang/Void;>;")]
+	[IKVM.Attributes.SourceFile("qgb")]
+	internal class PartialLoopIncrementCallable : global::java.lang.Object, global::java.util.concurrent.Callable
+	{
+		[IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Private | global::IKVM.Attributes.Modifiers.Final)]
+		private int start;
+
+		[IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Private | global::IKVM.Attributes.Modifiers.Final)]
+		private int exclusiveUpperBound;
+
+		[IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Private | global::IKVM.Attributes.Modifiers.Final)]
+		private int stepSize;
+
+		[IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Private | global::IKVM.Attributes.Modifiers.Final)]
+		private global::com.dortalix.jalrelor.misc.parallel.LoopBody loopBody;
+
+		[IKVM.Attributes.Throws(new string[] { "java.lang.Exception" })]
+		[System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[IKVM.Attributes.LineNumberTable(new byte[]
+		{
+			123, 240, 26, 236, 102, 235, 159, 179
+		})]
+		public virtual global::java.lang.Void call()
+		{
+			// Visits start, start + stepSize, and so on, while below the bound; start 1, step 3,
+			// bound 10 visits 1, 4 and 7. stepSize must be positive, or the loop never ends. When
+			// start is already at or past the bound, nothing runs.
+			int num = start;
+			while (num < exclusiveUpperBound)
+			{
+				loopBody.run(num);
+				num += stepSize;
+			}
+			// The result type is Void, so null is the only value to return; an exception from the
+			// loop body propagates to whoever runs this task.
+			return null;
+		}
+
+		[IKVM.Attributes.Throws(new string[] { "java.lang.Exception" })]
+		[global::IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Public | global::IKVM.Attributes.Modifiers.Synthetic | global::IKVM.Attributes.Modifiers.Bridge)]
+		[System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[global::IKVM.Attributes.LineNumberTable(59)]
+		object global::java.util.concurrent.Callable.call()
+		{
+			return call();
+		}
+
+		[System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		[IKVM.Attributes.LineNumberTable(new byte[]
+		{
+			63, 232, 45, 231, 160, 82, 231, 159, 106, 231,
+			160, 245, 232, 159, 136
+		})]
+		internal PartialLoopIncrementCallable(int start, int exclusiveUpperBound, int stepSize, global::com.dortalix.jalrelor.misc.parallel.LoopBody loopBody)
+		{
+			this.start = start;
+			this.exclusiveUpperBound = exclusiveUpperBound;
+			this.stepSize = stepSize;
+			this.loopBody = loopBody;
+		}
+	}
+}

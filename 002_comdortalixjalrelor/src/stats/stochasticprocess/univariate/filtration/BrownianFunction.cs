@@ -1,0 +1,21 @@
+namespace com.dortalix.jalrelor.stats.stochasticprocess.univariate.filtration {
+    public class BrownianFunction : global::com.dortalix.jalrelor.stats.stochasticprocess.univariate.filtration.FiltrationFunction {
+        public static void Initialize() {
+        }
+    
+        public BrownianFunction() {
+        }
+    
+        /// <summary>
+        /// Returns the path value itself at index i, not its increment.
+        /// </summary>
+        public override double evaluate(int i) {
+            var num = getFt().ValueAt(i);
+            return num;
+        }
+    
+        static BrownianFunction() {
+            FiltrationFunction.aud();
+        }
+    }
+}
