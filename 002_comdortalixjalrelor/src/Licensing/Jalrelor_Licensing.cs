@@ -134,7 +134,7 @@ namespace com.dortalix.jalrelor.Licensing
 				// The reader, and with it the stream passed in, is closed even when reading fails.
 				bufferedReader.close();
 			}
-			return License2.@break(arrayList);
+			return License2.ParseLines(arrayList);
 		}
 
 		private static global::java.io.File FindNextToJar(global::java.util.Set A_0, string A_1)

@@ -29,15 +29,15 @@ public class LicenseSigner : global::java.lang.Object {
     }
     
     public virtual bool Verify(global::com.dortalix.jalrelor.Licensing.License2 license, global::java.security.interfaces.DSAPublicKey publicKey) {
-        if (!license.@false()) {
+        if (!license.IsSigned()) {
             return false;
         }
         try {
             global::java.security.Signature instance = global::java.security.Signature.getInstance("SHA1withDSA");
             instance.initVerify((global::java.security.PublicKey)publicKey);
-            byte[] bytes = global::java.lang.String.instancehelper_getBytes(BuildSignedContent(license.@break()));
+            byte[] bytes = global::java.lang.String.instancehelper_getBytes(BuildSignedContent(license.GetTerms()));
             instance.update(bytes);
-            return instance.verify(global::com.dortalix.jalrelor.Licensing.HexCodec.FromHex(global::java.lang.String.instancehelper_toCharArray(license.@for())));
+            return instance.verify(global::com.dortalix.jalrelor.Licensing.HexCodec.FromHex(global::java.lang.String.instancehelper_toCharArray(license.GetSignature())));
         }
         catch (global::java.security.NoSuchAlgorithmException)
         {
@@ -80,17 +80,17 @@ public class LicenseSigner : global::java.lang.Object {
     }
     
     public virtual global::com.dortalix.jalrelor.Licensing.License2 Sign(global::com.dortalix.jalrelor.Licensing.License2 license, global::java.security.interfaces.DSAPrivateKey privateKey) {
-        if (license.@false()) {
+        if (license.IsSigned()) {
             throw new global::java.lang.RuntimeException("the license is already signed");
         }
-        string obj = BuildSignedContent(license.@break());
+        string obj = BuildSignedContent(license.GetTerms());
         try {
             global::java.security.Signature instance = global::java.security.Signature.getInstance("SHA1withDSA");
             instance.initSign((global::java.security.PrivateKey)privateKey);
             instance.update(global::java.lang.String.instancehelper_getBytes(obj));
             byte[] array = instance.sign();
             global::System.String str = new global::System.String(global::com.dortalix.jalrelor.Licensing.HexCodec.ToHex(array));
-            return license.@try(str);
+            return license.Sign(str);
         }
         catch (global::java.security.NoSuchAlgorithmException)
         {

@@ -80,7 +80,7 @@ namespace com.dortalix.jalrelor.Licensing
 			}
 		}
 
-		public virtual Set @for()
+		public virtual Set GetMacAddresses()
 		{
 			return MacAddressScanner.ReadMacAddresses();
 		}

@@ -2,7 +2,6 @@ namespace com.dortalix.jalrelor.misc
 {
 	using System.Runtime.CompilerServices;
 	using ikvm.@internal;
-	using com.dortalix.jalrelor.exception;
 	using IKVM.Attributes;
 	using IKVM.Runtime;
 

@@ -47,14 +47,14 @@ namespace com.dortalix.jalrelor.misc.license
         [MethodImpl(MethodImplOptions.NoInlining)]
         public static string getLicenseKey()
         {
-            return getLicense().@else();
+            return getLicense().ToTermsString();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool isValidated(Date date)
         {
-            string licenseStartDate = getLicense().@false(LicenseTerm.cjc.term());
-            string expiryDate = getLicense().@false(LicenseTerm.cjb.term());
+            string licenseStartDate = getLicense().GetTerm(LicenseTerm.START_DATE.term());
+            string expiryDate = getLicense().GetTerm(LicenseTerm.EXPIRY.term());
             com.dortalix.jalrelor.misc.license.verifier.DateVerifier datev = new com.dortalix.jalrelor.misc.license.verifier.DateVerifier(date);
             return datev.verify(licenseStartDate, expiryDate);
         }
@@ -66,7 +66,7 @@ namespace com.dortalix.jalrelor.misc.license
             {
                 return false;
             }
-            string versions = getLicense().@false(package.name);
+            string versions = getLicense().GetTerm(package.name);
             com.dortalix.jalrelor.misc.license.verifier.VersionVerifier versionv = new com.dortalix.jalrelor.misc.license.verifier.VersionVerifier(version);
             return versionv.verify(versions);
         }
@@ -81,7 +81,7 @@ namespace com.dortalix.jalrelor.misc.license
             {
                 return false;
             }
-            string result = getLicense().@false(package.name);
+            string result = getLicense().GetTerm(package.name);
             return Boolean.parseBoolean(result);
         }
 
@@ -183,11 +183,11 @@ namespace com.dortalix.jalrelor.misc.license
         private static void verifyVersion()
         {
             // When the first version term is empty or blank, the second term is used instead.
-            string version = String.instancehelper_trim(getLicense().@false(LicenseTerm.cja.term()));
+            string version = String.instancehelper_trim(getLicense().GetTerm(LicenseTerm.JALRELOR.term()));
 
             if (StringUtils.isNullOrEmpty(version))
             {
-                version = String.instancehelper_trim(getLicense().@false(LicenseTerm.cjg.term()));
+                version = String.instancehelper_trim(getLicense().GetTerm(LicenseTerm.VERSION.term()));
             }
 
             com.dortalix.jalrelor.misc.license.verifier.VersionVerifier versionv = new com.dortalix.jalrelor.misc.license.verifier.VersionVerifier(currentVersion);
@@ -198,7 +198,7 @@ namespace com.dortalix.jalrelor.misc.license
         private static void verifyMacAddresses()
         {
             // The MAC address term is a comma-separated list, split as is with no trimming.
-            java.util.List tokens = Arrays.asList(String.instancehelper_split(getLicense().@false(LicenseTerm.cjd.term()), ","));
+            java.util.List tokens = Arrays.asList(String.instancehelper_split(getLicense().GetTerm(LicenseTerm.MAC_ADDRESSES.term()), ","));
             MacAddressVerifier macv = new com.dortalix.jalrelor.misc.license.verifier.MacAddressVerifier();
             macv.verify(tokens);
         }
@@ -216,13 +216,13 @@ namespace com.dortalix.jalrelor.misc.license
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static bool isLicensed(string packageName)
         {
-            return getLicense().@do(packageName);
+            return getLicense().IsTermSet(packageName);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         internal static bool isDotNetLicensed()
         {
-            return isLicensed("DOTNET") && Boolean.parseBoolean(getLicense().@false("DOTNET"));
+            return isLicensed("DOTNET") && Boolean.parseBoolean(getLicense().GetTerm("DOTNET"));
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -276,7 +276,7 @@ namespace com.dortalix.jalrelor.misc.license
             licenseSource = LicenseSource.fromKey(key, getCallerLocation());
             try
             {
-                license = License2.@else(key);
+                license = License2.Parse(key);
             }
             catch (System.Exception ex)
             {

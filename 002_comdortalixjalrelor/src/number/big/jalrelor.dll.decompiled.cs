@@ -672,6 +672,11 @@ namespace com.dortalix.jalrelor.misc.parallel
 				value = element;
 			}
 
+			internal Element(bool flag, object element, ElementConstructorMarker marker)
+				: this(flag, element)
+			{
+			}
+
 			internal virtual bool exists()
 			{
 				return hasValue;

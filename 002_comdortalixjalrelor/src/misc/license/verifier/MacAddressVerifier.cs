@@ -63,6 +63,6 @@ namespace com.dortalix.jalrelor.misc.license.verifier {
         [LineNumberTable(new byte[] {
             44, 242, 160, 82})]
         public MacAddressVerifier()
-          : this((Collection) MacAddressProviderProxy.@break().GetMacAddresses()) {}
+          : this((Collection) MacAddressProviderProxy.CreateProvider().GetMacAddresses()) {}
     }
 }

@@ -1,0 +1,34 @@
+// Stand-in for IKVM.Runtime.ByteCodeHelper, the IKVM runtime's bytecode helpers. MapException maps a
+// caught .NET exception onto the Java type a catch block asks for: it returns the exception as T when
+// it is a T, and null when it is not. A plain .NET runtime exception (null reference, index out of
+// range, invalid cast, arithmetic) counts as a java.lang.RuntimeException; a java.lang.Error never
+// counts as an Exception.
+using System;
+
+namespace IKVM.Runtime
+{
+    public static class ByteCodeHelper
+    {
+        public enum MapFlags { None = 0, NoRemapping = 1, Unused = 2 }
+
+        public static T MapException<T>(Exception x, MapFlags mode) where T : Exception
+        {
+            if (x is T t)
+            {
+                return t;
+            }
+            if (x is java.lang.Throwable)
+            {
+                return null;
+            }
+            bool runtime = x is NullReferenceException || x is IndexOutOfRangeException || x is InvalidCastException
+                || x is ArithmeticException || x is ArgumentException || x is InvalidOperationException
+                || x is NotSupportedException || x is FormatException || x is OverflowException;
+            if (runtime && typeof(T).IsAssignableFrom(typeof(java.lang.RuntimeException)))
+            {
+                return (T)(Exception)new java.lang.RuntimeException(x.Message, x);
+            }
+            return null;
+        }
+    }
+}
