@@ -34,7 +34,7 @@ namespace com.dortalix.jalrelor.Licensing
 				while ((line = bufferedReader.readLine()) != null)
 				{
 					object obj = line;
-					CharSequence charSequence = (CharSequence)obj;
+					CharSequence charSequence = (CharSequence)line;
 					Matcher matcher = pattern.matcher(charSequence);
 					while (matcher.find())
 					{

@@ -79,7 +79,7 @@ namespace com.dortalix.jalrelor.misc.parallel {
                 if (executionException != null)
                 {
                     executionException.printStackTrace(printWriter);
-                    printWriter.append((CharSequence) (object) LineSeparator);
+                    printWriter.append((CharSequence) LineSeparator);
                 }
             }
 

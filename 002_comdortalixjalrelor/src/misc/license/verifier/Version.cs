@@ -36,7 +36,7 @@ namespace com.dortalix.jalrelor.misc.license.verifier {
             117, 238, 160, 99, 238, 159, 181, 238, 
             96 })]
         public static Version parse(string @string) {
-            Matcher matcher = Pattern.compile(VersionPattern).matcher((CharSequence) (object) @string);
+            Matcher matcher = Pattern.compile(VersionPattern).matcher((CharSequence) @string);
             // find() accepts the first match anywhere in the string, so "v2.1.0-beta" parses as
             // 2.1.0 and the surrounding text is ignored.
             if (!matcher.find()) {
