@@ -45,7 +45,7 @@ namespace jalrelor.Tests.Stats
             double[] u = Draw(uniform, count);
             uniform.seed(42L);
             Assert.Equal(u, Draw(uniform, count));
-            Assert.All(u, x => Assert.InRange(x, 0.0, 1.0 - 1e-17));
+            Assert.All(u, x => Assert.True(x >= 0.0 && x < 1.0));
             AssertMoments(u, 0.5, 1.0 / 12.0, 0.01);
 
             var normal = new NormalRNG(3.0, 2.0);
