@@ -203,6 +203,7 @@ namespace java.util
         public object pollLast() { if (items.Count == 0) return null; object o = items.Last.Value; items.RemoveLast(); return o; }
         public object peekFirst() => items.Count == 0 ? null : items.First.Value;
         public object peekLast() => items.Count == 0 ? null : items.Last.Value;
+        public Iterator descendingIterator() => new SnapshotIterator(items.Reverse().ToArray(), o => items.Remove(o));
     }
 
     /// <summary>Key wrapper so that null keys and equals/hashCode (or identity) work in a Dictionary.</summary>

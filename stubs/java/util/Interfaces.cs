@@ -82,6 +82,7 @@ namespace java.util
         object pollLast();
         object peekFirst();
         object peekLast();
+        Iterator descendingIterator();
     }
 
     public interface Map
