@@ -122,7 +122,7 @@ namespace com.dortalix.jalrelor.graph.algorithm.traversal
 							}
 							if ((object)node2.colorState == (object)DFS.Node.Color.WhiteColor)
 							{
-								node2.setParent(node);
+								node2.setParent(node.vertex());
 								((Collection)arrayDeque).add(node2);
 							}
 							else if ((object)node2.colorState == (object)DFS.Node.Color.GrayColor)

@@ -119,8 +119,7 @@ namespace com.dortalix.jalrelor.graph.algorithm.traversal
 			[Signature("(TV;)V")]
 			protected internal virtual void setParent(object parent)
 			{
-				// Stores whatever the caller passes. DFS passes the parent's node, while BottomUp
-				// passes the parent vertex.
+				// Stores the parent vertex that the caller passes.
 				this.parentVertex = parent;
 			}
 

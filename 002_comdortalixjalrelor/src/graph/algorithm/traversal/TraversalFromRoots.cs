@@ -78,9 +78,9 @@ namespace com.dortalix.jalrelor.graph.algorithm.traversal
 			// Vertices are matched by reference, not by equals, so two equal but distinct vertex
 			// objects get separate nodes.
 			IdentityHashMap identityHashMap = new IdentityHashMap();
-			// Visit times start at 1. Each new root starts after the numbers used by the previous
-			// traversal; for example, if the first traversal returns 3 nodes, the next root starts
-			// at 4.
+			// Visit times start at 1. Each new root starts after the visit times used by the
+			// previous traversals; for example, if the latest visit time so far is 6, the next root
+			// starts at 7.
 			int num = 1;
 			Iterator iterator = ((List)arrayList).iterator();
 			while (true)
@@ -106,8 +106,8 @@ namespace com.dortalix.jalrelor.graph.algorithm.traversal
 					}
 					GraphTraversal.Node node = (GraphTraversal.Node)iterator1.next();
 					((Map)identityHashMap).put(node.vertex(), node);
+					num = java.lang.Math.max(num, node.visitTime() + 1);
 				}
-				num = num + list.size();
 			}
 			this.orderedNodes = new ArrayList(((Map)identityHashMap).values());
 			// Sorting uses Node.compareTo, which orders nodes by ascending visit time.
