@@ -88,6 +88,21 @@ namespace java.io
         public override int hashCode() => String.instancehelper_hashCode(path) ^ 1234321;
 
         public override string toString() => path;
+
+        /// <exception cref="IOException">when the file cannot be made</exception>
+        public static File createTempFile(string prefix, string suffix)
+        {
+            string path = global::System.IO.Path.Combine(global::System.IO.Path.GetTempPath(), prefix + global::System.Guid.NewGuid().ToString("N") + (suffix ?? ".tmp"));
+            try
+            {
+                global::System.IO.File.WriteAllBytes(path, global::System.Array.Empty<byte>());
+            }
+            catch (global::System.Exception e) when (e is global::System.IO.IOException || e is global::System.UnauthorizedAccessException)
+            {
+                throw new IOException(e.Message);
+            }
+            return new File(path);
+        }
     }
 
     public class InputStream : java.lang.Object, Closeable

@@ -41,6 +41,8 @@ namespace java.lang
         public java.io.InputStream getResourceAsStream(string name) => getClassLoader().getResourceAsStream(name.TrimStart('/'));
 
         public override string toString() => (type.IsInterface ? "interface " : "class ") + getName();
+
+        public bool isAssignableFrom(Class c) => type.IsAssignableFrom(c.type);
     }
 
     public abstract class ClassLoader : Object

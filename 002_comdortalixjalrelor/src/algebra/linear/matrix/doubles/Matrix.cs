@@ -32,6 +32,8 @@ namespace com.dortalix.jalrelor.algebra.linear.matrix.doubles
 		Vector getRow(int i);
 
 		// Returns a Matrix, narrowing the DeepCopyable contract.
-		Matrix deepCopy();
+		new Matrix deepCopy();
+
+		object com.dortalix.jalrelor.misc.DeepCopyable.deepCopy() => deepCopy();
 	}
 }

@@ -34,7 +34,15 @@ namespace com.dortalix.jalrelor.algebra.linear.matrix.doubles.matrixtype.dense.d
         internal DiagonalData storage;
 
         [HideFromReflection]
-        public abstract Matrix Transpose();
+        public abstract Matrix t();
+
+        public abstract Matrix opposite();
+
+        public abstract Matrix ZERO();
+
+        public abstract Matrix ONE();
+
+        public abstract Matrix deepCopy();
 
         [HideFromReflection]
         public abstract Matrix scaled(double scalar);

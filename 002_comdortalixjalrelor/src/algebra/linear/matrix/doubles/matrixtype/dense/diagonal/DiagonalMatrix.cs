@@ -42,13 +42,13 @@ namespace com.dortalix.jalrelor.algebra.linear.matrix.doubles.matrixtype.dense.d
 			this.columnCount = nCols;
 		}
 
-		public virtual DiagonalMatrix scaled(double scalar)
+		public override DiagonalMatrix scaled(double scalar)
 		{
 			DiagonalData data = this.storage.scaled(scalar);
 			return new DiagonalMatrix(data, this.rowCount, this.columnCount);
 		}
 
-		public virtual DiagonalMatrix deepCopy()
+		public override DiagonalMatrix deepCopy()
 		{
 			return new DiagonalMatrix(this);
 		}
@@ -56,18 +56,18 @@ namespace com.dortalix.jalrelor.algebra.linear.matrix.doubles.matrixtype.dense.d
 		/// <summary>
 		/// The identity has the same diagonal length as this matrix, with every entry 1.0.
 		/// </summary>
-		public virtual DiagonalMatrix ONE()
+		public override DiagonalMatrix ONE()
 		{
 			double[] storage = DoubleUtils.rep(1.0, this.storage.dim);
 			return new DiagonalMatrix(storage);
 		}
 
-		public virtual DiagonalMatrix ZERO()
+		public override DiagonalMatrix ZERO()
 		{
 			return new DiagonalMatrix(this.storage.dim);
 		}
 
-		public virtual DiagonalMatrix opposite()
+		public override DiagonalMatrix opposite()
 		{
 			return this.scaled(-1.0);
 		}
@@ -76,7 +76,7 @@ namespace com.dortalix.jalrelor.algebra.linear.matrix.doubles.matrixtype.dense.d
 		/// The diagonal storage is passed on as is, and only the row and column counts swap places,
 		/// so a 3x5 matrix becomes 5x3.
 		/// </summary>
-		public virtual DiagonalMatrix Transpose()
+		public override DiagonalMatrix t()
 		{
 			return new DiagonalMatrix(this.storage, this.columnCount, this.rowCount);
 		}
@@ -138,7 +138,7 @@ namespace com.dortalix.jalrelor.algebra.linear.matrix.doubles.matrixtype.dense.d
 		[EditorBrowsable(EditorBrowsableState.Never)]
 		public virtual Matrix TransposeAsMatrix()
 		{
-			return this.Transpose();
+			return this.t();
 		}
 
 		public override DenseVector getSuperDiagonal()
