@@ -90,11 +90,11 @@ namespace com.dortalix.jalrelor.algebra.linear.matrix.doubles.matrixtype.dense
             }
         }
 
-        // Row-major element index in long arithmetic; row * colCount may exceed int range for
-        // large matrices.
+        // Row-major element index of the 1-based (row, col) in long arithmetic; row * colCount
+        // may exceed int range for large matrices.
         private long index(int row, int col)
         {
-            return (long)row * (long)this.colCount + (long)col;
+            return (long)(row - 1) * (long)this.colCount + (long)(col - 1);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -73,12 +73,12 @@ namespace com.dortalix.jalrelor.algebra.linear.matrix.doubles.matrixtype.dense.d
 		}
 
 		/// <summary>
-		/// The diagonal storage is passed on as is, and only the row and column counts swap places,
-		/// so a 3x5 matrix becomes 5x3.
+		/// The transpose gets a copy of the diagonal storage, and the row and column counts swap
+		/// places, so a 3x5 matrix becomes 5x3.
 		/// </summary>
 		public override DiagonalMatrix t()
 		{
-			return new DiagonalMatrix(this.storage, this.columnCount, this.rowCount);
+			return new DiagonalMatrix(this.storage.deepCopy(), this.columnCount, this.rowCount);
 		}
 
 		/// <summary>
