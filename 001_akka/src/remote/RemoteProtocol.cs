@@ -19,17 +19,6 @@ namespace akka.remote
                 // against a base builder class reach the same implementation. The overloads that
                 // follow do the same for the other base types.
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-                [global::IKVM.Attributes.Throws(new string[] {
-                    "java.io.IOException"})]
-                [global::IKVM.Attributes.Modifiers((global::IKVM.Attributes.Modifiers.Public | global::IKVM.Attributes.Modifiers.Bridge | global::IKVM.Attributes.Modifiers.Synthetic))]
-                [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
-                [global::IKVM.Attributes.LineNumberTable(3395)]
-                public com.google.protobuf.AbstractMessage.Builder MergeFrom(com.google.protobuf.CodedInputStream cis, com.google.protobuf.ExtensionRegistryLite erl)
-                {
-                    return this.mergeFrom(cis, erl);
-                }
-                
-                [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
                 [global::IKVM.Attributes.Modifiers((global::IKVM.Attributes.Modifiers.Public | global::IKVM.Attributes.Modifiers.Bridge | global::IKVM.Attributes.Modifiers.Synthetic))]
                 [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
                 [global::IKVM.Attributes.LineNumberTable(3395)]
@@ -51,35 +40,6 @@ namespace akka.remote
                 [global::IKVM.Attributes.Modifiers((global::IKVM.Attributes.Modifiers.Public | global::IKVM.Attributes.Modifiers.Bridge | global::IKVM.Attributes.Modifiers.Synthetic))]
                 [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
                 [global::IKVM.Attributes.LineNumberTable(3395)]
-                public override com.google.protobuf.AbstractMessage.Builder Clone()
-                {
-                    return this.clone();
-                }
-                
-                [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-                [global::IKVM.Attributes.Throws(new string[] {
-                    "java.io.IOException"})]
-                [global::IKVM.Attributes.Modifiers((global::IKVM.Attributes.Modifiers.Public | global::IKVM.Attributes.Modifiers.Bridge | global::IKVM.Attributes.Modifiers.Synthetic))]
-                [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
-                [global::IKVM.Attributes.LineNumberTable(3395)]
-                public override com.google.protobuf.Message.Builder MergeFrom(com.google.protobuf.CodedInputStream cis, com.google.protobuf.ExtensionRegistryLite erl)
-                {
-                    return this.mergeFrom(cis, erl);
-                }
-                
-                [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-                [global::IKVM.Attributes.Modifiers((global::IKVM.Attributes.Modifiers.Public | global::IKVM.Attributes.Modifiers.Bridge | global::IKVM.Attributes.Modifiers.Synthetic))]
-                [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
-                [global::IKVM.Attributes.LineNumberTable(3395)]
-                public override com.google.protobuf.Message.Builder Clone()
-                {
-                    return this.clone();
-                }
-                
-                [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-                [global::IKVM.Attributes.Modifiers((global::IKVM.Attributes.Modifiers.Public | global::IKVM.Attributes.Modifiers.Bridge | global::IKVM.Attributes.Modifiers.Synthetic))]
-                [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
-                [global::IKVM.Attributes.LineNumberTable(3395)]
                 public com.google.protobuf.Message BuildPartial()
                 {
                     return this.buildPartial();
@@ -92,71 +52,6 @@ namespace akka.remote
                 public com.google.protobuf.Message Build()
                 {
                     return this.build();
-                }
-                
-                [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-                [global::IKVM.Attributes.Modifiers((global::IKVM.Attributes.Modifiers.Public | global::IKVM.Attributes.Modifiers.Bridge | global::IKVM.Attributes.Modifiers.Synthetic))]
-                [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
-                [global::IKVM.Attributes.LineNumberTable(3395)]
-                public override com.google.protobuf.Message.Builder MergeFrom(com.google.protobuf.Message m)
-                {
-                    return this.mergeFrom(m);
-                }
-                
-                [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-                [global::IKVM.Attributes.Modifiers((global::IKVM.Attributes.Modifiers.Public | global::IKVM.Attributes.Modifiers.Bridge | global::IKVM.Attributes.Modifiers.Synthetic))]
-                [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
-                [global::IKVM.Attributes.LineNumberTable(3395)]
-                public override com.google.protobuf.Message.Builder Clear()
-                {
-                    return this.clear();
-                }
-                
-                [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-                [global::IKVM.Attributes.Throws(new string[] {
-                    "java.io.IOException"})]
-                [global::IKVM.Attributes.Modifiers((global::IKVM.Attributes.Modifiers.Public | global::IKVM.Attributes.Modifiers.Bridge | global::IKVM.Attributes.Modifiers.Synthetic))]
-                [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
-                [global::IKVM.Attributes.LineNumberTable(3395)]
-                public override com.google.protobuf.MessageLite.Builder MergeFrom(com.google.protobuf.CodedInputStream cis, com.google.protobuf.ExtensionRegistryLite erl)
-                {
-                    return this.mergeFrom(cis, erl);
-                }
-                
-                [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-                [global::IKVM.Attributes.Modifiers((global::IKVM.Attributes.Modifiers.Public | global::IKVM.Attributes.Modifiers.Bridge | global::IKVM.Attributes.Modifiers.Synthetic))]
-                [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
-                [global::IKVM.Attributes.LineNumberTable(3395)]
-                public override com.google.protobuf.MessageLite.Builder Clone()
-                {
-                    return this.clone();
-                }
-                
-                [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-                [global::IKVM.Attributes.Modifiers((global::IKVM.Attributes.Modifiers.Public | global::IKVM.Attributes.Modifiers.Bridge | global::IKVM.Attributes.Modifiers.Synthetic))]
-                [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
-                [global::IKVM.Attributes.LineNumberTable(3395)]
-                public com.google.protobuf.MessageLite BuildPartial()
-                {
-                    return this.buildPartial();
-                }
-                
-                [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-                [global::IKVM.Attributes.Modifiers((global::IKVM.Attributes.Modifiers.Public | global::IKVM.Attributes.Modifiers.Bridge | global::IKVM.Attributes.Modifiers.Synthetic))]
-                [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
-                [global::IKVM.Attributes.LineNumberTable(3395)]
-                public com.google.protobuf.MessageLite Build()
-                {
-                    return this.build();
-                }
-                
-                [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-                [global::IKVM.Attributes.Modifiers((global::IKVM.Attributes.Modifiers.Public | global::IKVM.Attributes.Modifiers.Bridge | global::IKVM.Attributes.Modifiers.Synthetic))]
-                [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
-                [global::IKVM.Attributes.LineNumberTable(3395)]
-                public override com.google.protobuf.MessageLite.Builder Clear()
-                {
-                    return this.clear();
                 }
                 
                 [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -193,20 +88,6 @@ namespace akka.remote
                 [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
                 [global::IKVM.Attributes.LineNumberTable(3395)]
                 public override com.google.protobuf.AbstractMessageLite.Builder Clone()
-                {
-                    return this.clone();
-                }
-                
-                // This clone overload is declared as able to throw CloneNotSupportedException,
-                // matching Object.clone in Java. It forwards to the same typed clone as the
-                // others.
-                [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-                [global::IKVM.Attributes.Throws(new string[] {
-                    "java.lang.CloneNotSupportedException"})]
-                [global::IKVM.Attributes.Modifiers((global::IKVM.Attributes.Modifiers.Public | global::IKVM.Attributes.Modifiers.Bridge | global::IKVM.Attributes.Modifiers.Synthetic))]
-                [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
-                [global::IKVM.Attributes.LineNumberTable(3395)]
-                public override object Clone()
                 {
                     return this.clone();
                 }

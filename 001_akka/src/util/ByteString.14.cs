@@ -9,7 +9,7 @@ namespace akka.util
         "bytes",
         ""
     })]
-    public abstract partial class ByteString : object, scala.collection.immutable.IndexedSeq, scala.collection.immutable.Seq, scala.collection.immutable.Iterable, scala.collection.immutable.Traversable, scala.collection.Traversable, scala.collection.TraversableLike, scala.collection.generic.HasNewBuilder, scala.collection.generic.FilterMonadic, scala.collection.TraversableOnce, scala.collection.GenTraversableOnce, scala.collection.GenTraversableLike, scala.collection.Parallelizable, scala.collection.GenTraversable, scala.collection.generic.GenericTraversableTemplate, scala.Immutable, scala.collection.Iterable, scala.collection.GenIterable, scala.collection.GenIterableLike, scala.collection.IterableLike, scala.Equals, scala.collection.Seq, scala.PartialFunction, scala.Function1, scala.collection.GenSeq, scala.collection.GenSeqLike, scala.collection.SeqLike, scala.collection.IndexedSeq, scala.collection.IndexedSeqLike, scala.collection.IndexedSeqOptimized
+    public abstract partial class ByteString : java.lang.Object, scala.collection.immutable.IndexedSeq, scala.collection.immutable.Seq, scala.collection.immutable.Iterable, scala.collection.immutable.Traversable, scala.collection.Traversable, scala.collection.TraversableLike, scala.collection.generic.HasNewBuilder, scala.collection.generic.FilterMonadic, scala.collection.TraversableOnce, scala.collection.GenTraversableOnce, scala.collection.GenTraversableLike, scala.collection.Parallelizable, scala.collection.GenTraversable, scala.collection.generic.GenericTraversableTemplate, scala.Immutable, scala.collection.Iterable, scala.collection.GenIterable, scala.collection.GenIterableLike, scala.collection.IterableLike, scala.Equals, scala.collection.Seq, scala.PartialFunction, scala.Function1, scala.collection.GenSeq, scala.collection.GenSeqLike, scala.collection.SeqLike, scala.collection.IndexedSeq, scala.collection.IndexedSeqLike, scala.collection.IndexedSeqOptimized
     {
 
         [global::IKVM.Attributes.HideFromJavaAttribute, global::IKVM.Attributes.LineNumberTableAttribute((ushort)251), global::IKVM.Attributes.ModifiersAttribute(global::IKVM.Attributes.Modifiers.Public | global::IKVM.Attributes.Modifiers.Bridge | global::IKVM.Attributes.Modifiers.Synthetic), global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Never), global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -47,123 +47,10 @@ namespace akka.util
         }
 
         [global::IKVM.Attributes.HideFromJavaAttribute]
-        scala.collection.immutable.Seq scala.collection.immutable.Seq.seq()
-        {
-            return SeqCollection();
-        }
-
-        [global::IKVM.Attributes.HideFromJavaAttribute]
-        scala.collection.immutable.Iterable scala.collection.immutable.Iterable.seq()
-        {
-            return SeqCollection();
-        }
-
-        [global::IKVM.Attributes.HideFromJavaAttribute]
-        scala.collection.immutable.Traversable scala.collection.immutable.Traversable.seq()
-        {
-            return SeqCollection();
-        }
-
-        [global::IKVM.Attributes.HideFromJavaAttribute]
-        scala.collection.Traversable scala.collection.Traversable.seq()
-        {
-            return SeqCollection();
-        }
-
-        [global::IKVM.Attributes.HideFromJavaAttribute]
-        scala.collection.Traversable scala.collection.TraversableLike.thisCollection()
-        {
-            return ThisIterable();
-        }
-
-        [global::IKVM.Attributes.HideFromJavaAttribute]
-        scala.collection.Traversable scala.collection.TraversableLike.toCollection(object a)
-        {
-            return ToIterableCollection(a);
-        }
-
-        [global::IKVM.Attributes.HideFromJavaAttribute]
-        scala.collection.mutable.Builder scala.collection.TraversableLike.newBuilder()
-        {
-            return CreateBuilder();
-        }
-
-        [global::IKVM.Attributes.HideFromJavaAttribute]
-        object scala.collection.TraversableLike.head()
-        {
-            return HeadElement();
-        }
-
-        [global::IKVM.Attributes.HideFromJavaAttribute]
-        object scala.collection.TraversableLike.tail()
-        {
-            return TailCollection();
-        }
-
-        [global::IKVM.Attributes.HideFromJavaAttribute]
-        object scala.collection.TraversableLike.last()
-        {
-            return LastElement();
-        }
-
-        [global::IKVM.Attributes.HideFromJavaAttribute]
-        object scala.collection.TraversableLike.init()
-        {
-            return InitCollection();
-        }
-
-        [global::IKVM.Attributes.HideFromJavaAttribute]
-        object scala.collection.TraversableLike.take(int a)
-        {
-            return TakeCollection(a);
-        }
-
-        [global::IKVM.Attributes.HideFromJavaAttribute]
-        object scala.collection.TraversableLike.drop(int a)
-        {
-            return DropCollection(a);
-        }
-
-        [global::IKVM.Attributes.HideFromJavaAttribute]
-        object scala.collection.TraversableLike.slice(int a, int b)
-        {
-            return SliceCollection(a, b);
-        }
-
-        [global::IKVM.Attributes.HideFromJavaAttribute]
-        object scala.collection.TraversableLike.takeWhile(scala.Function1 a)
-        {
-            return TakeWhileCollection(a);
-        }
-
-        [global::IKVM.Attributes.HideFromJavaAttribute]
-        object scala.collection.TraversableLike.dropWhile(scala.Function1 a)
-        {
-            return DropWhileCollection(a);
-        }
-
-        [global::IKVM.Attributes.HideFromJavaAttribute]
-        scala.collection.TraversableView scala.collection.TraversableLike.view()
-        {
-            return AsIterableView();
-        }
-
-        [global::IKVM.Attributes.HideFromJavaAttribute]
-        scala.collection.TraversableView scala.collection.TraversableLike.view(int a, int b)
-        {
-            return SliceView(a, b);
-        }
-
-        [global::IKVM.Attributes.HideFromJavaAttribute]
         scala.collection.mutable.Builder scala.collection.generic.HasNewBuilder.newBuilder()
         {
             return CreateBuilder();
         }
 
-        [global::IKVM.Attributes.HideFromJavaAttribute]
-        scala.collection.TraversableOnce scala.collection.TraversableOnce.seq()
-        {
-            return SeqCollection();
-        }
     }
 }

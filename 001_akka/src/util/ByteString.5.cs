@@ -7,7 +7,7 @@ namespace akka.util
         [global::IKVM.Attributes.LineNumberTable(251)]
         public virtual global::scala.Function1 LiftElementPredicate(global::scala.Function1 g)
         {
-            return global::ByteStringOps.koi(this, g);
+            return global::scala.ByteStringOps.koi(this, g);
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -15,7 +15,7 @@ namespace akka.util
         [global::IKVM.Attributes.LineNumberTable(251)]
         public virtual global::scala.Function1 ApplyElementAction(global::scala.Function1 g)
         {
-            return global::ByteStringOps.koj(this, g);
+            return global::scala.ByteStringOps.koj(this, g);
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -23,7 +23,7 @@ namespace akka.util
         [global::IKVM.Attributes.LineNumberTable(251)]
         public virtual global::scala.Function1 NegateElementPredicate(global::scala.Function1 g)
         {
-            return global::ByteStringOps.kok(this, g);
+            return global::scala.ByteStringOps.kok(this, g);
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -31,7 +31,7 @@ namespace akka.util
         [global::IKVM.Attributes.LineNumberTable(251)]
         public virtual global::scala.Function1 ConjoinElementPredicate(global::scala.Function1 g)
         {
-            return global::ByteStringOps.kol(this, g);
+            return global::scala.ByteStringOps.kol(this, g);
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -39,7 +39,7 @@ namespace akka.util
         [global::IKVM.Attributes.LineNumberTable(251)]
         public virtual global::scala.Function1 DisjoinElementPredicate(global::scala.Function1 g)
         {
-            return global::ByteStringOps.kom(this, g);
+            return global::scala.ByteStringOps.kom(this, g);
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -47,7 +47,7 @@ namespace akka.util
         [global::IKVM.Attributes.LineNumberTable(251)]
         public virtual global::scala.Function1 TestElementPredicate(global::scala.Function1 g)
         {
-            return global::ByteStringOps.kon(this, g);
+            return global::scala.ByteStringOps.kon(this, g);
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -55,7 +55,7 @@ namespace akka.util
         [global::IKVM.Attributes.LineNumberTable(251)]
         public virtual global::scala.Function1 ElementPredicateClosure(global::scala.Function1 g)
         {
-            return global::ByteStringOps.koo(this, g);
+            return global::scala.ByteStringOps.koo(this, g);
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -63,7 +63,7 @@ namespace akka.util
         [global::IKVM.Attributes.LineNumberTable(251)]
         public virtual global::scala.Function1 ElementActionClosure(global::scala.Function1 g)
         {
-            return global::ByteStringOps.kop(this, g);
+            return global::scala.ByteStringOps.kop(this, g);
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -71,7 +71,7 @@ namespace akka.util
         [global::IKVM.Attributes.LineNumberTable(251)]
         public virtual global::scala.Function1 MapIndexToElement(global::scala.Function1 g)
         {
-            return global::ByteStringOps.koq(this, g);
+            return global::scala.ByteStringOps.koq(this, g);
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -79,7 +79,7 @@ namespace akka.util
         [global::IKVM.Attributes.LineNumberTable(251)]
         public virtual global::scala.Function1 MapIndexToElementInverse(global::scala.Function1 g)
         {
-            return global::ByteStringOps.kor(this, g);
+            return global::scala.ByteStringOps.kor(this, g);
         }
     }
 }

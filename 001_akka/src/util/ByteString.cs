@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.CompilerServices;
 using IKVM.Attributes;
-using ikvm.lang;
 using scala;
 using scala.collection;
 using scala.collection.generic;

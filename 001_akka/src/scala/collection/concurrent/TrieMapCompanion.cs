@@ -9,12 +9,10 @@ using global::IKVM.Attributes;
 using global::IKVM.Runtime;
 using global::java.io;
 using global::java.lang;
-using global::java.lang.reflect;
 
 using global::System.Runtime.CompilerServices;
 using InnerClassAttribute = IKVM.Attributes.InnerClassAttribute;
 using Object = java.lang.Object;
-using ObjectStreamField = java.io.ObjectStreamField;
 
 namespace scala.collection.concurrent {
 

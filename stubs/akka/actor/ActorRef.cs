@@ -1,0 +1,17 @@
+// Stand-in for akka.actor.ActorRef: a handle on an actor. Hands on to Akka.NET: it wraps the
+// Akka.Actor.IActorRef of the actor.
+namespace akka.actor
+{
+    public class ActorRef : java.lang.Object
+    {
+        internal readonly Akka.Actor.IActorRef underlying;
+
+        public ActorRef(Akka.Actor.IActorRef underlying) { this.underlying = underlying; }
+
+        public override bool equals(object obj) => obj is ActorRef o && o.underlying.Equals(underlying);
+
+        public override int hashCode() => underlying.GetHashCode();
+
+        public override string toString() => underlying.ToString();
+    }
+}
