@@ -217,11 +217,11 @@ namespace com.dortalix.jalrelor.stats.random.rng.univariate.uniform.mersennetwis
 
 		private static List<int> smallIrreducibles()
 		{
-			List<int> found = new List<int>();
+			List<int> list = new List<int>();
 			for (int g = 4; g < 512; g++)
 			{
 				bool irreducible = (g & 1) == 1;
-				foreach (int h in found)
+				foreach (int h in list)
 				{
 					if (!irreducible || 2 * degree(h) > degree(g))
 					{
@@ -231,10 +231,10 @@ namespace com.dortalix.jalrelor.stats.random.rng.univariate.uniform.mersennetwis
 				}
 				if (irreducible && (BitOperations.PopCount((uint)g) & 1) == 1)
 				{
-					found.Add(g);
+					list.Add(g);
 				}
 			}
-			return found;
+			return list;
 		}
 
 		private static int degree(int g)
