@@ -30,5 +30,26 @@ namespace IKVM.Runtime
             }
             return null;
         }
+
+        // Java's (int) of a double: NaN gives 0, values out of range give int's bounds.
+        public static int d2i(double d)
+        {
+            if (double.IsNaN(d))
+            {
+                return 0;
+            }
+            return d >= int.MaxValue ? int.MaxValue : d <= int.MinValue ? int.MinValue : (int)d;
+        }
+
+        // System.arraycopy for arrays of objects and of 8-byte primitives, over Array.Copy.
+        public static void arraycopy(object src, int srcPos, object dest, int destPos, int length)
+        {
+            Array.Copy((Array)src, srcPos, (Array)dest, destPos, length);
+        }
+
+        public static void arraycopy_primitive_8(Array src, int srcPos, Array dest, int destPos, int length)
+        {
+            Array.Copy(src, srcPos, dest, destPos, length);
+        }
     }
 }

@@ -230,5 +230,18 @@ namespace com.dortalix.jalrelor.number
         private DoubleUtils()
         {
         }
+
+        /// <summary>
+        /// f applied to each entry, in a new array.
+        /// </summary>
+        public static double[] @foreach(double[] values, com.dortalix.jalrelor.analysis.function.rn2r1.univariate.UnivariateRealFunction f)
+        {
+            double[] result = new double[values.Length];
+            for (int i = 0; i < values.Length; ++i)
+            {
+                result[i] = f.evaluate(values[i]);
+            }
+            return result;
+        }
     }
 }

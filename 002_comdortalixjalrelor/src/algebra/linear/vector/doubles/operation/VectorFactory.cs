@@ -88,5 +88,18 @@ namespace com.dortalix.jalrelor.algebra.linear.vector.doubles.operation
         private VectorFactory()
         {
         }
+
+        /// <summary>
+        /// f applied to each entry, in a new vector.
+        /// </summary>
+        public static Vector @foreach(Vector v, com.dortalix.jalrelor.analysis.function.rn2r1.univariate.UnivariateRealFunction f)
+        {
+            DenseVector result = new DenseVector(v.size());
+            for (int i = 1; i <= v.size(); ++i)
+            {
+                result.set(i, f.evaluate(v.get(i)));
+            }
+            return result;
+        }
     }
 }
