@@ -354,7 +354,7 @@ namespace com.dortalix.jalrelor.analysis.differentialequation.ode.ivp.solver.run
 			RungeKutta10.coefficients[5][4] = 2.0426047879445868;
 			RungeKutta10.coefficients[6][1] = 0.06536335321422677;
 			RungeKutta10.coefficients[6][4] = 0.32681676607113386;
-			RungeKutta10.coefficients[6][3] = 0.2614534128569071;
+			RungeKutta10.coefficients[6][5] = 0.2614534128569071;
 			RungeKutta10.coefficients[7][1] = 0.08233707757482717;
 			RungeKutta10.coefficients[7][4] = 0.21191719632028036;
 			RungeKutta10.coefficients[7][5] = -0.039973435080542186;

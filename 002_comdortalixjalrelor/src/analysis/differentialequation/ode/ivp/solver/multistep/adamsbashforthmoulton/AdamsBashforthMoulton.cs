@@ -227,9 +227,7 @@ namespace com.dortalix.jalrelor.analysis.differentialequation.ode.ivp.solver.mul
 				double[] array3 = new double[num];
 				for (int i = 0; i < num; i++)
 				{
-					// Start-up times count from zero, not from x0, so the stored times are offsets
-					// unless x0 is 0.
-					array3[i] = stepSize * (double)i;
+					array3[i] = ode.x0() + stepSize * (double)i;
 				}
 				ByteCodeHelper.arraycopy_primitive_8(array3, 0, array, 0, num);
 				ByteCodeHelper.arraycopy(integrator.integrate(ode, array3), 0, array2, 0, num);
@@ -238,7 +236,7 @@ namespace com.dortalix.jalrelor.analysis.differentialequation.ode.ivp.solver.mul
 			{
 				// With order 1 no start-up is needed: the single history point is the initial
 				// state.
-				array[0] = 0.0;
+				array[0] = ode.x0();
 				array2[0] = ode.y0();
 			}
 			DerivativeFunction dy = ode.dy();
