@@ -10,7 +10,7 @@ namespace com.dortalix.jalrelor.misc.parallel
     using RejectedExecutionException = java.util.concurrent.RejectedExecutionException;
 
     /// <summary>
-    /// Runs tasks on a fixed pool of worker threads, one per available processor, and waits for
+    /// Runs tasks on a fixed pool of worker threads, by default one per available processor, and waits for
     /// all of them. A run in which any task fails ends in a MultipleExecutionException that holds
     /// every result and every failure.
     /// </summary>
@@ -26,9 +26,16 @@ namespace com.dortalix.jalrelor.misc.parallel
         /// <summary>
         /// The worker threads are named after the given name.
         /// </summary>
-        public ParallelExecutor(string name)
+        public ParallelExecutor(string name) : this(name, java.lang.Runtime.getRuntime().availableProcessors())
         {
-            nThreads = java.lang.Runtime.getRuntime().availableProcessors();
+        }
+
+        /// <summary>
+        /// Runs the tasks on nThreads worker threads, named after the given name.
+        /// </summary>
+        public ParallelExecutor(string name, int nThreads)
+        {
+            this.nThreads = nThreads;
             for (int i = 0; i < nThreads; ++i)
             {
                 var worker = new System.Threading.Thread(Work) { IsBackground = true, Name = name + "-" + (i + 1) };

@@ -113,6 +113,12 @@ namespace com.dortalix.jalrelor.grid.executor.local
 		{
 		}
 		
+		// Runs on config.concurrency() worker threads.
+		public LocalParallelGridExecutor(com.dortalix.jalrelor.grid.config.local.LocalConfiguration config)
+			: this(new com.dortalix.jalrelor.misc.parallel.ParallelExecutor("LocalParallelGridExecutor", config.concurrency()), config)
+		{
+		}
+		
 		// Makes sure the base class's static initializer, with its own check, runs before this
 		// one.
 		[global::IKVM.Attributes.LineNumberTableAttribute(new byte[] { 159, 105, 165, 235, 159, 143 })]

@@ -50,7 +50,7 @@ namespace com.dortalix.jalrelor.grid.executor.local
 		[global::IKVM.Attributes.LineNumberTable(new byte[] { 159, 99, 101, 235, 26 })]
 		static ThreadLocalRngGridExecutor()
 		{
-			global::com.dortalix.jalrelor.grid.executor.AbstractGridExecutor.bqn();
+			global::com.dortalix.jalrelor.grid.executor.AbstractGridExecutor.EnsureClassInitialized();
 			// The static initializer validates the "GRID" package when the type is first used,
 			// which can fail type initialization.
 			global::com.dortalix.jalrelor.misc.license.Package.validate("GRID");
