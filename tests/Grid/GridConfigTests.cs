@@ -69,6 +69,23 @@ namespace jalrelor.Tests.Grid
             Assert.Equal(new com.dortalix.jalrelor.grid.config.dc.DefaultDynamicCreatorConfiguration().dcSeeds(), dc.dcSeeds());
         }
 
+        [Fact]
+        public void TheShippedDefaultGridXmlIsALocalExecutorAndTheLocalAdaptorReadsConcurrency()
+        {
+            java.io.InputStream resource = java.lang.Class.forType(typeof(GridExecutorFactoryFromConfig)).getClassLoader()
+                .getResourceAsStream(com.dortalix.jalrelor.grid.executor.DefaultGridExecutorFactory.FALLBACK_CONFIG_PATH);
+            GridConfig grid = GridConfigXmlUtils.parse(resource);
+            Assert.Null(grid.getRemote());
+            Assert.Null(grid.getLocal().getConcurrency());
+
+            var dc = new com.dortalix.jalrelor.grid.config.dc.DefaultDynamicCreatorConfiguration();
+            var local = new LocalConfigurationAdaptor(GridConfigXmlUtils.parse(Xml("<local><concurrency>3</concurrency></local>")).getLocal(), dc);
+            Assert.Equal(3, local.concurrency());
+            Assert.Same(dc, local.dynamicCreatorConfig());
+            // Without a concurrency the default one is asked for, which is checked.
+            LocalGridTests.AssertRefused(() => new LocalConfigurationAdaptor(grid.getLocal(), dc).concurrency());
+        }
+
         [Theory]
         [InlineData("<local><concurrency>3</concurrency>", "invalid grid configuration")]
         [InlineData("<local><threads>3</threads></local>", "may not hold the element")]

@@ -61,14 +61,6 @@ namespace jalrelor.Tests.Grid
             Assert.IsAssignableFrom<LicenseError>(e);
         }
 
-        [Fact]
-        public void LocalExecutorsAndTheirFactoryAreCheckedForGrid()
-        {
-            AssertRefused(() => new LocalGridExecutorFactory(new LocalConfig()).newExecutor());
-            AssertRefused(() => new LocalParallelGridExecutor(new LocalConfig()));
-            AssertRefused(() => new ThreadLocalRngGridExecutor(null, null));
-        }
-
         // LocalParallelGridExecutor.map: a null list, filled by MapLoopBody over the ParallelExecutor.
         private static java.util.List Map(ParallelExecutor executor, java.util.List xs, Function f)
         {

@@ -13,5 +13,8 @@ namespace akka.actor
         public override int hashCode() => underlying.GetHashCode();
 
         public override string toString() => underlying.ToString();
+
+        // A null sender sends without one (Akka.NET's NoSender).
+        public virtual void tell(object message, ActorRef sender) => underlying.Tell(message, sender?.underlying ?? Akka.Actor.ActorRefs.NoSender);
     }
 }

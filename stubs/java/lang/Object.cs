@@ -30,5 +30,8 @@ namespace java.lang
         public static int instancehelper_hashCode(object o) => o is string s ? String.instancehelper_hashCode(s) : o.GetHashCode();
 
         public static string instancehelper_toString(object o) => String.valueOf(o);
+
+        // Java's hook before an object is collected; .NET's collector does not call it.
+        protected internal virtual void finalize() { }
     }
 }

@@ -149,7 +149,12 @@ namespace java.util.concurrent
             this.millisPerUnit = millisPerUnit;
         }
 
-        public long toMillis(long duration) => duration * millisPerUnit;
+        public long toMillis(long duration) => this == NANOSECONDS ? duration / 1000000L : duration * millisPerUnit;
+
+        public static readonly TimeUnit NANOSECONDS = new TimeUnit("NANOSECONDS", 3, 0L);
+
+        // Saturates at Long.MAX_VALUE, as Java's does.
+        public long toNanos(long duration) => this == NANOSECONDS ? duration : duration > long.MaxValue / (millisPerUnit * 1000000L) ? long.MaxValue : duration * millisPerUnit * 1000000L;
     }
 }
 

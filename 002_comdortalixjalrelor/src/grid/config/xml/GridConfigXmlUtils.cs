@@ -26,7 +26,7 @@ namespace com.dortalix.jalrelor.grid.config.xml
 	/// </summary>
 	public sealed class GridConfigXmlUtils : java.lang.Object
 	{
-		private const string XML_NAMESPACE = "http://www.dortalix.com/grid";
+		private const string XML_NAMESPACE = GridExecutorFactoryFromConfig.XML_NAMESPACE;
 
 		private static readonly ObjectFactory factory = new ObjectFactory();
 

@@ -9,7 +9,6 @@ using com.dortalix.jalrelor.grid.config.xml.schema;
 using com.dortalix.jalrelor.grid.executor;
 using com.dortalix.jalrelor.grid.executor.local;
 using com.dortalix.jalrelor.grid.executor.remote.akka;
-using com.dortalix.jalrelor.misc.exception;
 using com.dortalix.jalrelor.misc.license;
 using javax.xml.bind;
 using javax.xml.@namespace;
