@@ -51,5 +51,25 @@ namespace IKVM.Runtime
         {
             Array.Copy(src, srcPos, dest, destPos, length);
         }
+
+        // Java's multianewarray: an array of the given array type with the given sizes of its first
+        // dimensions, each level filled with new arrays; the levels past the sizes stay null.
+        public static object multianewarray(RuntimeTypeHandle typeHandle, int[] lengths)
+        {
+            return NewArray(Type.GetTypeFromHandle(typeHandle), lengths, 0);
+        }
+
+        private static Array NewArray(Type type, int[] lengths, int level)
+        {
+            Array array = Array.CreateInstance(type.GetElementType(), lengths[level]);
+            if (level + 1 < lengths.Length)
+            {
+                for (int i = 0; i < lengths[level]; ++i)
+                {
+                    array.SetValue(NewArray(type.GetElementType(), lengths, level + 1), i);
+                }
+            }
+            return array;
+        }
     }
 }
