@@ -162,7 +162,7 @@ public class FDistribution : java.lang.Object, ProbabilityDistribution {
         // Dividing by the product over 12 is the same as multiplying the polynomial by 12 and
         // dividing by the product.
         result = (double)(result / (df1 * (df2 - 6) * (df2 - 8) * (df1 + df2 - 2) / 12));
-        return result - 3;
+        return result;
     }
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
