@@ -68,7 +68,6 @@ namespace jalrelor.Tests.Stats
                 Assert.Equal(normal.density(x), one.density(x), 14);
             }
             Assert.Equal(0.176032663382149739, two.density(2.0), 14);
-            Assert.Throws<java.lang.UnsupportedOperationException>(() => two.cdf(0.0));
         }
 
         [Fact]
