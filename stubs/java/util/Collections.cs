@@ -204,6 +204,7 @@ namespace java.util
         public object peekFirst() => items.Count == 0 ? null : items.First.Value;
         public object peekLast() => items.Count == 0 ? null : items.Last.Value;
         public Iterator descendingIterator() => new SnapshotIterator(items.Reverse().ToArray(), o => items.Remove(o));
+        public ArrayDeque(int numElements) { }
     }
 
     /// <summary>Key wrapper so that null keys and equals/hashCode (or identity) work in a Dictionary.</summary>
