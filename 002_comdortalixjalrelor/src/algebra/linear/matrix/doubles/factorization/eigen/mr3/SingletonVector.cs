@@ -110,6 +110,9 @@ namespace com.dortalix.jalrelor.algebra.linear.matrix.doubles.factorization.eige
 				doCalc = step(i, p, TOLERANCE, rightGap, aimerror);
 			}
 
+			// scale() recomputes the gaps from the stored eigenvalues, so the refined one is stored
+			// first.
+			einfo.setEigenvalue(FPVectorParameter.GetShift(p) + ldDecomposition.sigma());
 			// This must run only once per compute(), because scale() shifts iterationMinNz and
 			// iterationMaxNz from block-local to global indices in place.
 			scale(FPVectorParameter.GetInverseNorm(p), prevRightGap);
