@@ -11,9 +11,9 @@ namespace com.dortalix.jalrelor.misc
         public const double EPS = 2.220446049250313E-16;
 
         /// <summary>
-        /// the smallest positive normal double
+        /// the relative machine precision (unit roundoff): half the machine epsilon
         /// </summary>
-        public const double VERY_SMALL_MACHINE_EPS = 2.2250738585072014E-308;
+        public const double VERY_SMALL_MACHINE_EPS = 1.1102230246251565E-16;
 
         /// <summary>
         /// the default convergence tolerance of iterative algorithms
