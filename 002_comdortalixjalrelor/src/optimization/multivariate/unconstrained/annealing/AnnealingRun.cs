@@ -140,7 +140,7 @@ internal class AnnealingRun : Object, IterativeMinimizer, MinimizationSolution, 
 
   public virtual object search(object[] x)
   {
-    return this.search((Vector[]) x);
+    return this.search(System.Array.ConvertAll(x, v => (Vector) v));
   }
 
   object MinimizationSolution.minimizer()
@@ -150,7 +150,7 @@ internal class AnnealingRun : Object, IterativeMinimizer, MinimizationSolution, 
 
   public virtual void setInitials(object[] x)
   {
-    this.setInitials((Vector[]) x);
+    this.setInitials(System.Array.ConvertAll(x, v => (Vector) v));
   }
 }
 }
