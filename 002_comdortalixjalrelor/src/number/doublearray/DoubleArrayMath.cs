@@ -6,12 +6,12 @@ namespace com.dortalix.jalrelor.number.doublearray
     public sealed class DoubleArrayMath : java.lang.Object
     {
         /// <summary>
-        /// The largest entry; NaN if an entry is NaN. The array must not be empty.
+        /// The largest entry; NaN if an entry is NaN; -Infinity for an empty array.
         /// </summary>
         public static double max(params double[] values)
         {
-            double result = values[0];
-            for (int i = 1; i < values.Length; ++i)
+            double result = double.NegativeInfinity;
+            for (int i = 0; i < values.Length; ++i)
             {
                 result = java.lang.Math.max(result, values[i]);
             }
@@ -19,12 +19,12 @@ namespace com.dortalix.jalrelor.number.doublearray
         }
 
         /// <summary>
-        /// The smallest entry; NaN if an entry is NaN. The array must not be empty.
+        /// The smallest entry; NaN if an entry is NaN; Infinity for an empty array.
         /// </summary>
         public static double min(params double[] values)
         {
-            double result = values[0];
-            for (int i = 1; i < values.Length; ++i)
+            double result = double.PositiveInfinity;
+            for (int i = 0; i < values.Length; ++i)
             {
                 result = java.lang.Math.min(result, values[i]);
             }
