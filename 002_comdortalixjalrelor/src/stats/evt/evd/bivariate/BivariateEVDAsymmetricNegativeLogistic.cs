@@ -40,8 +40,8 @@ namespace com.dortalix.jalrelor.stats.evt.evd.bivariate
 			double nu12 = -Math.log(x);
 			double nu21 = -Math.log(y);
 			double o1 = 1 / dependenceParameter;
-			double taolambda1 = Math.pow(asymmetry1 * nu21, -dependenceParameter) + Math.pow(asymmetry2 * nu12, -dependenceParameter);
-			double density1 = Math.exp(Math.pow(taolambda1, -o1)) * (double)x * (1 - Math.pow(asymmetry1, -dependenceParameter) * Math.pow(nu21, -dependenceParameter - 1) * Math.pow(taolambda1, -o1 - 1));
+			double taolambda1 = Math.pow(asymmetry1 * nu12, -dependenceParameter) + Math.pow(asymmetry2 * nu21, -dependenceParameter);
+			double density1 = Math.exp(Math.pow(taolambda1, -o1)) * (double)x * (1 - Math.pow(asymmetry2, -dependenceParameter) * Math.pow(nu21, -dependenceParameter - 1) * Math.pow(taolambda1, -o1 - 1));
 			return density1;
 		}
 
