@@ -1,0 +1,26 @@
+namespace com.dortalix.jalrelor.stats.dlm.multivariate
+{
+    using Matrix = com.dortalix.jalrelor.algebra.linear.matrix.doubles.Matrix;
+    using DenseMatrix = com.dortalix.jalrelor.algebra.linear.matrix.doubles.matrixtype.dense.DenseMatrix;
+    using R1toMatrix = com.dortalix.jalrelor.analysis.function.matrix.R1toMatrix;
+    using StateEquation = com.dortalix.jalrelor.stats.dlm.univariate.StateEquation;
+
+    /// <summary>
+    /// The control coefficient H of a univariate state equation as the 1 x 1 matrix H_t of the
+    /// multivariate form.
+    /// </summary>
+    public class ControlAdapter : java.lang.Object, R1toMatrix
+    {
+        private readonly StateEquation states;
+
+        public ControlAdapter(StateEquation states)
+        {
+            this.states = states;
+        }
+
+        public virtual Matrix evaluate(double t)
+        {
+            return new DenseMatrix(new double[][] { new double[] { states.H() } });
+        }
+    }
+}
