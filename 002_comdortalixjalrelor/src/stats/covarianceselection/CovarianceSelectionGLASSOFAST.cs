@@ -60,17 +60,12 @@ namespace com.dortalix.jalrelor.stats.covarianceselection
 				thr += (S.getColumn(j).norm(1) - java.lang.Math.abs(S.get(j, j)));
 			}
 
-			// A diagonal S needs no iteration: W is S plus delta on the diagonal and B holds
-			// reciprocals of W's diagonal.
+			// A diagonal S needs no iteration: W is S plus delta on the diagonal and every
+			// regression coefficient in B is 0.
 			if (thr == 0)
 			{
 				W = S.add(S.ONE().scaled(delta));
-				B = W.ONE();
-				//diagonal elements only
-				for (j = 1; j <= d; j++)
-				{
-					B.set(j, j, 1.0 / W.get(j, j));
-				}
+				B = W.ZERO();
 			}
 			else
 			{
@@ -202,8 +197,9 @@ namespace com.dortalix.jalrelor.stats.covarianceselection
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public virtual Matrix getInverseEstimatedCovarianceMatrix()
 		{
-			// This overwrites B in place, so calling it twice gives a different result; it also
-			// needs estimate to have run, which the constructor does.
+			// This works on a copy of B, so the coefficients stay for the next call; it needs
+			// estimate to have run, which the constructor does.
+			Matrix B = this.B.deepCopy();
 			for (int j = 1; j <= d; j++)
 			{
 				// Example: W(j,j) = 2 and B_j dot W_j = 1.5 give wDiv = 2, so the precision

@@ -72,7 +72,9 @@ namespace com.dortalix.jalrelor.stats.covarianceselection
 					LowerTriangularMatrix W11UpperChol = (new Chol(W11)).L();
 					Inverse inverse = new Inverse(W11UpperChol);
 					Vector partialBeta = inverse.multiply(s_j);
-					ConstrainedLASSOProblem cLASSOproblem = new ConstrainedLASSOProblem(partialBeta, W11UpperChol, t);
+					// Chol gives the lower factor L of W11 = L L'; the regressors are the upper
+					// factor L', so that their product X'X is W11 and X'y is s_j.
+					ConstrainedLASSOProblem cLASSOproblem = new ConstrainedLASSOProblem(partialBeta, W11UpperChol.t(), t);
 					ImmutableVector betaStar = (new ConstrainedLASSObyLARS(cLASSOproblem)).beta().betaHat();
 
 					//set w_j = W11 * Beta

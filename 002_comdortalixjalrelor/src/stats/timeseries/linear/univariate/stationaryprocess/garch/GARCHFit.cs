@@ -75,13 +75,14 @@ namespace com.dortalix.jalrelor.stats.timeseries.linear.univariate.stationarypro
 			global::com.dortalix.jalrelor.optimization.multivariate.unconstrained.NelderMeadMinimizer nelderMeadMinimizer = new global::com.dortalix.jalrelor.optimization.multivariate.unconstrained.NelderMeadMinimizer(epsilon, maxIterations);
 			global::com.dortalix.jalrelor.optimization.multivariate.unconstrained.NelderMeadMinimizer nelderMeadMinimizer2 = nelderMeadMinimizer;
 			global::com.dortalix.jalrelor.optimization.multivariate.unconstrained.NelderMeadMinimizer.Solution minimum = nelderMeadMinimizer2.solve(optProblem);
-			// The simplex search needs no gradient. Its result is the fallback answer if the
-			// quasi-Newton stage fails.
+			// The simplex search needs no gradient. Its result is where the quasi-Newton stage
+			// starts, and the fallback answer if that stage fails.
 			global::com.dortalix.jalrelor.algebra.linear.vector.doubles.Vector vector = minimum.search(new global::com.dortalix.jalrelor.algebra.linear.vector.doubles.Vector[1] { denseVector });
 			try {
 				global::com.dortalix.jalrelor.optimization.multivariate.unconstrained.quasinewton.BFGSMinimizer bFGSMinimizer = new global::com.dortalix.jalrelor.optimization.multivariate.unconstrained.quasinewton.BFGSMinimizer(false, epsilon, maxIterations);
 				global::com.dortalix.jalrelor.optimization.multivariate.unconstrained.quasinewton.BFGSMinimizer bFGSMinimizer2 = bFGSMinimizer;
 				global::com.dortalix.jalrelor.optimization.problem.IterativeMinimizer iterativeMinimizer2 = bFGSMinimizer2.solve(optProblem);
+				iterativeMinimizer2.setInitials(vector);
 				// Quasi-Newton iterates are accepted one at a time. The loop stops at the first
 				// one that yields no valid model, so the kept vector is always the last accepted
 				// valid point.

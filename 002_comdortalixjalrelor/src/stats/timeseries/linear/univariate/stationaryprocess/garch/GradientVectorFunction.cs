@@ -88,9 +88,10 @@ namespace com.dortalix.jalrelor.stats.timeseries.linear.univariate.stationarypro
 				obj = vector2.add(vector);
 			}
 			object obj2 = obj;
-			// Averages over the scored observations only. This divides by zero when the series is
-			// no longer than max(p, q).
-			double num = 1.0 / (double)(Data.Length - maxPQ);
+			// Averages over the scored observations only, negated: the minimizer's objective is
+			// the negated likelihood. This divides by zero when the series is no longer than
+			// max(p, q).
+			double num = -1.0 / (double)(Data.Length - maxPQ);
 			com.dortalix.jalrelor.algebra.linear.vector.doubles.Vector vector3 = (com.dortalix.jalrelor.algebra.linear.vector.doubles.Vector)obj2;
 			com.dortalix.jalrelor.algebra.linear.vector.doubles.Vector vector4 = vector3.scaled(num);
 			return vector4;
