@@ -177,9 +177,9 @@ public partial class HomogeneousPathFollowingMinimizer : global::java.lang.Objec
 			Vector rdTerm = aEinv.multiply(kroneckerX).multiply(rd).scaled(oneMinusSigma);
 			Vector rcTerm = aEinv.multiply(rc);
 			Vector reducedRhs = rp.scaled(oneMinusSigma).add(tauRhs).add(rdTerm).minus(rcTerm);
-			Matrix corner = this.augmentedMatrix;
-			// This writes kappa/tau into the bottom-right entry of augmentedMatrix itself, because
-			// corner is the same object and not a copy.
+			Matrix corner = this.augmentedMatrix.deepCopy();
+			// kappa/tau goes into the bottom-right entry of a copy, so augmentedMatrix stays as the
+			// next residual rp reads it.
 			corner.set(this.augmentedMatrix.nRows(), this.augmentedMatrix.nCols(), this.kappa / this.tau);
 			Matrix reducedSystem = schur.add(corner);
 			Inverse inverseSystem = new Inverse(reducedSystem);
@@ -237,7 +237,7 @@ public partial class HomogeneousPathFollowingMinimizer : global::java.lang.Objec
 				nextYTau.set(nextYTau.size(), this.tau);
 				for (int i = 1; i < nextYTau.size(); i++)
 				{
-					nextYTau.set(i, this.tau / tauX * (nextYTau.get(i) + alphaS * dyTau.get(i)));
+					nextYTau.set(i, this.tau / tauX * (nextYTau.get(i) + alphaX * dyTau.get(i)));
 				}
 			}
 			this.path = new CentralPath(nextX, VectorFactory.subVector(nextYTau, 1, nextYTau.size() - 1), nextS);

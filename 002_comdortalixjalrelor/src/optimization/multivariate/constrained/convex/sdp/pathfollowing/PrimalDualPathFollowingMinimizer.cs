@@ -21,7 +21,7 @@ namespace com.dortalix.jalrelor.optimization.multivariate.constrained.convex.sdp
 	/// with E = S (x) I and F = X (x) I symmetric Kronecker products on svec, solved through the
 	/// Schur complement A E^-1 F A'. X moves by the largest step up to 1 that keeps it positive
 	/// definite with the fraction gamma of the way to the boundary, y and S likewise. The search
-	/// stops when tr(XS) and the relative infeasibility are both below epsilon.
+	/// stops when tr(XS)/n and the relative infeasibility are both below epsilon.
 	/// </summary>
 	public class PrimalDualPathFollowingMinimizer : java.lang.Object, ConstrainedMinimizer
 	{
@@ -156,7 +156,7 @@ namespace com.dortalix.jalrelor.optimization.multivariate.constrained.convex.sdp
 				Vector rp = bmq.b().minus(AX);
 				Matrix dualResidual = bmq.C().minus(S).minus(Ay);
 				phi = java.lang.Math.max(rp.norm() / java.lang.Math.max(1.0, bmq.b().norm()), MatrixMeasure.Frobenius(dualResidual) / java.lang.Math.max(1.0, MatrixMeasure.Frobenius(bmq.C())));
-				if (gap < minimizer.epsilon && phi < minimizer.epsilon)
+				if (delta < minimizer.epsilon && phi < minimizer.epsilon)
 				{
 					return java.lang.Boolean.valueOf(false);
 				}
