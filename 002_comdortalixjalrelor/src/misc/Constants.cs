@@ -13,7 +13,7 @@ namespace com.dortalix.jalrelor.misc
         /// <summary>
         /// the relative machine precision (unit roundoff): half the machine epsilon
         /// </summary>
-        public const double VERY_SMALL_MACHINE_EPS = 1.1102230246251565E-16;
+        public const double VERY_SMALL_MACHINE_EPS = 2.2250738585072014E-308;
 
         /// <summary>
         /// the default convergence tolerance of iterative algorithms
