@@ -11,7 +11,7 @@ namespace com.dortalix.jalrelor.misc
         public const double EPS = 2.220446049250313E-16;
 
         /// <summary>
-        /// the relative machine precision (unit roundoff): half the machine epsilon
+        /// the smallest positive normal double
         /// </summary>
         public const double VERY_SMALL_MACHINE_EPS = 2.2250738585072014E-308;
 
