@@ -16,6 +16,16 @@ namespace com.dortalix.jalrelor.algebra.linear.matrix.doubles.factorization.tria
         /// <exception cref="java.lang.IllegalArgumentException">when A is not square or not positive definite</exception>
         public Chol(Matrix A)
         {
+            this.lower = factor(A, 0.0, false);
+        }
+
+        /// <summary>
+        /// Factors A column by column. For a positive definite A every pivot must be positive; for
+        /// a semi-definite A a pivot below -epsilon is refused, and one within epsilon of zero
+        /// leaves its column of L zero.
+        /// </summary>
+        internal static LowerTriangularMatrix factor(Matrix A, double epsilon, bool semiDefinite)
+        {
             int n = A.nRows();
             ArgumentAssertion.assertTrue(n == A.nCols(), "only a square matrix has a Cholesky decomposition");
             DenseMatrix L = new DenseMatrix(n, n);
@@ -26,7 +36,18 @@ namespace com.dortalix.jalrelor.algebra.linear.matrix.doubles.factorization.tria
                 {
                     d -= L.get(j, k) * L.get(j, k);
                 }
-                ArgumentAssertion.assertTrue(d > 0.0, "the matrix is not positive definite: pivot %d is %s", Integer.valueOf(j), java.lang.Double.valueOf(d));
+                if (semiDefinite)
+                {
+                    ArgumentAssertion.assertTrue(d >= -epsilon, "the matrix is not positive semi-definite: pivot %d is %s", Integer.valueOf(j), java.lang.Double.valueOf(d));
+                    if (d <= epsilon)
+                    {
+                        continue;
+                    }
+                }
+                else
+                {
+                    ArgumentAssertion.assertTrue(d > 0.0, "the matrix is not positive definite: pivot %d is %s", Integer.valueOf(j), java.lang.Double.valueOf(d));
+                }
                 double ljj = java.lang.Math.sqrt(d);
                 L.set(j, j, ljj);
                 for (int i = j + 1; i <= n; ++i)
@@ -39,7 +60,7 @@ namespace com.dortalix.jalrelor.algebra.linear.matrix.doubles.factorization.tria
                     L.set(i, j, s / ljj);
                 }
             }
-            this.lower = new LowerTriangularMatrix(L);
+            return new LowerTriangularMatrix(L);
         }
 
         /// <summary>

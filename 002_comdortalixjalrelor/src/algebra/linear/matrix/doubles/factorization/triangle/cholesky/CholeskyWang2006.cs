@@ -1,8 +1,5 @@
 namespace com.dortalix.jalrelor.algebra.linear.matrix.doubles.factorization.triangle.cholesky
 {
-    using ArgumentAssertion = com.dortalix.jalrelor.misc.ArgumentAssertion;
-    using DenseMatrix = com.dortalix.jalrelor.algebra.linear.matrix.doubles.matrixtype.dense.DenseMatrix;
-    using Integer = java.lang.Integer;
     using LowerTriangularMatrix = com.dortalix.jalrelor.algebra.linear.matrix.doubles.matrixtype.dense.triangle.LowerTriangularMatrix;
 
     /// <summary>
@@ -18,34 +15,7 @@ namespace com.dortalix.jalrelor.algebra.linear.matrix.doubles.factorization.tria
         /// <exception cref="java.lang.IllegalArgumentException">when A is not square, or has a pivot below -epsilon (A is not positive semi-definite)</exception>
         public CholeskyWang2006(Matrix A, double epsilon)
         {
-            int n = A.nRows();
-            ArgumentAssertion.assertTrue(n == A.nCols(), "only a square matrix has a Cholesky decomposition");
-            DenseMatrix L = new DenseMatrix(n, n);
-            for (int j = 1; j <= n; ++j)
-            {
-                double d = A.get(j, j);
-                for (int k = 1; k < j; ++k)
-                {
-                    d -= L.get(j, k) * L.get(j, k);
-                }
-                ArgumentAssertion.assertTrue(d >= -epsilon, "the matrix is not positive semi-definite: pivot %d is %s", Integer.valueOf(j), java.lang.Double.valueOf(d));
-                if (d <= epsilon)
-                {
-                    continue;
-                }
-                double ljj = java.lang.Math.sqrt(d);
-                L.set(j, j, ljj);
-                for (int i = j + 1; i <= n; ++i)
-                {
-                    double s = A.get(i, j);
-                    for (int k = 1; k < j; ++k)
-                    {
-                        s -= L.get(i, k) * L.get(j, k);
-                    }
-                    L.set(i, j, s / ljj);
-                }
-            }
-            this.lower = new LowerTriangularMatrix(L);
+            this.lower = Chol.factor(A, epsilon, true);
         }
 
         /// <summary>
