@@ -81,8 +81,13 @@ namespace com.dortalix.jalrelor.graph.algorithm.traversal
 					break;
 				}
 				// A node may be popped more than once, because it is pushed back while it still
-				// has unvisited neighbours.
+				// has unvisited neighbours. A node pushed by two vertices while still white leaves
+				// a stale entry that is popped after it has finished; that entry is skipped.
 				DFS.Node node = (DFS.Node)stack.pop();
+				if ((object)node.colorState == (object)DFS.Node.Color.BlackColor)
+				{
+					continue;
+				}
 				DFS.Node node1 = node;
 				int num = time;
 				int num1 = num;

@@ -78,9 +78,9 @@ namespace com.dortalix.jalrelor.graph.algorithm.traversal
 			// Vertices are matched by reference, not by equals, so two equal but distinct vertex
 			// objects get separate nodes.
 			IdentityHashMap identityHashMap = new IdentityHashMap();
-			// Visit times start at 1. Each new root starts after the visit times used by the
-			// previous traversals; for example, if the latest visit time so far is 6, the next root
-			// starts at 7.
+			// Visit times start at 1. Each new root starts after the times used by the previous
+			// traversals (a DFS node's latest time is its finish time); for example, if the latest
+			// time so far is 9, the next root starts at 10.
 			int num = 1;
 			Iterator iterator = ((List)arrayList).iterator();
 			while (true)
@@ -106,7 +106,7 @@ namespace com.dortalix.jalrelor.graph.algorithm.traversal
 					}
 					GraphTraversal.Node node = (GraphTraversal.Node)iterator1.next();
 					((Map)identityHashMap).put(node.vertex(), node);
-					num = java.lang.Math.max(num, node.visitTime() + 1);
+					num = java.lang.Math.max(num, ((node is DFS.Node) ? ((DFS.Node)node).finishTime() : node.visitTime()) + 1);
 				}
 			}
 			this.orderedNodes = new ArrayList(((Map)identityHashMap).values());
