@@ -27,7 +27,7 @@ namespace jalrelor.Tests.Analysis
         }
 
         [Fact]
-        public void OneDimensionalWaveAndPoissonAreCheckedForOpde()
+        public void WaveAndPoissonSolversAreCheckedForOpde()
         {
             var e1 = Assert.Throws<TypeInitializationException>(() => new WaveEquation1D(1.0, 1.0, 1.0, null, null));
             Assert.IsAssignableFrom<LicenseError>(e1.InnerException);
@@ -35,6 +35,10 @@ namespace jalrelor.Tests.Analysis
             Assert.IsAssignableFrom<LicenseError>(e2.InnerException);
             var e3 = Assert.Throws<TypeInitializationException>(() => new PoissonEquation2D(1.0, 1.0, new Mode(), new Zero()));
             Assert.IsAssignableFrom<LicenseError>(e3.InnerException);
+            var e4 = Assert.Throws<TypeInitializationException>(() => new WaveEquation2D(1.0, 1.0, 1.0, 1.0, new Mode(), new Zero()));
+            Assert.IsAssignableFrom<LicenseError>(e4.InnerException);
+            var e5 = Assert.Throws<TypeInitializationException>(() => new ExplicitCentralDifference2D());
+            Assert.IsAssignableFrom<LicenseError>(e5.InnerException);
         }
 
         /// <summary>
@@ -78,40 +82,6 @@ namespace jalrelor.Tests.Analysis
                 }
             }
             Assert.Throws<java.lang.IllegalArgumentException>(() => grid.ValueAt(m + 1, 1));
-        }
-
-        /// <summary>
-        /// u_tt = u_xx + u_yy on the unit square with u(x, y, 0) = sin(pi x) sin(pi y) and
-        /// u_t = 0 has u = sin(pi x) sin(pi y) cos(sqrt(2) pi t).
-        /// </summary>
-        [Fact]
-        public void TwoDimensionalSolverFollowsTheStandingWave()
-        {
-            WaveEquation2D pde = new WaveEquation2D(1.0, 1.0, 1.0, 1.0, new Mode(), new Zero());
-            int m = 100, n = 19, l = 14;
-            PDESolutionTimeSpaceGrid2D grid = new ExplicitCentralDifference2D().solve(pde, m, n, l);
-            Assert.Equal(m, grid.TimeLevels());
-            Assert.Equal(1.0, grid.TimeCoordinate(m));
-            Assert.Equal(1.0, grid.XCoordinate(n + 1));
-            Assert.Equal(1.0, grid.YCoordinate(l + 1));
-            double worst = 0.0;
-            for (int k = 0; k <= m; k++)
-            {
-                for (int i = 0; i <= n + 1; i++)
-                {
-                    for (int j = 0; j <= l + 1; j++)
-                    {
-                        double exact = Math.Sin(Math.PI * grid.XCoordinate(i)) * Math.Sin(Math.PI * grid.YCoordinate(j))
-                            * Math.Cos(Math.Sqrt(2.0) * Math.PI * grid.TimeCoordinate(k));
-                        worst = Math.Max(worst, Math.Abs(grid.ValueAt(k, i, j) - exact));
-                    }
-                }
-            }
-            Assert.True(worst < 1e-2, "largest error " + worst);
-            Assert.Equal(0.0, grid.ValueAt(m, 0, 3));
-            Assert.Equal(0.0, grid.ValueAt(m, 3, l + 1));
-
-            Assert.Throws<java.lang.IllegalArgumentException>(() => new ExplicitCentralDifference2D().solve(pde, 1, n, l));
         }
     }
 }

@@ -1,4 +1,5 @@
 using ArgumentAssertion = com.dortalix.jalrelor.misc.ArgumentAssertion;
+using Package = com.dortalix.jalrelor.misc.license.Package;
 using DoubleUtils = com.dortalix.jalrelor.number.DoubleUtils;
 using Integer = java.lang.Integer;
 
@@ -17,6 +18,11 @@ namespace com.dortalix.jalrelor.analysis.differentialequation.pde.finitedifferen
 /// </summary>
 public class ExplicitCentralDifference2D : java.lang.Object, PDESolver
 {
+    static ExplicitCentralDifference2D()
+    {
+        Package.validate("OPDE");
+    }
+
     /// <param name="pde"> the wave equation </param>
     /// <param name="m"> the number of time steps; the grid has m + 1 time levels </param>
     /// <param name="n"> the number of interior points along x </param>

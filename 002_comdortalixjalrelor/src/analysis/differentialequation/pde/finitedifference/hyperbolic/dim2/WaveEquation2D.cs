@@ -1,5 +1,6 @@
 using BivariateRealFunction = com.dortalix.jalrelor.analysis.function.rn2r1.BivariateRealFunction;
 using ArgumentAssertion = com.dortalix.jalrelor.misc.ArgumentAssertion;
+using Package = com.dortalix.jalrelor.misc.license.Package;
 using Double = java.lang.Double;
 
 namespace com.dortalix.jalrelor.analysis.differentialequation.pde.finitedifference.hyperbolic.dim2;
@@ -23,6 +24,11 @@ public class WaveEquation2D : java.lang.Object, PDE
     private double yLength;
     private BivariateRealFunction initialDisplacement;
     private BivariateRealFunction initialVelocity;
+
+    static WaveEquation2D()
+    {
+        Package.validate("OPDE");
+    }
 
     /// <param name="beta"> β </param>
     /// <param name="T"> the time horizon </param>
