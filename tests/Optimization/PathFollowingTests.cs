@@ -82,6 +82,14 @@ namespace jalrelor.Tests.Optimization
             Assert.Equal(1.0, path.bnb.get(1, 3), 1e-6);
             Assert.Equal(0.0, path.bna.get(2), 1e-6);
             AssertSolves(three, path, 1e-6);
+
+            // a negative b: max -y subject to -y I + S = -M has y = the largest eigenvalue of
+            // M = [[2, 1, 0], [1, 2, 1], [0, 1, 2]], 2 + sqrt(2)
+            Matrix minusI = MatrixFactory.identity(3, 3).scaled(-1.0);
+            var largest = new SDPDualProblem(new DenseVector(-1.0), M(new[] { -2.0, -1.0, 0.0 }, new[] { -1.0, -2.0, -1.0 }, new[] { 0.0, -1.0, -2.0 }), minusI);
+            path = Search(() => new HomogeneousPathFollowingMinimizer(1e-5).solve(largest).search(Start(3, 1)));
+            Assert.Equal(2.0 + Math.Sqrt(2.0), path.bna.get(1), 1e-4);
+            AssertSolves(largest, path, 1e-4);
         }
 
         [Fact]

@@ -95,9 +95,9 @@ public partial class HomogeneousPathFollowingMinimizer : global::java.lang.Objec
 			while (i <= this.bmq.p())
 			{
 				norms[i - 1] = MatrixMeasure.Frobenius(this.bmq.A(i));
-				// Each constraint gives a candidate X scale of n(1+b_i)/(1+||A_i||_F). The largest
+				// Each constraint gives a candidate X scale of n(1+|b_i|)/(1+||A_i||_F). The largest
 				// candidate is used so that the initial X is large relative to every constraint.
-				scales[i - 1] = this.bmq.n() * (1f + this.bmq.b().get(i)) / (1f + norms[i - 1]);
+				scales[i - 1] = this.bmq.n() * (1f + java.lang.Math.abs(this.bmq.b().get(i))) / (1f + norms[i - 1]);
 				i++;
 			}
 			double xScale = DoubleArrayMath.max(scales);
