@@ -88,13 +88,24 @@ namespace jalrelor.Tests.Licensing
                 }
             }
             // the scanner reads the output of the command its operating system names; each
-            // address it keeps is 12 hex digits
+            // address it keeps is 12 upper-case hex digits that the provider reports too
             Assert.Equal("/sbin/ifconfig", OperatingSystem.GetCommand(OperatingSystem.Linux));
             java.util.Set scanned = new MacAddressScanner().GetMacAddresses();
             Assert.NotNull(scanned);
+            if (System.IO.File.Exists("/sbin/ifconfig"))
+            {
+                var ifconfig = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("/sbin/ifconfig") { RedirectStandardOutput = true });
+                string listing = ifconfig.StandardOutput.ReadToEnd();
+                if (System.Text.RegularExpressions.Regex.IsMatch(listing, "(ether|HWaddr) [0-9a-fA-F]{2}(:[0-9a-fA-F]{2}){5}"))
+                {
+                    Assert.False(scanned.isEmpty());
+                }
+            }
+            java.util.Set provided = new MacAddressProvider().GetMacAddresses();
             foreach (object mac in scanned.toArray())
             {
-                Assert.Matches("^[0-9A-Fa-f]{12}$", (string)mac);
+                Assert.Matches("^[0-9A-F]{12}$", (string)mac);
+                Assert.True(provided.contains(mac), (string)mac);
             }
         }
     }

@@ -26,9 +26,9 @@ namespace com.dortalix.jalrelor.Licensing
 				bufferedReader = new BufferedReader(new InputStreamReader(process.getInputStream()));
 				HashSet hashSet = new HashSet(4);
 				// The leading [^-] consumes one character before the address, which is trimmed or
-				// dropped by the length check below. The $ anchor means only an address at the end
-				// of a line is found.
-				string text = "[^-][a-f0-9]{2}([:-][a-f0-9]{2}){5}$";
+				// dropped by the length check below. An address ends at white space or at the end
+				// of the line.
+				string text = "[^-][a-f0-9]{2}([:-][a-f0-9]{2}){5}(\\s|$)";
 				Pattern pattern = Pattern.compile(text, Pattern.CASE_INSENSITIVE);
 				string line;
 				while ((line = bufferedReader.readLine()) != null)
@@ -39,7 +39,7 @@ namespace com.dortalix.jalrelor.Licensing
 					while (matcher.find())
 					{
 						string address = matcher.group(0);
-						address = address.Trim().Replace(":", "").Replace("-", "");
+						address = address.Trim().Replace(":", "").Replace("-", "").ToUpper();
 						bool flag = address.Length == 11;
 						if (flag)
 						{
