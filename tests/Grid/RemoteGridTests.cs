@@ -37,6 +37,20 @@ namespace jalrelor.Tests.Grid
     }
 
     /// <summary>
+    /// Maps x to {1=x, 2=x*x, 3=x*x*x}.
+    /// </summary>
+    internal sealed class Powers : java.lang.Object, Function
+    {
+        public object eval(object x)
+        {
+            int i = ((java.lang.Integer)x).intValue();
+            var powers = new java.util.HashMap();
+            for (int k = 1; k <= 3; k++) powers.put(java.lang.Integer.valueOf(k), java.lang.Integer.valueOf((int)Math.Pow(i, k)));
+            return powers;
+        }
+    }
+
+    /// <summary>
     /// What MasterActorFactory.create does, without the AkkaGridExecutor that holds its settings.
     /// </summary>
     internal sealed class MasterFactory : java.lang.Object, UntypedActorFactory
@@ -140,6 +154,12 @@ namespace jalrelor.Tests.Grid
             Assert.Equal(1, PlusOneFailingAtThree.callsAtThree);
 
             Assert.True(Map(Config(false, ""), new java.util.ArrayList(), new PlusOneFailingAtThree()).isEmpty());
+
+            // a java.util.HashMap crosses the wire as a result
+            var xs = new java.util.ArrayList();
+            for (int i = 1; i <= 4; i++) xs.add(java.lang.Integer.valueOf(i));
+            java.util.List maps = Map(Config(false, ""), xs, new Powers());
+            for (int i = 1; i <= 4; i++) Assert.Equal(new Powers().eval(java.lang.Integer.valueOf(i)), maps.get(i - 1));
         }
 
         [Fact]

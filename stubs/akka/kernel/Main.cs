@@ -30,7 +30,7 @@ namespace akka.kernel
             using (var stopped = new global::System.Threading.ManualResetEventSlim())
             {
                 global::System.Console.CancelKeyPress += (sender, e) => { e.Cancel = true; stopped.Set(); };
-                global::System.AppDomain.CurrentDomain.ProcessExit += (sender, e) => stopped.Set();
+                using var terminated = global::System.Runtime.InteropServices.PosixSignalRegistration.Create(global::System.Runtime.InteropServices.PosixSignal.SIGTERM, c => { c.Cancel = true; stopped.Set(); });
                 stopped.Wait();
             }
             java.lang.System.@out.println("Shutting down Akka...");

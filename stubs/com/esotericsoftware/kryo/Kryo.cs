@@ -6,7 +6,29 @@ namespace com.esotericsoftware.kryo
 {
     public class Kryo : java.lang.Object
     {
-        private readonly global::Hyperion.Serializer serializer = new global::Hyperion.Serializer(new global::Hyperion.SerializerOptions(versionTolerance: false, preserveObjectReferences: true));
+        // A java.util map goes as its class, keys and values in order, and is built again by put: Hyperion
+        // cannot carry the stand-in's index into its linked entries.
+        private readonly global::Hyperion.Serializer serializer = new global::Hyperion.Serializer(new global::Hyperion.SerializerOptions(versionTolerance: false, preserveObjectReferences: true,
+            surrogates: new[] { global::Hyperion.Surrogate.Create<java.util.HashMap, MapEntries>(m => new MapEntries(m), e => e.Map()) }));
+
+        private sealed class MapEntries
+        {
+            private readonly global::System.Type type;
+            private readonly object[] entries;
+
+            internal MapEntries(java.util.Map map)
+            {
+                type = map.GetType();
+                entries = map.entrySet().toArray();
+            }
+
+            internal java.util.HashMap Map()
+            {
+                java.util.HashMap map = (java.util.HashMap)global::System.Activator.CreateInstance(type);
+                foreach (java.util.Map.Entry e in entries) map.put(e.getKey(), e.getValue());
+                return map;
+            }
+        }
 
         private com.esotericsoftware.shaded.org.objenesis.strategy.StdInstantiatorStrategy instantiatorStrategy;
 
