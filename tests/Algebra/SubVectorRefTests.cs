@@ -29,6 +29,11 @@ namespace jalrelor.Tests.Algebra
             Assert.Equal(30.0, view.get(2));
             Assert.Throws<java.lang.UnsupportedOperationException>(() => view.set(1, 0.0));
             Assert.Throws<java.lang.IllegalArgumentException>(() => view.add(new DenseVector(1.0)));
+
+            // a deep copy keeps the values it was taken with
+            Vector copy = view.deepCopy();
+            parent.set(2, 20.0);
+            Assert.Equal(new double[] { 2.0, 30.0, 4.0 }, copy.toArray());
         }
     }
 }

@@ -157,6 +157,52 @@ namespace jalrelor.Tests.Algebra
         }
 
         [Fact]
+        public async System.Threading.Tasks.Task RefinementBracketsAnEstimateWithZeroError()
+        {
+            Vector E = new DenseVector(0.5, 0.5);
+            UnreducedBlock block = new UnreducedBlock(1, 1, 3, 3, new DenseVector(1.0, 2.0, 4.0), E, E.multiply(E));
+            LDDecomposition root = block.getRootRepresentation();
+            new EigenvalueRefinementForRRR(block, 1, 3, 0.0, 4e-16, 1e-300, block.getSpectralDiameter(), 3, root).compute();
+            EigenInfo first = block.getEigenInfo(1);
+            double shifted = first.getShiftedEigenvalue();
+
+            // an estimate right of the eigenvalue that claims to be exact: the lower bound must move
+            first.setShiftedEigenvalue(shifted + 1e-3);
+            first.setError(0.0);
+            var refinement = System.Threading.Tasks.Task.Run(() => new EigenvalueRefinementForRRR(block, 1, 1, 0.0, 4e-16, 1e-300, block.getSpectralDiameter(), 3, root).compute());
+            Assert.True(await System.Threading.Tasks.Task.WhenAny(refinement, System.Threading.Tasks.Task.Delay(10000)) == refinement, "the bracket search does not end");
+            Assert.Equal(shifted, first.getShiftedEigenvalue(), 14);
+        }
+
+        [Fact]
+        public void ClusterRefinementMeasuresGapsFromTheRefinedEigenvalues()
+        {
+            Vector E = new DenseVector(0.5, 0.5);
+            UnreducedBlock block = new UnreducedBlock(1, 1, 3, 3, new DenseVector(1.0, 2.0, 4.0), E, E.multiply(E));
+            LDDecomposition root = block.getRootRepresentation();
+            new EigenvalueRefinementForRRR(block, 1, 3, 0.0, 4e-16, 1e-300, block.getSpectralDiameter(), 3, root).compute();
+            EigenInfo[] info = { block.getEigenInfo(1), block.getEigenInfo(2), block.getEigenInfo(3) };
+            foreach (EigenInfo e in info)
+            {
+                e.setEigenvalue(e.getShiftedEigenvalue() + root.sigma());
+                e.setRightGap(0.0);
+            }
+            // the middle eigenvalue known only roughly, 0.05 above its value, with an error of 0.1
+            info[1].setEigenvalue(info[1].getEigenvalue() + 0.05);
+            info[1].setShiftedEigenvalue(info[1].getShiftedEigenvalue() + 0.05);
+            info[1].setError(0.1);
+
+            // a child cluster {2} with neighbours on both sides, refined as processCluster does below level 0
+            object cluster = new BlockVector.Cluster(root, 2, 2, null);
+            typeof(BlockVector).GetMethod("refineCluster", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance)
+                .Invoke(new BlockVector(3, 0.0, 1e-300, 1e-3), new[] { block, cluster });
+
+            Assert.Equal(info[1].getShiftedEigenvalue() + root.sigma(), info[1].getEigenvalue(), 15);
+            Assert.Equal(info[1].getEigenvalue() - info[1].getError() - info[0].getEigenvalue() - info[0].getError(), info[0].getRightGap(), 14);
+            Assert.Equal(info[2].getEigenvalue() - info[2].getError() - info[1].getEigenvalue() - info[1].getError(), info[1].getRightGap(), 14);
+        }
+
+        [Fact]
         public void EigenGivesRealEigenvaluesInDescendingOrder()
         {
             Matrix A = new DenseMatrix(new double[][] { new[] { 2.0, 1.0 }, new[] { 1.0, 2.0 } });

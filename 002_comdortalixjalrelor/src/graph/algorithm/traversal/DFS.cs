@@ -353,8 +353,8 @@ namespace com.dortalix.jalrelor.graph.algorithm.traversal
 				public enum __Enum
 				{
 					WHITE,          // 0x00000000
-					BLACK,          // 0x00000001
-					GRAY            // 0x00000002
+					GRAY,           // 0x00000001
+					BLACK           // 0x00000002
 				}
 			}
 		}

@@ -71,7 +71,11 @@ namespace com.dortalix.jalrelor.stats.descriptive.moment
 				num += num2;
 			}
 			this.count += (long)data.Length;
-			this.mean = num / this.count;
+			// An empty first batch leaves the mean as it was rather than 0/0.
+			if (this.count > 0L)
+			{
+				this.mean = num / this.count;
+			}
 		}
 
 		[LineNumberTable(new byte[]

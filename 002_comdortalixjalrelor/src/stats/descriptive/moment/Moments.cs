@@ -105,7 +105,8 @@ namespace com.dortalix.jalrelor.stats.descriptive.moment
 					this.sums[i - 1] = (double)Moments.sumsOfPowersOfDifferences(i, num, data);
 				}
 			}
-			else
+			// An empty batch leaves data already held as it is.
+			else if (data.Length > 0)
 			{
 				Moments moments = new Moments(this);
 				Moments moments2 = new Moments(this.order, data);

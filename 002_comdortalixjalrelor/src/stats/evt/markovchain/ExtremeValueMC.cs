@@ -155,8 +155,7 @@ namespace com.dortalix.jalrelor.stats.evt.markovchain
 			}
 
 			/// <summary>
-			/// Ordinals here run 0 to 3 in declaration order, which differs from the numbering of
-			/// __Enum.
+			/// Ordinals here run 0 to 3 in declaration order, as in the numbering of __Enum.
 			/// </summary>
 			[LineNumberTable(new byte[]
 				{
@@ -246,7 +245,7 @@ namespace com.dortalix.jalrelor.stats.evt.markovchain
 				UNIFORM,
 				FRECHET = 2,
 				RWEIBULL,
-				GUMBEL = 4
+				GUMBEL = 1
 			}
 		}
 	}

@@ -112,7 +112,8 @@ namespace com.dortalix.jalrelor.algebra.linear.vector.doubles
 
 		public override Vector deepCopy()
 		{
-			return this;
+			// A dense vector of the values as they are now, apart from the parent.
+			return new com.dortalix.jalrelor.algebra.linear.vector.doubles.dense.DenseVector(this.toArray());
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

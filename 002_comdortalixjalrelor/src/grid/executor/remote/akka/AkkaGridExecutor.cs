@@ -147,7 +147,7 @@ namespace com.dortalix.jalrelor.grid.executor.remote.akka {
                     break;
                 }
                 object item = xs.get(n);
-                this.master.tell((object)new com.dortalix.jalrelor.grid.executor.remote.akka.message.Work(n, f, item, this.config.repeatable()), this.system.deadLetters());
+                this.master.tell((object)new com.dortalix.jalrelor.grid.executor.remote.akka.message.Work(n, f, item, this.repeatable), this.system.deadLetters());
                 n++;
             }
         }

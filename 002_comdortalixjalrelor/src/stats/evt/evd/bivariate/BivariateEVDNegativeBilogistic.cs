@@ -84,6 +84,12 @@ namespace com.dortalix.jalrelor.stats.evt.evd.bivariate
 
 		double t = invertForCdf(z1, z2);
 
+		// An infinite transform lies outside a marginal's support, where the cdf is 0.
+		if (double.IsInfinity(z1) || double.IsInfinity(z2))
+		{
+		  return 0.0;
+		}
+
 		return Math.Exp(-(z1 + z2 - z1 * Math.Pow(t, 1.0 + alpha) - z2 * Math.Pow(1.0 - t, 1.0 + beta)));
 	  }
 
@@ -149,9 +155,17 @@ namespace com.dortalix.jalrelor.stats.evt.evd.bivariate
 	  {
 		ArgumentAssertion.assertRange(java.lang.Double.valueOf(x), java.lang.Double.valueOf(0.0), java.lang.Double.valueOf(1.0), "x");
 
+		// At x=0 the density tends to 0, (1+beta)^2/2 or infinity as alpha is below, at or above
+		// 1, and at x=1 likewise with alpha and beta swapped.
+		if (x == 0.0 || x == 1.0)
+		{
+		  double a = x == 0.0 ? alpha : beta;
+		  double b = x == 0.0 ? beta : alpha;
+		  return a < 1.0 ? 0.0 : a == 1.0 ? (1.0 + b) * (1.0 + b) / 2.0 : double.PositiveInfinity;
+		}
+
 		double bx = this.invertForSpectralDensity(x);
-		// Denominator of the spectral density; at x=0 or x=1 one log term becomes -infinity and
-		// Exp yields 0 for that summand.
+		// Denominator of the spectral density.
 		double A = Math.Exp(Math.Log(1.0 + alpha) + Math.Log(alpha) + (alpha - 1) * Math.Log(bx) + Math.Log(1.0 - x)) + Math.Exp(Math.Log(1.0 + beta) + Math.Log(beta) + (beta - 1) * Math.Log(1.0 - bx) + Math.Log(x));
 
 		// Overwrites A with the full density computed in log space.
@@ -291,8 +305,7 @@ namespace com.dortalix.jalrelor.stats.evt.evd.bivariate
 		  return 0;
 		}
 
-		// The infinite return only signals the limit; Math.Pow of infinity then drives the cdf to
-		// 0 or NaN rather than a root-based value.
+		// The infinite return only signals the limit; cdf returns 0 there without using it.
 		if (double.IsInfinity(a) || double.IsInfinity(b))
 		{
 		  return double.PositiveInfinity;

@@ -58,7 +58,8 @@ namespace com.dortalix.jalrelor.stats.test.rank.wilcoxon
         {
             double left = this.cdf(x);
             double right = this.rightOneSidedPvalue(x);
-            return 2.0 * global::java.lang.Math.min(right, left);
+            // Both tails hold the observed point, so twice the smaller can pass 1.
+            return global::java.lang.Math.min(1.0, 2.0 * global::java.lang.Math.min(right, left));
         }
         
         [LineNumberTable(new byte[] { 160, 119, 226, 159, 68, 230, 39, 245, 160, 246, 244, 15, 248, 125, 250, 3, 230, 159, 182, 229, 47, 226, 159, 150, 233, 160, 176 }), MethodImpl(MethodImplOptions.NoInlining)]

@@ -135,7 +135,8 @@ namespace com.dortalix.jalrelor.stats.test.rank.wilcoxon
         {
             double left = (double)this.cdf((double)x);
             double right = (double)this.rightOneSidedPvalue((double)x);
-            double p = (double)(2.0 * global::java.lang.Math.min((double)right, (double)left));
+            // Both tails hold the observed point, so twice the smaller can pass 1.
+            double p = (double)global::java.lang.Math.min(1.0, 2.0 * global::java.lang.Math.min((double)right, (double)left));
             return (double)p;
         }
         

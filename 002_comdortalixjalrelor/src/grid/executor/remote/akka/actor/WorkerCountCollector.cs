@@ -65,7 +65,7 @@ namespace com.dortalix.jalrelor.grid.executor.remote.akka.actor
 			if (this.replyCount == this.slaves.size())
 			{
 				this.timeoutTask.cancel();
-				this.requester.tell(this.workerCounts, base.getSelf());
+				this.requester.tell(new ArrayList(this.workerCounts), base.getSelf());
 			}
 		}
 
@@ -88,9 +88,9 @@ namespace com.dortalix.jalrelor.grid.executor.remote.akka.actor
 
         private void handleTimeout()
         {
-            // Partial counts are sent with nulls for the missing slaves; replies arriving later
-            // still update and may send again.
-            this.requester.tell(this.workerCounts, base.getSelf());
+            // A copy of the partial counts is sent, with nulls for the missing slaves; replies
+            // arriving later still update the collector's list and may send again.
+            this.requester.tell(new ArrayList(this.workerCounts), base.getSelf());
         }
 
         public override void onReceive(object message)

@@ -178,6 +178,14 @@ namespace com.dortalix.jalrelor.algebra.linear.matrix.doubles.factorization.eige
         private void refineCluster(UnreducedBlock block, Cluster cluster)
         {
             refineEigenvalues(block, block.size, Cluster.GetBeginIndex(cluster), Cluster.GetEndIndex(cluster), block.getSpectralDiameter(), clusterLooseTolerance, clusterTightTolerance, Cluster.GetRepresentation(cluster));
+            for (int i = Cluster.GetBeginIndex(cluster); i <= Cluster.GetEndIndex(cluster); i++)
+            {
+                EigenInfo info = block.getEigenInfo(i);
+                // Unshifted eigenvalues are recovered by adding back the representation's sigma,
+                // before the gap update, so the gaps below pair the refined values with their
+                // refined errors.
+                info.setEigenvalue(info.getShiftedEigenvalue() + Cluster.GetRepresentation(cluster).sigma());
+            }
             // Gaps to the outside neighbours are only widened, never shrunk, using the refined
             // bounds (eigenvalue - error) on both sides. The first neighbour has no left side, so
             // it is skipped when begin is 1.
@@ -198,14 +206,6 @@ namespace com.dortalix.jalrelor.algebra.linear.matrix.doubles.factorization.eige
                 double gap = left.getRightGap();
                 double newGap = global::java.lang.Math.max(gap, right.getEigenvalue() - right.getError() - left.getEigenvalue() - left.getError());
                 left.setRightGap(newGap);
-            }
-            for (int i = Cluster.GetBeginIndex(cluster); i <= Cluster.GetEndIndex(cluster); i++)
-            {
-                EigenInfo info = block.getEigenInfo(i);
-                // Unshifted eigenvalues are recovered by adding back the representation's sigma,
-                // and this happens after the gap update. The gaps above therefore use the
-                // eigenvalues as they were before this step.
-                info.setEigenvalue(info.getShiftedEigenvalue() + Cluster.GetRepresentation(cluster).sigma());
             }
         }
 

@@ -110,7 +110,8 @@ namespace com.dortalix.jalrelor.algebra.linear.matrix.doubles.factorization.eige
 
 			double error = ei.getError();
 			double initialLowerBound = ei.getShiftedEigenvalue() - error;
-			double increment = error;
+			// A zero error starts the steps at the absolute tolerance, or the bound never moves.
+			double increment = error > 0.0 ? error : absoluteTolerance;
 
 			// Starts at int.MaxValue so that no real count can match it before the first Sturm
 			// count.
@@ -123,7 +124,7 @@ namespace com.dortalix.jalrelor.algebra.linear.matrix.doubles.factorization.eige
 				count = sc.count(initialLowerBound);
 				// The interval is widened by doubling steps until the count shows the bound lies
 				// left of eigenvalue i. For example, with an error of e the bound moves by e, then
-				// 2e, then 4e. A zero error never moves the bound.
+				// 2e, then 4e.
 				if (count > i - 1)
 				{
 					initialLowerBound -= increment;
@@ -132,7 +133,7 @@ namespace com.dortalix.jalrelor.algebra.linear.matrix.doubles.factorization.eige
 			} while (count > i - 1);
 
 			double initialUpperBound = ei.getShiftedEigenvalue() + error;
-			increment = error;
+			increment = error > 0.0 ? error : absoluteTolerance;
 
 			//continue until we are right of the ith eigenvalue
 			do

@@ -103,9 +103,10 @@ namespace com.dortalix.jalrelor.algebra.linear.matrix.doubles.factorization.eige
 			FPVectorParameter p = new FPVectorParameter(lambda, left, right);
 
 			bool doCalc = false;
-			// The limit is inclusive, so there are at most maximumIterationCount + 1 steps. The
-			// loop stops as soon as a step reports completion.
-			for (int i = 0; i <= maximumIterationCount && doCalc == false; ++i)
+			// There are at most maximumIterationCount + 2 steps: the last one carries out the
+			// recompute that the last allowed index requests. The loop stops as soon as a step
+			// reports completion.
+			for (int i = 0; i <= maximumIterationCount + 1 && doCalc == false; ++i)
 			{
 				doCalc = step(i, p, TOLERANCE, rightGap, aimerror);
 			}

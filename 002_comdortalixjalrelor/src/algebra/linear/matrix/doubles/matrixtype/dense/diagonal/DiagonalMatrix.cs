@@ -112,9 +112,9 @@ namespace com.dortalix.jalrelor.algebra.linear.matrix.doubles.matrixtype.dense.d
 		}
 
 		/// <summary>
-		/// The diagonal-times-diagonal product multiplies the two diagonals entry by entry and
-		/// never reads the other matrix's row or column counts. Every other kind of matrix goes to
-		/// the general product in the base class.
+		/// The diagonal-times-diagonal product multiplies the two diagonals entry by entry, as far
+		/// as the shorter one goes. Every other kind of matrix goes to the general product in the
+		/// base class.
 		/// </summary>
 		public override Matrix multiply(Matrix that)
 		{
@@ -123,14 +123,13 @@ namespace com.dortalix.jalrelor.algebra.linear.matrix.doubles.matrixtype.dense.d
 			{
 				double[] diag1 = this.storage.getDiagonal();
 				double[] diag2 = ((DiagonalMatrix) that).storage.getDiagonal();
-				double[] storage = new double[this.storage.dim];
-				for (int i = 0; i < this.storage.dim; i++)
+				double[] storage = new double[System.Math.Min(diag1.Length, diag2.Length)];
+				for (int i = 0; i < storage.Length; i++)
 				{
 					storage[i] = diag1[i] * diag2[i];
 				}
-				// The product is built from the diagonal array alone, so its row and column counts
-				// come from that constructor and not from this.rowCount or this.columnCount.
-				return new DiagonalMatrix(storage);
+				// The product has this matrix's rows and the other matrix's columns.
+				return new DiagonalMatrix(new DiagonalData(null, storage, null), this.rowCount, ((DiagonalMatrix) that).columnCount);
 			}
 			return base.multiply(that);
 		}
