@@ -56,6 +56,15 @@ namespace jalrelor.Tests.Algebra
             return A;
         }
 
+        /// <summary>T = [1 .5 0; .5 2 .5; 0 .5 4], an unreduced block with its eigenvalues refined against its root representation.</summary>
+        private static UnreducedBlock RefinedBlock()
+        {
+            Vector E = new DenseVector(0.5, 0.5);
+            UnreducedBlock block = new UnreducedBlock(1, 1, 3, 3, new DenseVector(1.0, 2.0, 4.0), E, E.multiply(E));
+            new EigenvalueRefinementForRRR(block, 1, 3, 0.0, 4e-16, 1e-300, block.getSpectralDiameter(), 3, block.getRootRepresentation()).compute();
+            return block;
+        }
+
         [Fact]
         public void EigenpairsOfASymmetricMatrix()
         {
@@ -132,11 +141,8 @@ namespace jalrelor.Tests.Algebra
         [Fact]
         public void SingletonVectorStoresTheRefinedEigenvalueBeforeTheGaps()
         {
-            // T = [1 .5 0; .5 2 .5; 0 .5 4], an unreduced block with its root representation
-            Vector E = new DenseVector(0.5, 0.5);
-            UnreducedBlock block = new UnreducedBlock(1, 1, 3, 3, new DenseVector(1.0, 2.0, 4.0), E, E.multiply(E));
+            UnreducedBlock block = RefinedBlock();
             LDDecomposition root = block.getRootRepresentation();
-            new EigenvalueRefinementForRRR(block, 1, 3, 0.0, 4e-16, 1e-300, block.getSpectralDiameter(), 3, root).compute();
             EigenInfo first = block.getEigenInfo(1);
             EigenInfo second = block.getEigenInfo(2);
             second.setEigenvalue(second.getShiftedEigenvalue() + root.sigma());
@@ -159,10 +165,8 @@ namespace jalrelor.Tests.Algebra
         [Fact]
         public async System.Threading.Tasks.Task RefinementBracketsAnEstimateWithZeroError()
         {
-            Vector E = new DenseVector(0.5, 0.5);
-            UnreducedBlock block = new UnreducedBlock(1, 1, 3, 3, new DenseVector(1.0, 2.0, 4.0), E, E.multiply(E));
+            UnreducedBlock block = RefinedBlock();
             LDDecomposition root = block.getRootRepresentation();
-            new EigenvalueRefinementForRRR(block, 1, 3, 0.0, 4e-16, 1e-300, block.getSpectralDiameter(), 3, root).compute();
             EigenInfo first = block.getEigenInfo(1);
             double shifted = first.getShiftedEigenvalue();
 
@@ -177,10 +181,8 @@ namespace jalrelor.Tests.Algebra
         [Fact]
         public void ClusterRefinementMeasuresGapsFromTheRefinedEigenvalues()
         {
-            Vector E = new DenseVector(0.5, 0.5);
-            UnreducedBlock block = new UnreducedBlock(1, 1, 3, 3, new DenseVector(1.0, 2.0, 4.0), E, E.multiply(E));
+            UnreducedBlock block = RefinedBlock();
             LDDecomposition root = block.getRootRepresentation();
-            new EigenvalueRefinementForRRR(block, 1, 3, 0.0, 4e-16, 1e-300, block.getSpectralDiameter(), 3, root).compute();
             EigenInfo[] info = { block.getEigenInfo(1), block.getEigenInfo(2), block.getEigenInfo(3) };
             foreach (EigenInfo e in info)
             {
