@@ -1,7 +1,7 @@
 // Stand-in for the scala package types that the 001_akka pieces name: the function traits Function1,
 // Function2 and PartialFunction, the markers Equals, Immutable and Serializable, Product, Option
-// (Some, None), Tuple2 and Predef's <:< (named baa by its callers). A plain stand-in: interfaces carry
-// only the members that something calls through them.
+// (Some, None), Tuple2 and Predef's <:< (Predef$$less$colon$less, here LessColonLess). A plain
+// stand-in: interfaces carry only the members that something calls through them.
 namespace scala
 {
     public interface Function1
@@ -76,6 +76,6 @@ namespace scala
     public static class Predef
     {
         // <:<[From, To]: the evidence that an element is a pair; applying it gives the element as To.
-        public abstract class baa : runtime.AbstractFunction1 { }
+        public abstract class LessColonLess : runtime.AbstractFunction1 { }
     }
 }

@@ -40,7 +40,7 @@ namespace jalrelor.Tests.Akka
             system.ActorOf(AkkaActor.Props.Create(() => new Watcher(child, watcher)));
             parent.Tell("stop", AkkaActor.ActorRefs.NoSender);
 
-            Assert.Same(scala.runtime.BoxedUnit.umk, await applied.Task.WaitAsync(TimeSpan.FromSeconds(5)));
+            Assert.Same(scala.runtime.BoxedUnit.UNIT, await applied.Task.WaitAsync(TimeSpan.FromSeconds(5)));
             Assert.True(await watcher.Task.WaitAsync(TimeSpan.FromSeconds(5)));
             await system.Terminate();
         }

@@ -29,7 +29,7 @@ namespace jalrelor.Tests.Akka
             Assert.Equal(-50, Box.I(bs.foldLeft(java.lang.Integer.valueOf(0), new Fn2((acc, x) => java.lang.Integer.valueOf(Box.I(acc) + Box.I(x))))));
 
             var seen = new List<int>();
-            bs.ForEach(new Fn(x => { seen.Add(Box.I(x)); return scala.runtime.BoxedUnit.umk; }));
+            bs.ForEach(new Fn(x => { seen.Add(Box.I(x)); return scala.runtime.BoxedUnit.UNIT; }));
             Assert.Equal(new[] { 1, 2, 3, -56 }, seen);
 
             Assert.Equal("[1; 2; 3; -56]", bs.mkString("[", "; ", "]"));

@@ -24,7 +24,7 @@ namespace akka.util {
         [global::IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Public | global::IKVM.Attributes.Modifiers.Bridge | global::IKVM.Attributes.Modifiers.Synthetic)]
         [global::System.ComponentModel.EditorBrowsable(global::System.ComponentModel.EditorBrowsableState.Never)]
         [global::IKVM.Attributes.LineNumberTable(251)]
-        public virtual global::scala.collection.GenMap ToMap(global::scala.Predef.baa ev)
+        public virtual global::scala.collection.GenMap ToMap(global::scala.Predef.LessColonLess ev)
         {
             return toMap(ev);
         }

@@ -31,7 +31,7 @@ namespace akka.util
             "<T:Ljava/lang/Object;U:Ljava/lang/Object;>(Lscala/Predef$$less$colon$less<Ljava/lang/Object;Lscala/Tuple2<TT;TU;>;>;)Lscala/collection/immutable/Map<TT;TU;>;"
             )]
         [LineNumberTable(251)]
-        public virtual scala.collection.immutable.Map toMap(Predef.baa ev)
+        public virtual scala.collection.immutable.Map toMap(Predef.LessColonLess ev)
         {
             return MixinInitializer02.toMap(this, ev);
         }

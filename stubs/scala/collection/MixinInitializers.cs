@@ -117,7 +117,7 @@ namespace scala.collection
         public static immutable.List toList(TraversableOnce self) => new immutable.List(Elems.of(self));
         public static immutable.Set toSet(TraversableOnce self) => new PlainSet(Elems.of(self));
         public static immutable.Vector toVector(TraversableOnce self) => new immutable.Vector(Elems.of(self));
-        public static immutable.Map toMap(TraversableOnce self, Predef.baa ev) => new PlainMap(Elems.of(self).Select(ev.apply));
+        public static immutable.Map toMap(TraversableOnce self, Predef.LessColonLess ev) => new PlainMap(Elems.of(self).Select(ev.apply));
         public static string mkString(TraversableOnce self, string start, string sep, string end) => addString(self, new mutable.StringBuilder(), start, sep, end).toString();
         public static string mkString(TraversableOnce self, string sep) => mkString(self, "", sep, "");
         public static string mkString(TraversableOnce self) => mkString(self, "");

@@ -1,5 +1,5 @@
-// Stand-in for scala.runtime: AbstractFunction1 (the base of Scala closures), BoxedUnit (its UNIT is
-// named umk by its callers) and BoxesRunTime (boxing to the java.lang boxes, and Scala's == on boxed
+// Stand-in for scala.runtime: AbstractFunction1 (the base of Scala closures), BoxedUnit (its UNIT
+// value) and BoxesRunTime (boxing to the java.lang boxes, and Scala's == on boxed
 // values, where numbers of different box types compare by value). FunctionOf and PartialFunctionOf
 // carry the functions that the trait helpers build.
 using System;
@@ -31,7 +31,7 @@ namespace scala.runtime
 
     public sealed class BoxedUnit : java.lang.Object
     {
-        public static readonly BoxedUnit umk = new BoxedUnit();
+        public static readonly BoxedUnit UNIT = new BoxedUnit();
         private BoxedUnit() { }
         public override string toString() => "()";
     }

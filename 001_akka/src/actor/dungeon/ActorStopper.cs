@@ -22,7 +22,7 @@ namespace akka.actor.dungeon
 		[MethodImplAttribute(MethodImplOptions.NoInlining)]
 		public void apply(global::akka.actor.ActorRef actor)
 		{
-			ifj.stop(actor);
+			cell.stop(actor);
 		}
 		
 		[global::IKVM.Attributes.LineNumberTable(145)]
@@ -36,24 +36,24 @@ namespace akka.actor.dungeon
 			apply((global::akka.actor.ActorRef) v1);
 			// Always returns the boxed unit, because the untyped Function1 contract requires an
 			// object result even though the typed apply has no value to give back.
-			return global::scala.runtime.BoxedUnit.umk;
+			return global::scala.runtime.BoxedUnit.UNIT;
 		}
 
 		[global::IKVM.Attributes.LineNumberTable(145)]
 		[MethodImplAttribute(MethodImplOptions.NoInlining)]
-		public ActorStopper(ActorCell a)
+		public ActorStopper(ActorCell cell)
 		{
 			// Rejects a null cell when the stopper is created, so a later apply can't fail on a
-			// null ifj.
-			if ((object) a == null)
+			// null cell.
+			if (cell == null)
 			{
 				throw new global::java.lang.NullPointerException();
 			}
-			ifj = a;
+			this.cell = cell;
 		}
 		
 		[global::IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Private | global::IKVM.Attributes.Modifiers.Final | global::IKVM.Attributes.Modifiers.Synthetic)]
-		ActorCell ifj;
+		ActorCell cell;
 
 		public const long serialVersionUID = 0L;
 
@@ -73,7 +73,7 @@ namespace akka.actor.dungeon
 		protected ActorStopper(SerializationInfo info, StreamingContext context)
 			: base()
 		{
-			// Restores ifj through the runtime's Java-style serialization, so the deserialized
+			// Restores the cell through the runtime's Java-style serialization, so the deserialized
 			// stopper acts on the cell that was written.
 			global::ikvm.@internal.Serialization.readObject(this, info);
 		}
