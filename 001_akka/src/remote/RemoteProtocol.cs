@@ -196,16 +196,16 @@ namespace akka.remote
             [global::IKVM.Attributes.LineNumberTable(5339)]
             public static akka.remote.RemoteProtocol.PropsProtocol.Builder newBuilder()
             {
-                return akka.remote.RemoteProtocol.PropsProtocol.Builder.zap();
+                return akka.remote.RemoteProtocol.PropsProtocol.Builder.Create();
             }
             
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             [global::IKVM.Attributes.LineNumberTable(5342)]
-            public static akka.remote.RemoteProtocol.PropsProtocol.Builder newBuilder(akka.remote.RemoteProtocol.PropsProtocol rppp)
+            public static akka.remote.RemoteProtocol.PropsProtocol.Builder newBuilder(akka.remote.RemoteProtocol.PropsProtocol prototype)
             {
                 // This copies the given message into a fresh builder. toBuilder uses it, so
                 // editing the builder never changes the original message.
-                return akka.remote.RemoteProtocol.PropsProtocol.newBuilder().mergeFrom(rppp);
+                return akka.remote.RemoteProtocol.PropsProtocol.newBuilder().mergeFrom(prototype);
             }
             
             internal static bool UseFieldBuilders()
@@ -220,7 +220,7 @@ namespace akka.remote
             [global::IKVM.Attributes.LineNumberTable(5079)]
             public static com.google.protobuf.Descriptors.Descriptor getDescriptor()
             {
-                return akka.remote.RemoteProtocol.yxk();
+                return akka.remote.RemoteProtocol.PropsProtocolDescriptor();
             }
             
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -477,9 +477,9 @@ namespace akka.remote
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             [global::IKVM.Attributes.LineNumberTable(new byte[] {
                     180, 115, 104})]
-            protected internal akka.remote.RemoteProtocol.PropsProtocol.Builder newBuilderForType(com.google.protobuf.GeneratedMessage.BuilderParent gmbp)
+            protected internal akka.remote.RemoteProtocol.PropsProtocol.Builder newBuilderForType(com.google.protobuf.GeneratedMessage.BuilderParent parent)
             {
-                akka.remote.RemoteProtocol.PropsProtocol.Builder builder = new akka.remote.RemoteProtocol.PropsProtocol.Builder(gmbp, (ConstructorMarker)null);
+                akka.remote.RemoteProtocol.PropsProtocol.Builder builder = new akka.remote.RemoteProtocol.PropsProtocol.Builder(parent, (ConstructorMarker)null);
                 return builder;
             }
 
@@ -525,15 +525,15 @@ namespace akka.remote
                 this.dispatcher_ = "";
                 this.deploy_ = akka.remote.RemoteProtocol.DeployProtocol.getDefaultInstance();
                 this.fromClassCreator_ = "";
-                this.creator_ = com.google.protobuf.ByteString.aaqz;
-                this.routerConfig_ = com.google.protobuf.ByteString.aaqz;
+                this.creator_ = com.google.protobuf.ByteString.EMPTY;
+                this.routerConfig_ = com.google.protobuf.ByteString.EMPTY;
             }
             
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             [global::IKVM.Attributes.LineNumberTable(5084)]
             protected internal override com.google.protobuf.GeneratedMessage.FieldAccessorTable internalGetFieldAccessorTable()
             {
-                return akka.remote.RemoteProtocol.yxx();
+                return akka.remote.RemoteProtocol.PropsProtocolFieldAccessorTable();
             }
             
             public akka.remote.RemoteProtocol.DeployProtocolOrBuilder getDeployOrBuilder()
@@ -593,9 +593,9 @@ namespace akka.remote
             [global::IKVM.Attributes.LineNumberTable(5275)]
             public static akka.remote.RemoteProtocol.PropsProtocol parseFrom(com.google.protobuf.ByteString bs)
             {
-                // Parsing merges the bytes into a new builder and then builds through zao, which
+                // Parsing merges the bytes into a new builder and then builds through BuildParsed, which
                 // is where a parse that lacks required fields is rejected.
-                return akka.remote.RemoteProtocol.PropsProtocol.Builder.zao((akka.remote.RemoteProtocol.PropsProtocol.Builder)((com.google.protobuf.AbstractMessage.Builder)akka.remote.RemoteProtocol.PropsProtocol.newBuilder()).mergeFrom(bs));
+                return akka.remote.RemoteProtocol.PropsProtocol.Builder.BuildParsed((akka.remote.RemoteProtocol.PropsProtocol.Builder)((com.google.protobuf.AbstractMessage.Builder)akka.remote.RemoteProtocol.PropsProtocol.newBuilder()).mergeFrom(bs));
             }
         }
     }

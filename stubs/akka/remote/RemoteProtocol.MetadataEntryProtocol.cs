@@ -51,7 +51,7 @@ namespace akka.remote
             private void initFields()
             {
                 key_ = "";
-                value_ = ByteString.aaqz;
+                value_ = ByteString.EMPTY;
             }
 
             public override bool isInitialized()
@@ -101,7 +101,7 @@ namespace akka.remote
             {
                 private int bitField0_;
                 private object key_ = "";
-                private ByteString value_ = ByteString.aaqz;
+                private ByteString value_ = ByteString.EMPTY;
 
                 private Builder() { }
 
@@ -112,7 +112,7 @@ namespace akka.remote
                 public Builder clear()
                 {
                     key_ = "";
-                    value_ = ByteString.aaqz;
+                    value_ = ByteString.EMPTY;
                     bitField0_ = 0;
                     return this;
                 }

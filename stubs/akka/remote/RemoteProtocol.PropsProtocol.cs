@@ -38,8 +38,8 @@ namespace akka.remote
                 private object dispatcher_ = "";
                 private DeployProtocol deploy_ = DeployProtocol.getDefaultInstance();
                 private object fromClassCreator_ = "";
-                private ByteString creator_ = ByteString.aaqz;
-                private ByteString routerConfig_ = ByteString.aaqz;
+                private ByteString creator_ = ByteString.EMPTY;
+                private ByteString routerConfig_ = ByteString.EMPTY;
 
                 private Builder() { }
 
@@ -47,23 +47,23 @@ namespace akka.remote
 
                 internal Builder(BuilderParent parent, ConstructorMarker marker) : this(parent) { }
 
-                // create() and buildParsed(builder), under the names the message calls.
-                internal static Builder zap() => new Builder();
+                // create() and buildParsed(builder), as MetadataEntryProtocol.Builder has them.
+                internal static Builder Create() => new Builder();
 
-                internal static PropsProtocol zao(Builder builder) => builder.buildParsed();
+                internal static PropsProtocol BuildParsed(Builder builder) => builder.buildParsed();
 
                 public Builder clear()
                 {
                     dispatcher_ = "";
                     deploy_ = DeployProtocol.getDefaultInstance();
                     fromClassCreator_ = "";
-                    creator_ = ByteString.aaqz;
-                    routerConfig_ = ByteString.aaqz;
+                    creator_ = ByteString.EMPTY;
+                    routerConfig_ = ByteString.EMPTY;
                     bitField0_ = 0;
                     return this;
                 }
 
-                public Builder clone() => zap().mergeFrom(buildPartial());
+                public Builder clone() => Create().mergeFrom(buildPartial());
 
                 public PropsProtocol getDefaultInstanceForType() => PropsProtocol.getDefaultInstance();
 

@@ -1,7 +1,7 @@
 // Stand-in for the parts of the generated akka.remote.RemoteProtocol (protoc output for
-// RemoteProtocol.proto) that no 001_akka file holds: the file's descriptors (yxk/yxx for PropsProtocol),
-// the access marker, the ...OrBuilder interfaces and the DeployProtocol message, written as protoc writes
-// them for the messages and fields the pieces name:
+// RemoteProtocol.proto) that no 001_akka file holds: the file's descriptors, the access marker, the
+// ...OrBuilder interfaces and the DeployProtocol message, written as protoc writes them for the messages
+// and fields the pieces name:
 //   message DeployProtocol { required string path = 1; }
 //   message PropsProtocol { required string dispatcher = 1; required DeployProtocol deploy = 2;
 //     optional string fromClassCreator = 3; optional bytes creator = 4; optional bytes routerConfig = 5; }
@@ -28,9 +28,9 @@ namespace akka.remote
         private RemoteProtocol() { }
 
         // The descriptor and the field accessor table of PropsProtocol.
-        internal static Descriptors.Descriptor yxk() => messageTypes[1];
+        internal static Descriptors.Descriptor PropsProtocolDescriptor() => messageTypes[1];
 
-        internal static GeneratedMessage.FieldAccessorTable yxx() => propsProtocolFieldAccessorTable;
+        internal static GeneratedMessage.FieldAccessorTable PropsProtocolFieldAccessorTable() => propsProtocolFieldAccessorTable;
 
         private static PBR.FileDescriptorProto FileProto()
         {

@@ -8,7 +8,7 @@ namespace com.google.protobuf
 {
     public sealed class ByteString : java.lang.Object
     {
-        public static readonly ByteString aaqz = new ByteString(PB.ByteString.Empty);
+        public static readonly ByteString EMPTY = new ByteString(PB.ByteString.Empty);
 
         internal readonly PB.ByteString bytes;
 
