@@ -33,7 +33,7 @@ namespace akka.kernel
 			// Name test only: the suffix match is case-sensitive, so "LIB.JAR" is rejected, and a
 			// directory entry named "x.jar/" ends in "/" and fails. A null entry throws before the
 			// name is read.
-			return java.lang.String.instancehelper_endsWith(((ZipEntry)a).getName(), ".jar");
+			return java.lang.String.instancehelper_endsWith(a.getName(), ".jar");
 		}
 
 		[Modifiers(Modifiers.Public | Modifiers.Final | Modifiers.Bridge | Modifiers.Synthetic)]
@@ -60,7 +60,7 @@ namespace akka.kernel
 		[SecurityCritical]
 		protected void GetObjectData(SerializationInfo a, StreamingContext b)
 		{
-			Serialization.writeObject((object) this, a);
+			Serialization.writeObject(this, a);
 		}
 
 		void ISerializable.GetObjectData(SerializationInfo p0, StreamingContext p1)
@@ -71,7 +71,7 @@ namespace akka.kernel
 		[HideFromJava]
 		protected JarFileFilter(SerializationInfo a, StreamingContext b)
 		{
-			Serialization.readObject((object) this, a);
+			Serialization.readObject(this, a);
 		}
 
 		public const long serialVersionUID = 0L;
