@@ -1,5 +1,5 @@
 // Stand-in for the Scala function trait helpers that the 001_akka pieces forward to: scala.ByteStringOps
-// (the static half of Function1, under the name its callers use) and MixinInitializer14 (that of
+// (the static half of Function1, under the name its callers use) and PartialFunctionClass (that of
 // PartialFunction). A plain stand-in: the primitive-specialised apply variants box the argument, apply
 // the function and unbox the result; every specialised compose is compose (first g, then the function)
 // and every specialised andThen is andThen (first the function, then g). toString prints a case class
@@ -139,7 +139,7 @@ namespace scala
         public static Function1 AndThenSpecialized24(Function1 self, Function1 g) => andThen(self, g);
     }
 
-    public static class MixinInitializer14
+    public static class PartialFunctionClass
     {
         public static void Initialize(object self) { }
 

@@ -16,7 +16,7 @@ namespace akka.util
 		[global::IKVM.Attributes.LineNumberTableAttribute(251)]
 		public virtual object aggregate(object z, global::scala.Function2/*scala.Function2*/ seqop, global::scala.Function2/*scala.Function2*/ combop)
 		{
-			return global::scala.collection.MixinInitializer02.aggregate((global::scala.collection.TraversableOnce) this, z, seqop, combop);
+			return global::scala.collection.TraversableOnceClass.aggregate(this, z, seqop, combop);
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -24,7 +24,7 @@ namespace akka.util
 		[global::IKVM.Attributes.LineNumberTableAttribute(251)]
 		public virtual object sum(global::scala.math.Numeric/*scala.math.Numeric*/ num)
 		{
-			return global::scala.collection.MixinInitializer02.sum((global::scala.collection.TraversableOnce) this, num);
+			return global::scala.collection.TraversableOnceClass.sum(this, num);
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -32,7 +32,7 @@ namespace akka.util
 		[global::IKVM.Attributes.LineNumberTableAttribute(251)]
 		public virtual object product(global::scala.math.Numeric/*scala.math.Numeric*/ num)
 		{
-			return global::scala.collection.MixinInitializer02.product((global::scala.collection.TraversableOnce) this, num);
+			return global::scala.collection.TraversableOnceClass.product(this, num);
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -40,7 +40,7 @@ namespace akka.util
 		[global::IKVM.Attributes.LineNumberTableAttribute(251)]
 		public virtual object min(global::scala.math.Ordering/*scala.math.Ordering*/ cmp)
 		{
-			return global::scala.collection.MixinInitializer02.min((global::scala.collection.TraversableOnce) this, cmp);
+			return global::scala.collection.TraversableOnceClass.min(this, cmp);
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -48,7 +48,7 @@ namespace akka.util
 		[global::IKVM.Attributes.LineNumberTableAttribute(251)]
 		public virtual object max(global::scala.math.Ordering/*scala.math.Ordering*/ cmp)
 		{
-			return global::scala.collection.MixinInitializer02.max((global::scala.collection.TraversableOnce) this, cmp);
+			return global::scala.collection.TraversableOnceClass.max(this, cmp);
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -56,7 +56,7 @@ namespace akka.util
 		[global::IKVM.Attributes.LineNumberTableAttribute(251)]
 		public virtual object maxBy(global::scala.Function1/*scala.Function1*/ f, global::scala.math.Ordering/*scala.math.Ordering*/ cmp)
 		{
-			return global::scala.collection.MixinInitializer02.maxBy((global::scala.collection.TraversableOnce) this, (global::scala.Function1) f, cmp);
+			return global::scala.collection.TraversableOnceClass.maxBy(this, f, cmp);
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -64,7 +64,7 @@ namespace akka.util
 		[global::IKVM.Attributes.LineNumberTableAttribute(251)]
 		public virtual object minBy(global::scala.Function1/*scala.Function1*/ f, global::scala.math.Ordering/*scala.math.Ordering*/ cmp)
 		{
-			return global::scala.collection.MixinInitializer02.minBy((global::scala.collection.TraversableOnce) this, (global::scala.Function1) f, cmp);
+			return global::scala.collection.TraversableOnceClass.minBy(this, f, cmp);
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -72,7 +72,7 @@ namespace akka.util
 		[global::IKVM.Attributes.LineNumberTableAttribute(251)]
 		public virtual void copyToBuffer(global::scala.collection.mutable.Buffer/*scala.collection.mutable.Buffer*/ dest)
 		{
-			global::scala.collection.MixinInitializer02.copyToBuffer((global::scala.collection.TraversableOnce) this, dest);
+			global::scala.collection.TraversableOnceClass.copyToBuffer(this, dest);
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -80,7 +80,7 @@ namespace akka.util
 		[global::IKVM.Attributes.LineNumberTableAttribute(251)]
 		public virtual void copyToArray(object xs, int start)
 		{
-			global::scala.collection.MixinInitializer02.copyToArray((global::scala.collection.TraversableOnce)this, xs, start);
+			global::scala.collection.TraversableOnceClass.copyToArray(this, xs, start);
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -88,7 +88,7 @@ namespace akka.util
 		[global::IKVM.Attributes.LineNumberTableAttribute(251)]
 		public virtual void copyToArray(object xs)
 		{
-			global::scala.collection.MixinInitializer02.copyToArray((global::scala.collection.TraversableOnce)this, xs);
+			global::scala.collection.TraversableOnceClass.copyToArray(this, xs);
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -96,7 +96,7 @@ namespace akka.util
 		[global::IKVM.Attributes.LineNumberTableAttribute(251)]
 		public virtual global::scala.collection.immutable.List toList()
 		{
-			return global::scala.collection.MixinInitializer02.toList((global::scala.collection.TraversableOnce) this);
+			return global::scala.collection.TraversableOnceClass.toList(this);
 		}
 
 	}

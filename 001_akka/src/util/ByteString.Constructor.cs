@@ -21,29 +21,29 @@ namespace akka.util
         [global::IKVM.Attributes.LineNumberTableAttribute((ushort)251), global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public ByteString()
         {
-            scala.collection.MixinInitializer01.Initialize(this);
-            scala.collection.MixinInitializer02.Initialize(this);
-            scala.collection.MixinInitializer03.Initialize(this);
-            scala.collection.MixinInitializer04.Initialize(this);
-            scala.collection.generic.MixinInitializer05.Initialize(this);
-            scala.collection.MixinInitializer06.Initialize(this);
-            scala.collection.MixinInitializer07.Initialize(this);
-            scala.collection.immutable.MixinInitializer08.Initialize(this);
-            scala.collection.MixinInitializer09.Initialize(this);
-            scala.collection.MixinInitializer10.Initialize(this);
-            scala.collection.MixinInitializer11.Initialize(this);
-            scala.collection.immutable.MixinInitializer12.Initialize(this);
+            scala.collection.GenTraversableOnceClass.Initialize(this);
+            scala.collection.TraversableOnceClass.Initialize(this);
+            scala.collection.ParallelizableClass.Initialize(this);
+            scala.collection.TraversableLikeClass.Initialize(this);
+            scala.collection.generic.GenericTraversableTemplateClass.Initialize(this);
+            scala.collection.GenTraversableClass.Initialize(this);
+            scala.collection.TraversableClass.Initialize(this);
+            scala.collection.immutable.TraversableClass.Initialize(this);
+            scala.collection.GenIterableClass.Initialize(this);
+            scala.collection.IterableLikeClass.Initialize(this);
+            scala.collection.IterableClass.Initialize(this);
+            scala.collection.immutable.IterableClass.Initialize(this);
             scala.ByteStringOps.Initialize(this);
-            scala.MixinInitializer14.Initialize(this);
-            scala.collection.MixinInitializer15.Initialize(this);
-            scala.collection.MixinInitializer16.Initialize(this);
-            scala.collection.MixinInitializer17.Initialize(this);
-            scala.collection.MixinInitializer18.Initialize(this);
-            scala.collection.immutable.MixinInitializer19.Initialize(this);
-            scala.collection.MixinInitializer20.Initialize(this);
-            scala.collection.MixinInitializer21.Initialize(this);
-            scala.collection.immutable.MixinInitializer22.Initialize(this);
-            scala.collection.MixinInitializer23.Initialize(this);
+            scala.PartialFunctionClass.Initialize(this);
+            scala.collection.GenSeqLikeClass.Initialize(this);
+            scala.collection.GenSeqClass.Initialize(this);
+            scala.collection.SeqLikeClass.Initialize(this);
+            scala.collection.SeqClass.Initialize(this);
+            scala.collection.immutable.SeqClass.Initialize(this);
+            scala.collection.IndexedSeqLikeClass.Initialize(this);
+            scala.collection.IndexedSeqClass.Initialize(this);
+            scala.collection.immutable.IndexedSeqClass.Initialize(this);
+            scala.collection.IndexedSeqOptimizedClass.Initialize(this);
         }
 
         [global::IKVM.Attributes.HideFromJavaAttribute]

@@ -15,7 +15,7 @@ namespace akka.util
         [LineNumberTable(251)]
         public virtual scala.collection.immutable.Set toSet()
         {
-            return MixinInitializer02.toSet(this);
+            return TraversableOnceClass.toSet(this);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -23,7 +23,7 @@ namespace akka.util
         [LineNumberTable(251)]
         public virtual Vector toVector()
         {
-            return MixinInitializer02.toVector(this);
+            return TraversableOnceClass.toVector(this);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -33,49 +33,49 @@ namespace akka.util
         [LineNumberTable(251)]
         public virtual scala.collection.immutable.Map toMap(Predef.LessColonLess ev)
         {
-            return MixinInitializer02.toMap(this, ev);
+            return TraversableOnceClass.toMap(this, ev);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         [LineNumberTable(251)]
         public virtual string mkString(string start, string sep, string end)
         {
-            return MixinInitializer02.mkString((TraversableOnce) this, start, sep, end);
+            return TraversableOnceClass.mkString(this, start, sep, end);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         [LineNumberTable(251)]
         public virtual string mkString(string sep)
         {
-            return MixinInitializer02.mkString((TraversableOnce) this, sep);
+            return TraversableOnceClass.mkString(this, sep);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         [LineNumberTable(251)]
         public virtual string mkString()
         {
-            return MixinInitializer02.mkString((TraversableOnce) this);
+            return TraversableOnceClass.mkString(this);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         [LineNumberTable(251)]
         public virtual scala.collection.mutable.StringBuilder addString(scala.collection.mutable.StringBuilder b, string start, string sep, string end)
         {
-            return MixinInitializer02.addString((TraversableOnce) this, b, start, sep, end);
+            return TraversableOnceClass.addString(this, b, start, sep, end);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         [LineNumberTable(251)]
         public virtual scala.collection.mutable.StringBuilder addString(scala.collection.mutable.StringBuilder b, string sep)
         {
-            return MixinInitializer02.addString((TraversableOnce) this, b, sep);
+            return TraversableOnceClass.addString(this, b, sep);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         [LineNumberTable(251)]
         public virtual scala.collection.mutable.StringBuilder addString(scala.collection.mutable.StringBuilder b)
         {
-            return MixinInitializer02.addString((TraversableOnce) this, b);
+            return TraversableOnceClass.addString(this, b);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -84,7 +84,7 @@ namespace akka.util
         [Obsolete]
         public virtual object FoldSameType(object z, Function2 op)
         {
-            return MixinInitializer01.mqv(this, z, op);
+            return GenTraversableOnceClass.FoldSameType(this, z, op);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

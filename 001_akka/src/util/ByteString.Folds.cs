@@ -13,15 +13,15 @@ namespace akka.util {
         /// </returns>
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public virtual global::scala.collection.Parallel par() {
-            return scala.collection.MixinInitializer03.par(this);
+            return scala.collection.ParallelizableClass.par(this);
         }
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public virtual global::scala.collection.immutable.List reversed() {
-            return scala.collection.MixinInitializer02.reversed(this);
+            return scala.collection.TraversableOnceClass.reversed(this);
         }
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public virtual bool nonEmpty() {
-            return scala.collection.MixinInitializer02.nonEmpty(this);
+            return scala.collection.TraversableOnceClass.nonEmpty(this);
         }
         /// <summary>
         /// Counts the number of elements in the $coll which satisfy a predicate.
@@ -34,7 +34,7 @@ namespace akka.util {
         /// </returns>
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public virtual int count(global::scala.Function1 p) {
-            return scala.collection.MixinInitializer02.count(this, p);
+            return scala.collection.TraversableOnceClass.count(this, p);
         }
         /// <attribute>
         /// Use <code>collect</code> instead of <code>filter</code> and <code>map</code>
@@ -52,7 +52,7 @@ namespace akka.util {
         /// </returns>
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public virtual global::scala.Option collectFirst(global::scala.PartialFunction pf) {
-            return scala.collection.MixinInitializer02.collectFirst(this, pf);
+            return scala.collection.TraversableOnceClass.collectFirst(this, pf);
         }
         /// <attribute>
         /// <c>
@@ -84,7 +84,7 @@ namespace akka.util {
         /// </returns>
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public virtual object FoldLeft(object z, scala.Function2 op) {
-            return scala.collection.MixinInitializer02.ntr(this, z, op);
+            return scala.collection.TraversableOnceClass.FoldLeft(this, z, op);
         }
         /// <attribute>
         /// <c>
@@ -116,7 +116,7 @@ namespace akka.util {
         /// </returns>
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public virtual object FoldRight(object z, scala.Function2 op) {
-            return scala.collection.MixinInitializer02.nts(this, z, op);
+            return scala.collection.TraversableOnceClass.FoldRight(this, z, op);
         }
         /// <summary>
         /// Optionally applies a binary operator to all elements of this $coll,
@@ -131,7 +131,7 @@ namespace akka.util {
         /// </returns>
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public virtual global::scala.Option reduceLeftOption(scala.Function2 op) {
-            return scala.collection.MixinInitializer02.reduceLeftOption(this, op);
+            return scala.collection.TraversableOnceClass.reduceLeftOption(this, op);
         }
         /// <summary>
         /// Optionally applies a binary operator to all elements of this $coll, going right to left.
@@ -145,7 +145,7 @@ namespace akka.util {
         /// </returns>
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public virtual global::scala.Option reduceRightOption(scala.Function2 op) {
-            return scala.collection.MixinInitializer02.reduceRightOption(this, op);
+            return scala.collection.TraversableOnceClass.reduceRightOption(this, op);
         }
         /// <summary>
         /// Reduces the elements of this $coll using the specified associative binary operator.
@@ -158,7 +158,7 @@ namespace akka.util {
         /// </returns>
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public virtual object reduce(scala.Function2 op) {
-            return scala.collection.MixinInitializer02.reduce(this, op);
+            return scala.collection.TraversableOnceClass.reduce(this, op);
         }
         /// <summary>
         /// Optionally applies a binary operator to all elements of this $coll,
@@ -173,7 +173,7 @@ namespace akka.util {
         /// </returns>
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public virtual global::scala.Option reduceOption(scala.Function2 op) {
-            return scala.collection.MixinInitializer02.reduceOption(this, op);
+            return scala.collection.TraversableOnceClass.reduceOption(this, op);
         }
         /// <summary>
         /// Folds the elements of this $coll using the specified associative binary
@@ -199,7 +199,7 @@ namespace akka.util {
         /// </returns>
         [global::System.Runtime.CompilerServices.MethodImplAttribute(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         public virtual object fold(object z, scala.Function2 op) {
-            return scala.collection.MixinInitializer02.fold(this, z, op);
+            return scala.collection.TraversableOnceClass.fold(this, z, op);
         }
     }
 }

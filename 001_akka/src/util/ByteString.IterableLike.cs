@@ -39,7 +39,7 @@ namespace akka.util
 		[Signature("()Lscala/collection/Iterable<Ljava/lang/Object;>;")]
 		public virtual Iterable toIterable()
 		{
-			return MixinInitializer10.toIterable(this);
+			return IterableLikeClass.toIterable(this);
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -47,7 +47,7 @@ namespace akka.util
 		[Signature("()Lscala/collection/Iterator<Ljava/lang/Object;>;")]
 		public virtual Iterator toIterator()
 		{
-			return MixinInitializer10.toIterator(this);
+			return IterableLikeClass.toIterator(this);
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -55,7 +55,7 @@ namespace akka.util
 		[Signature("(I)Lscala/collection/Iterator<Lakka/util/ByteString;>;")]
 		public virtual Iterator grouped(int size)
 		{
-			return MixinInitializer10.grouped(this, size);
+			return IterableLikeClass.grouped(this, size);
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -63,7 +63,7 @@ namespace akka.util
 		[Signature("(I)Lscala/collection/Iterator<Lakka/util/ByteString;>;")]
 		public virtual Iterator sliding(int size)
 		{
-			return MixinInitializer10.sliding((IterableLike)this, size);
+			return IterableLikeClass.sliding(this, size);
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -71,7 +71,7 @@ namespace akka.util
 		[Signature("(II)Lscala/collection/Iterator<Lakka/util/ByteString;>;")]
 		public virtual Iterator sliding(int size, int step)
 		{
-			return MixinInitializer10.sliding((IterableLike)this, size, step);
+			return IterableLikeClass.sliding(this, size, step);
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -79,7 +79,7 @@ namespace akka.util
 		[Signature("<B:Ljava/lang/Object;A1:Ljava/lang/Object;That:Ljava/lang/Object;>(Lscala/collection/GenIterable<TB;>;TA1;TB;Lscala/collection/generic/CanBuildFrom<Lakka/util/ByteString;Lscala/Tuple2<TA1;TB;>;TThat;>;)TThat;")]
 		public virtual object zipAll(GenIterable that, object thisElem, object thatElem, CanBuildFrom bf)
 		{
-			return MixinInitializer10.zipAll(this, that, thisElem, thatElem, bf);
+			return IterableLikeClass.zipAll(this, that, thisElem, thatElem, bf);
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -87,14 +87,14 @@ namespace akka.util
 		[Signature("()Lscala/collection/immutable/Stream<Ljava/lang/Object;>;")]
 		public virtual Stream toStream()
 		{
-			return MixinInitializer10.toStream(this);
+			return IterableLikeClass.toStream(this);
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[LineNumberTable(251)]
 		public virtual bool canEqual(object that)
 		{
-			return MixinInitializer10.canEqual(this, that);
+			return IterableLikeClass.canEqual(this, that);
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
@@ -102,7 +102,7 @@ namespace akka.util
 		[Signature("<B:Ljava/lang/Object;>()Lscala/collection/mutable/Builder<TB;Lscala/collection/immutable/IndexedSeq<TB;>;>;")]
 		public virtual Builder genericBuilder()
 		{
-			return MixinInitializer05.genericBuilder(this);
+			return GenericTraversableTemplateClass.genericBuilder(this);
 		}
 	}
 }

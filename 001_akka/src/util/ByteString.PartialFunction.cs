@@ -10,7 +10,7 @@ namespace akka.util
         [LineNumberTable((ushort)251)]
         public virtual int lastIndexOf(object elem)
         {
-            return scala.collection.MixinInitializer15.lastIndexOf((scala.collection.GenSeqLike)this, elem);
+            return scala.collection.GenSeqLikeClass.lastIndexOf(this, elem);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -18,7 +18,7 @@ namespace akka.util
         [LineNumberTable((ushort)251)]
         public virtual int lastIndexOf(object elem, int end)
         {
-            return scala.collection.MixinInitializer15.lastIndexOf((scala.collection.GenSeqLike)this, elem, end);
+            return scala.collection.GenSeqLikeClass.lastIndexOf(this, elem, end);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -26,7 +26,7 @@ namespace akka.util
         [LineNumberTable((ushort)251)]
         public virtual int lastIndexWhere(scala.Function1 p)
         {
-            return scala.collection.MixinInitializer15.lastIndexWhere(this, p);
+            return scala.collection.GenSeqLikeClass.lastIndexWhere(this, p);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -34,14 +34,14 @@ namespace akka.util
         [LineNumberTable((ushort)251)]
         public virtual bool startsWith(scala.collection.GenSeq that)
         {
-            return scala.collection.MixinInitializer15.startsWith(this, that);
+            return scala.collection.GenSeqLikeClass.startsWith(this, that);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         [LineNumberTable((ushort)251)]
         public override bool equals(object that)
         {
-            return scala.collection.MixinInitializer15.equals(this, that);
+            return scala.collection.GenSeqLikeClass.equals(this, that);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -49,7 +49,7 @@ namespace akka.util
         [LineNumberTable((ushort)251)]
         public virtual scala.PartialFunction orElse(scala.PartialFunction that)
         {
-            return scala.MixinInitializer14.orElse(this, that);
+            return scala.PartialFunctionClass.orElse(this, that);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -57,7 +57,7 @@ namespace akka.util
         [LineNumberTable((ushort)251)]
         public virtual scala.PartialFunction andThen(scala.Function1 k)
         {
-            return scala.MixinInitializer14.andThen(this, k);
+            return scala.PartialFunctionClass.andThen(this, k);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -65,7 +65,7 @@ namespace akka.util
         [LineNumberTable((ushort)251)]
         public virtual scala.Function1 lift()
         {
-            return scala.MixinInitializer14.lift(this);
+            return scala.PartialFunctionClass.lift(this);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -73,7 +73,7 @@ namespace akka.util
         [LineNumberTable((ushort)251)]
         public virtual object applyOrElse(object x, scala.Function1 @default)
         {
-            return scala.MixinInitializer14.applyOrElse(this, x, @default);
+            return scala.PartialFunctionClass.applyOrElse(this, x, @default);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -81,7 +81,7 @@ namespace akka.util
         [LineNumberTable((ushort)251)]
         public virtual scala.Function1 runWith(scala.Function1 action)
         {
-            return scala.MixinInitializer14.runWith(this, action);
+            return scala.PartialFunctionClass.runWith(this, action);
         }
     }
 }

@@ -14,75 +14,75 @@ namespace akka.util
         [Signature("<B:Ljava/lang/Object;>(Lscala/collection/GenSeq<TB;>;I)I")]
         public virtual int lastIndexOfSlice(GenSeq that, int end)
         {
-            return MixinInitializer17.lastIndexOfSlice((SeqLike) this, that, end);
+            return SeqLikeClass.lastIndexOfSlice(this, that, end);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         [Signature("<B:Ljava/lang/Object;>(Lscala/collection/GenSeq<TB;>;)Z")]
         public virtual bool containsSlice(GenSeq that)
         {
-            return MixinInitializer17.containsSlice(this, that);
+            return SeqLikeClass.containsSlice(this, that);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual bool contains(object elem)
         {
-            return MixinInitializer17.contains(this, elem);
+            return SeqLikeClass.contains(this, elem);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         [Signature("<B:Ljava/lang/Object;That:Ljava/lang/Object;>(Lscala/collection/GenSeq<TB;>;Lscala/collection/generic/CanBuildFrom<Lakka/util/ByteString;TB;TThat;>;)TThat;")]
         public virtual object union(GenSeq that, CanBuildFrom bf)
         {
-            return MixinInitializer17.union(this, that, bf);
+            return SeqLikeClass.union(this, that, bf);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         [Signature("<B:Ljava/lang/Object;>(Lscala/collection/GenSeq<TB;>;)Lakka/util/ByteString;")]
         public virtual object diff(GenSeq that)
         {
-            return MixinInitializer17.diff(this, that);
+            return SeqLikeClass.diff(this, that);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         [Signature("<B:Ljava/lang/Object;>(Lscala/collection/GenSeq<TB;>;)Lakka/util/ByteString;")]
         public virtual object intersect(GenSeq that)
         {
-            return MixinInitializer17.intersect(this, that);
+            return SeqLikeClass.intersect(this, that);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual object distinct()
         {
-            return MixinInitializer17.distinct(this);
+            return SeqLikeClass.distinct(this);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         [Signature("<B:Ljava/lang/Object;That:Ljava/lang/Object;>(ILscala/collection/GenSeq<TB;>;ILscala/collection/generic/CanBuildFrom<Lakka/util/ByteString;TB;TThat;>;)TThat;")]
         public virtual object patch(int from, GenSeq patch, int replaced, CanBuildFrom bf)
         {
-            return MixinInitializer17.patch(this, from, patch, replaced, bf);
+            return SeqLikeClass.patch(this, from, patch, replaced, bf);
         }
 
         [Signature("<B:Ljava/lang/Object;That:Ljava/lang/Object;>(ITB;Lscala/collection/generic/CanBuildFrom<Lakka/util/ByteString;TB;TThat;>;)TThat;")]
         [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual object updated(int index, object elem, CanBuildFrom bf)
         {
-            return MixinInitializer17.updated(this, index, elem, bf);
+            return SeqLikeClass.updated(this, index, elem, bf);
         }
 
         [Signature("<B:Ljava/lang/Object;That:Ljava/lang/Object;>(TB;Lscala/collection/generic/CanBuildFrom<Lakka/util/ByteString;TB;TThat;>;)TThat;")]
         [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual object PrependElement(object elem, CanBuildFrom bf)
         {
-            return MixinInitializer17.ngy(this, elem, bf);
+            return SeqLikeClass.PrependElement(this, elem, bf);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         [Signature("<B:Ljava/lang/Object;That:Ljava/lang/Object;>(TB;Lscala/collection/generic/CanBuildFrom<Lakka/util/ByteString;TB;TThat;>;)TThat;")]
         public virtual object AppendElement(object elem, CanBuildFrom bf)
         {
-            return MixinInitializer17.ngz(this, elem, bf);
+            return SeqLikeClass.AppendElement(this, elem, bf);
         }
     }
 }

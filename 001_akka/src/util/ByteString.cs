@@ -17,76 +17,76 @@ namespace akka.util
 		[Signature("(Lscala/Function1<Ljava/lang/Object;Ljava/lang/Object;>;)Z")]
 		public virtual bool forall(scala.Function1 p)
 		{
-			return MixinInitializer23.forall(this, p);
+			return IndexedSeqOptimizedClass.forall(this, p);
 		}
         [LineNumberTable(251)]
         [MethodImpl(MethodImplOptions.NoInlining)]
         [Signature("(Lscala/Function1<Ljava/lang/Object;Ljava/lang/Object;>;)Z")]
         public virtual bool exists(scala.Function1 p)
         {
-            return MixinInitializer23.exists(this, p);
+            return IndexedSeqOptimizedClass.exists(this, p);
         }
         [LineNumberTable(251)]
         [MethodImpl(MethodImplOptions.NoInlining)]
         [Signature("(Lscala/Function1<Ljava/lang/Object;Ljava/lang/Object;>;)Lscala/Option<Ljava/lang/Object;>;")]
         public virtual scala.Option find(scala.Function1 p)
         {
-            return MixinInitializer23.find(this, p);
+            return IndexedSeqOptimizedClass.find(this, p);
         }
         [LineNumberTable(251)]
         [MethodImpl(MethodImplOptions.NoInlining)]
         [Signature("<B:Ljava/lang/Object;>(TB;Lscala/Function2<TB;Ljava/lang/Object;TB;>;)TB;")]
         public virtual object foldLeft(object z, scala.Function2 op)
         {
-            return MixinInitializer23.foldLeft(this, z, op);
+            return IndexedSeqOptimizedClass.foldLeft(this, z, op);
         }
         [LineNumberTable(251)]
         [MethodImpl(MethodImplOptions.NoInlining)]
         [Signature("<B:Ljava/lang/Object;>(TB;Lscala/Function2<Ljava/lang/Object;TB;TB;>;)TB;")]
         public virtual object foldRight(object z, scala.Function2 op)
         {
-            return MixinInitializer23.foldRight(this, z, op);
+            return IndexedSeqOptimizedClass.foldRight(this, z, op);
         }
         [LineNumberTable(251)]
         [MethodImpl(MethodImplOptions.NoInlining)]
         [Signature("<B:Ljava/lang/Object;>(Lscala/Function2<TB;Ljava/lang/Object;TB;>;)TB;")]
         public virtual object reduceLeft(scala.Function2 op)
         {
-            return MixinInitializer23.reduceLeft(this, op);
+            return IndexedSeqOptimizedClass.reduceLeft(this, op);
         }
         [LineNumberTable(251)]
         [MethodImpl(MethodImplOptions.NoInlining)]
         [Signature("<B:Ljava/lang/Object;>(Lscala/Function2<Ljava/lang/Object;TB;TB;>;)TB;")]
         public virtual object reduceRight(scala.Function2 op)
         {
-            return MixinInitializer23.reduceRight(this, op);
+            return IndexedSeqOptimizedClass.reduceRight(this, op);
         }
         [LineNumberTable(251)]
         [MethodImpl(MethodImplOptions.NoInlining)]
         [Signature("<A1:Ljava/lang/Object;B:Ljava/lang/Object;That:Ljava/lang/Object;>(Lscala/collection/GenIterable<TB;>;Lscala/collection/generic/CanBuildFrom<Lakka/util/ByteString;Lscala/Tuple2<TA1;TB;>;TThat;>;)TThat;")]
         public virtual object zip(scala.collection.GenIterable that, CanBuildFrom bf)
         {
-            return MixinInitializer23.zip(this, that, bf);
+            return IndexedSeqOptimizedClass.zip(this, that, bf);
         }
         [LineNumberTable(251)]
         [MethodImpl(MethodImplOptions.NoInlining)]
         [Signature("<A1:Ljava/lang/Object;That:Ljava/lang/Object;>(Lscala/collection/generic/CanBuildFrom<Lakka/util/ByteString;Lscala/Tuple2<TA1;Ljava/lang/Object;>;TThat;>;)TThat;")]
         public virtual object zipWithIndex(CanBuildFrom bf)
         {
-            return MixinInitializer23.zipWithIndex(this, bf);
+            return IndexedSeqOptimizedClass.zipWithIndex(this, bf);
         }
         [LineNumberTable(251)]
         [MethodImpl(MethodImplOptions.NoInlining)]
         [Signature("<B:Ljava/lang/Object;>(Lscala/collection/GenIterable<TB;>;)Z")]
         public virtual bool sameElements(scala.collection.GenIterable that)
         {
-            return MixinInitializer23.sameElements(this, that);
+            return IndexedSeqOptimizedClass.sameElements(this, that);
         }
         [LineNumberTable(251)]
         [MethodImpl(MethodImplOptions.NoInlining)]
         public virtual int lengthCompare(int len)
         {
-            return MixinInitializer23.lengthCompare(this, len);
+            return IndexedSeqOptimizedClass.lengthCompare(this, len);
         }
 	}
 }

@@ -30,7 +30,7 @@ namespace akka.util
 
         public virtual scala.collection.mutable.Builder newBuilder() => new ByteStringBuilder();
 
-        public virtual scala.collection.immutable.Map groupBy(scala.Function1 f) => scala.collection.MixinInitializer04.groupBy(this, f);
+        public virtual scala.collection.immutable.Map groupBy(scala.Function1 f) => scala.collection.TraversableLikeClass.groupBy(this, f);
 
         public override int hashCode()
         {

@@ -1,7 +1,7 @@
 // Stand-in for the Scala collection traits (scala.collection, .generic, .immutable, .mutable) that the
 // 001_akka pieces name. A plain stand-in: the traits are interfaces in Scala's inheritance order, empty
-// markers except for the members the trait helpers (MixinInitializerNN) call through them: iterator,
-// apply and length, newBuilder, stringPrefix; a Builder takes elements and gives its result.
+// markers except for the members the trait classes (TraversableOnceClass, ...) call through them:
+// iterator, apply and length, newBuilder, stringPrefix; a Builder takes elements and gives its result.
 namespace scala.collection
 {
     public interface GenTraversableOnce { }

@@ -26,15 +26,15 @@ namespace scala.collection
 
         public virtual mutable.Builder newBuilder() => new PlainBuilder(xs => new immutable.Vector(xs));
 
-        public string stringPrefix() => MixinInitializer04.stringPrefix(this);
+        public string stringPrefix() => TraversableLikeClass.stringPrefix(this);
 
         public bool canEqual(object that) => true;
 
-        public override bool equals(object that) => MixinInitializer15.equals(this, that);
+        public override bool equals(object that) => GenSeqLikeClass.equals(this, that);
 
         public override int hashCode() => elems.Aggregate(elems.Length, (h, x) => h * 31 + (x == null ? 0 : x.GetHashCode()));
 
-        public override string toString() => MixinInitializer17.toString(this);
+        public override string toString() => SeqLikeClass.toString(this);
     }
 
     internal sealed class PlainIterator : java.lang.Object, Iterator

@@ -1,8 +1,9 @@
-// Stand-in for the Scala trait helper classes (the static halves of the collection traits) that the
-// akka.util.ByteString pieces forward to: MixinInitializer01..23 and their Initialize hooks. A plain
-// stand-in: each helper computes what its forwarder asks over the collection's iterator, apply and
-// length, and builds collection results with the collection's own newBuilder (or the CanBuildFrom it is
-// given). Elems holds the shared plumbing.
+// Stand-in for the Scala trait implementation classes (Trait$class, the static halves of the collection
+// traits, here TraitClass) that the akka.util.ByteString pieces forward to, with their Initialize ($init$)
+// hooks. The symbolic members keep the names of their ByteString forwarders: FoldLeft (/:), FoldRight (:\),
+// FoldSameType (/:\), PrependElement (+:) and AppendElement (:+). A plain stand-in: each helper computes
+// what its forwarder asks over the collection's iterator, apply and length, and builds collection results
+// with the collection's own newBuilder (or the CanBuildFrom it is given). Elems holds the shared plumbing.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -72,27 +73,27 @@ namespace scala.collection
         internal static Iterator reprs(object self, IEnumerable<IEnumerable<object>> parts) => new PlainIterator(parts.Select(p => repr(self, p)).ToList());
     }
 
-    public static class MixinInitializer01
+    public static class GenTraversableOnceClass
     {
         public static void Initialize(object self) { }
-        public static object mqv(TraversableOnce self, object z, Function2 op) => MixinInitializer02.fold(self, z, op);
+        public static object FoldSameType(TraversableOnce self, object z, Function2 op) => TraversableOnceClass.fold(self, z, op);
     }
 
-    public static class MixinInitializer02
+    public static class TraversableOnceClass
     {
         public static void Initialize(object self) { }
         public static immutable.List reversed(TraversableOnce self) { var xs = Elems.of(self); xs.Reverse(); return new immutable.List(xs); }
         public static bool nonEmpty(TraversableOnce self) => Elems.of(self).Count > 0;
         public static int count(TraversableOnce self, Function1 p) => Elems.of(self).Count(x => Elems.test(p, x));
         public static Option collectFirst(TraversableOnce self, PartialFunction pf) => Elems.option(Elems.of(self).Where(pf.isDefinedAt).Select(pf.apply));
-        public static object ntr(TraversableOnce self, object z, Function2 op) => Elems.of(self).Aggregate(z, op.apply);
-        public static object nts(TraversableOnce self, object z, Function2 op) => Enumerable.Reverse(Elems.of(self)).Aggregate(z, (acc, x) => op.apply(x, acc));
+        public static object FoldLeft(TraversableOnce self, object z, Function2 op) => Elems.of(self).Aggregate(z, op.apply);
+        public static object FoldRight(TraversableOnce self, object z, Function2 op) => Enumerable.Reverse(Elems.of(self)).Aggregate(z, (acc, x) => op.apply(x, acc));
         public static Option reduceLeftOption(TraversableOnce self, Function2 op) { var xs = Elems.of(self); return xs.Count == 0 ? None.Instance : new Some(Elems.reduce(xs, op.apply, "reduceLeft")); }
         public static Option reduceRightOption(TraversableOnce self, Function2 op) { var xs = Elems.of(self); xs.Reverse(); return xs.Count == 0 ? None.Instance : new Some(Elems.reduce(xs, (acc, x) => op.apply(x, acc), "reduceRight")); }
         public static object reduce(TraversableOnce self, Function2 op) => Elems.reduce(Elems.of(self), op.apply, "reduceLeft");
         public static Option reduceOption(TraversableOnce self, Function2 op) => reduceLeftOption(self, op);
-        public static object fold(TraversableOnce self, object z, Function2 op) => ntr(self, z, op);
-        public static object aggregate(TraversableOnce self, object z, Function2 seqop, Function2 combop) => ntr(self, z, seqop);
+        public static object fold(TraversableOnce self, object z, Function2 op) => FoldLeft(self, z, op);
+        public static object aggregate(TraversableOnce self, object z, Function2 seqop, Function2 combop) => FoldLeft(self, z, seqop);
         public static object sum(TraversableOnce self, math.Numeric num) => Elems.of(self).Aggregate(num.zero(), num.plus);
         public static object product(TraversableOnce self, math.Numeric num) => Elems.of(self).Aggregate(num.one(), num.times);
         public static object min(TraversableOnce self, math.Ordering cmp) => Elems.reduce(Elems.of(self), (a, b) => cmp.compare(a, b) <= 0 ? a : b, "min");
@@ -127,13 +128,13 @@ namespace scala.collection
         public static mutable.StringBuilder addString(TraversableOnce self, mutable.StringBuilder b) => addString(self, b, "");
     }
 
-    public static class MixinInitializer03
+    public static class ParallelizableClass
     {
         public static void Initialize(object self) { }
         public static Parallel par(Parallelizable self) => new PlainSeq(Elems.of(self));
     }
 
-    public static class MixinInitializer04
+    public static class TraversableLikeClass
     {
         public static void Initialize(object self) { }
         public static object scanLeft(TraversableLike self, object z, Function2 op, generic.CanBuildFrom bf)
@@ -185,11 +186,11 @@ namespace scala.collection
         }
     }
 
-    public static class MixinInitializer06 { public static void Initialize(object self) { } }
-    public static class MixinInitializer07 { public static void Initialize(object self) { } }
-    public static class MixinInitializer09 { public static void Initialize(object self) { } }
+    public static class GenTraversableClass { public static void Initialize(object self) { } }
+    public static class TraversableClass { public static void Initialize(object self) { } }
+    public static class GenIterableClass { public static void Initialize(object self) { } }
 
-    public static class MixinInitializer10
+    public static class IterableLikeClass
     {
         public static void Initialize(object self) { }
         public static Iterable toIterable(IterableLike self) => (Iterable)self;
@@ -219,9 +220,9 @@ namespace scala.collection
         public static bool canEqual(IterableLike self, object that) => true;
     }
 
-    public static class MixinInitializer11 { public static void Initialize(object self) { } }
+    public static class IterableClass { public static void Initialize(object self) { } }
 
-    public static class MixinInitializer15
+    public static class GenSeqLikeClass
     {
         public static void Initialize(object self) { }
         public static bool isDefinedAt(GenSeqLike self, int idx) => idx >= 0 && idx < self.length();
@@ -249,12 +250,12 @@ namespace scala.collection
         }
         public static bool startsWith(GenSeqLike self, GenSeq that) => Elems.indexOfSlice(Elems.of(self).Take(that.length()).ToList(), Elems.of(that), 0) == 0;
         public static bool equals(GenSeqLike self, object that)
-            => that is GenSeq s && s.canEqual(self) && MixinInitializer23.sameElements(self, s);
+            => that is GenSeq s && s.canEqual(self) && IndexedSeqOptimizedClass.sameElements(self, s);
     }
 
-    public static class MixinInitializer16 { public static void Initialize(object self) { } }
+    public static class GenSeqClass { public static void Initialize(object self) { } }
 
-    public static class MixinInitializer17
+    public static class SeqLikeClass
     {
         public static void Initialize(object self) { }
         public static int lastIndexOfSlice(SeqLike self, GenSeq that, int end)
@@ -284,9 +285,9 @@ namespace scala.collection
             return Elems.with(bf, self, xs);
         }
         // elem +: this
-        public static object ngy(SeqLike self, object elem, generic.CanBuildFrom bf) => Elems.with(bf, self, new[] { elem }.Concat(Elems.of(self)));
+        public static object PrependElement(SeqLike self, object elem, generic.CanBuildFrom bf) => Elems.with(bf, self, new[] { elem }.Concat(Elems.of(self)));
         // this :+ elem
-        public static object ngz(SeqLike self, object elem, generic.CanBuildFrom bf) => Elems.with(bf, self, Elems.of(self).Concat(new[] { elem }));
+        public static object AppendElement(SeqLike self, object elem, generic.CanBuildFrom bf) => Elems.with(bf, self, Elems.of(self).Concat(new[] { elem }));
         public static object padTo(SeqLike self, int len, object elem, generic.CanBuildFrom bf)
         {
             var xs = Elems.of(self);
@@ -305,14 +306,14 @@ namespace scala.collection
         public static immutable.Range indices(SeqLike self) => new immutable.Range(0, self.length());
         public static SeqView view(SeqLike self) => new PlainSeq(Elems.of(self));
         public static SeqView view(SeqLike self, int from, int until) => new PlainSeq(Elems.of(self).Skip(System.Math.Max(from, 0)).Take(System.Math.Max(until - System.Math.Max(from, 0), 0)));
-        public static string toString(SeqLike self) => MixinInitializer02.mkString((TraversableOnce)self, self.stringPrefix() + "(", ", ", ")");
+        public static string toString(SeqLike self) => TraversableOnceClass.mkString((TraversableOnce)self, self.stringPrefix() + "(", ", ", ")");
     }
 
-    public static class MixinInitializer18 { public static void Initialize(object self) { } }
-    public static class MixinInitializer20 { public static void Initialize(object self) { } }
-    public static class MixinInitializer21 { public static void Initialize(object self) { } }
+    public static class SeqClass { public static void Initialize(object self) { } }
+    public static class IndexedSeqLikeClass { public static void Initialize(object self) { } }
+    public static class IndexedSeqClass { public static void Initialize(object self) { } }
 
-    public static class MixinInitializer23
+    public static class IndexedSeqOptimizedClass
     {
         public static void Initialize(object self) { }
         public static bool forall(IndexedSeqOptimized self, Function1 p) => Elems.of(self).All(x => Elems.test(p, x));
@@ -343,7 +344,7 @@ namespace scala.collection
 
 namespace scala.collection.generic
 {
-    public static class MixinInitializer05
+    public static class GenericTraversableTemplateClass
     {
         public static void Initialize(object self) { }
         // The builder of the default immutable.IndexedSeq, a Vector.
@@ -353,8 +354,8 @@ namespace scala.collection.generic
 
 namespace scala.collection.immutable
 {
-    public static class MixinInitializer08 { public static void Initialize(object self) { } }
-    public static class MixinInitializer12 { public static void Initialize(object self) { } }
-    public static class MixinInitializer19 { public static void Initialize(object self) { } }
-    public static class MixinInitializer22 { public static void Initialize(object self) { } }
+    public static class TraversableClass { public static void Initialize(object self) { } }
+    public static class IterableClass { public static void Initialize(object self) { } }
+    public static class SeqClass { public static void Initialize(object self) { } }
+    public static class IndexedSeqClass { public static void Initialize(object self) { } }
 }
