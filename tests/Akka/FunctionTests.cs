@@ -44,7 +44,7 @@ namespace jalrelor.Tests.Akka
             Assert.Equal("<b!>12", ((IO.Done)before).get());
 
             Assert.Equal("Chain(<function1>,List(),List(<function1>, <function1>))", chain.toString());
-            Assert.Equal(1, new IO.Chain(cur, List.Nil, List.Nil).ComposeIteratee(Append("x")).QueueIn().length());
+            Assert.Equal(1, new IO.Chain(cur, List.Nil, List.Nil).ComposeIteratee(Append("x")).queueIn().length());
         }
 
         [Fact]

@@ -441,30 +441,30 @@ namespace akka.actor
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			[Signature("<A:Ljava/lang/Object;>()Lscala/Function1<Lakka/actor/IO$Input;Lscala/Tuple2<Lakka/actor/IO$Iteratee<Ljava/lang/Object;>;Lakka/actor/IO$Input;>;>;")]
 			[LineNumberTable(762)]
-			public scala.Function1 Cur()
+			public scala.Function1 CopyDefaultCur()
 			{
-				// Public accessor for the current step: it maps an Input to a pair of the
-				// resulting Iteratee and the Input left over, as the signature states.
+				// The default of copy's cur: the current step, which maps an Input to a pair of
+				// the resulting Iteratee and the Input left over, as the signature states.
 				return cur();
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			[Signature("<A:Ljava/lang/Object;>()Lscala/collection/immutable/List<Lscala/Function1<Ljava/lang/Object;Lakka/actor/IO$Iteratee<Ljava/lang/Object;>;>;>;")]
 			[LineNumberTable(762)]
-			public scala.collection.immutable.List QueueOut()
+			public scala.collection.immutable.List CopyDefaultQueueOut()
 			{
-				// Public accessor for the queueOut list of pending steps; each one maps a value to
-				// the next Iteratee.
+				// The default of copy's queueOut: the list of pending steps; each one maps a value
+				// to the next Iteratee.
 				return queueOut();
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			[Signature("<A:Ljava/lang/Object;>()Lscala/collection/immutable/List<Lscala/Function1<Ljava/lang/Object;Lakka/actor/IO$Iteratee<Ljava/lang/Object;>;>;>;")]
 			[LineNumberTable(762)]
-			public scala.collection.immutable.List QueueIn()
+			public scala.collection.immutable.List CopyDefaultQueueIn()
 			{
-				// Public accessor for queueIn, which ComposeIteratee prepends to; its head is the
-				// most recently added step.
+				// The default of copy's queueIn, which ComposeIteratee prepends to; its head is
+				// the most recently added step.
 				return queueIn();
 			}
 
