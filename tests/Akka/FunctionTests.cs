@@ -20,7 +20,7 @@ namespace jalrelor.Tests.Akka
             var composed = Assert.Throws<java.lang.RuntimeException>(() => nothing.compose(g).apply("x"));
             Assert.Equal("undefined", composed.getMessage());
             Assert.Equal(new[] { "g" }, calls);
-            Assert.Throws<java.lang.RuntimeException>(() => nothing.PipeStepOne(g).apply("x"));
+            Assert.Throws<java.lang.RuntimeException>(() => nothing.AndThenDoubleToBoolean(g).apply("x"));
             Assert.Equal(new[] { "g" }, calls);
             Assert.Throws<java.lang.RuntimeException>(() => nothing.ApplyDoubleToInt(1.5));
         }
@@ -40,7 +40,7 @@ namespace jalrelor.Tests.Akka
 
             object after = chain.andThen(new Fn(pair => ((IO.Done)((Tuple2)pair)._1()).get())).apply("a");
             Assert.Equal("<a>12", after);
-            object before = ((Tuple2)chain.ComposeSpecialized1(new Fn(x => x + "!")).apply("b"))._1();
+            object before = ((Tuple2)chain.ComposeDoubleToFloat(new Fn(x => x + "!")).apply("b"))._1();
             Assert.Equal("<b!>12", ((IO.Done)before).get());
 
             Assert.Equal("Chain(<function1>,List(),List(<function1>, <function1>))", chain.toString());

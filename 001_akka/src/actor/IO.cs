@@ -19,184 +19,183 @@ namespace akka.actor
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			[Signature("<A:Ljava/lang/Object;>(Lscala/Function1<TA;Ljava/lang/Object;>;)Lscala/Function1<TA;Ljava/lang/Object;>;")]
 			[LineNumberTable(762)]
-			public scala.Function1 ComposeSpecialized1(scala.Function1 g)
+			public scala.Function1 ComposeDoubleToFloat(scala.Function1 g)
 			{
-				// The ComposeSpecializedN members each return a function that first applies g and
-				// then this chain; all of the work is in the shared helper of the same number.
-				// Each one exists so that this class can fill one primitive-specialised slot of
-				// the function interface, so a method must stay paired with the helper that has
-				// the same number.
-				return scala.ByteStringOps.ComposeSpecialized1(this, g);
+				// The ComposeXToY members each return a function that first applies g and then
+				// this chain; all of the work is in the shared helper of the same name. Each one
+				// exists so that this class can fill one primitive-specialised slot of the
+				// function interface.
+				return scala.Function1Class.ComposeDoubleToFloat(this, g);
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			[Signature("<A:Ljava/lang/Object;>(Lscala/Function1<TA;Ljava/lang/Object;>;)Lscala/Function1<TA;Ljava/lang/Object;>;")]
 			[LineNumberTable(762)]
-			public scala.Function1 ComposeSpecialized2(scala.Function1 g)
+			public scala.Function1 ComposeDoubleToInt(scala.Function1 g)
 			{
-				return scala.ByteStringOps.ComposeSpecialized2(this, g);
+				return scala.Function1Class.ComposeDoubleToInt(this, g);
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			[Signature("<A:Ljava/lang/Object;>(Lscala/Function1<TA;Ljava/lang/Object;>;)Lscala/Function1<TA;Ljava/lang/Object;>;")]
 			[LineNumberTable(762)]
-			public scala.Function1 ComposeSpecialized3(scala.Function1 g)
+			public scala.Function1 ComposeDoubleToLong(scala.Function1 g)
 			{
-				return scala.ByteStringOps.ComposeSpecialized3(this, g);
+				return scala.Function1Class.ComposeDoubleToLong(this, g);
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			[Signature("<A:Ljava/lang/Object;>(Lscala/Function1<TA;Ljava/lang/Object;>;)Lscala/Function1<TA;Lscala/runtime/BoxedUnit;>;")]
 			[LineNumberTable(762)]
-			public scala.Function1 ComposeSpecialized4(scala.Function1 g)
+			public scala.Function1 ComposeDoubleToUnit(scala.Function1 g)
 			{
 				// As with the other compose variants, but the signature's result type is BoxedUnit
-				// here; in this group every sixth variant (4, 10, 16, 22) has that shape.
-				return scala.ByteStringOps.ComposeSpecialized4(this, g);
+				// here, as in every ComposeXToUnit variant.
+				return scala.Function1Class.ComposeDoubleToUnit(this, g);
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			[Signature("<A:Ljava/lang/Object;>(Lscala/Function1<TA;Ljava/lang/Object;>;)Lscala/Function1<TA;Ljava/lang/Object;>;")]
 			[LineNumberTable(762)]
-			public scala.Function1 ComposeSpecialized5(scala.Function1 g)
+			public scala.Function1 ComposeFloatToBoolean(scala.Function1 g)
 			{
-				return scala.ByteStringOps.ComposeSpecialized5(this, g);
+				return scala.Function1Class.ComposeFloatToBoolean(this, g);
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			[Signature("<A:Ljava/lang/Object;>(Lscala/Function1<TA;Ljava/lang/Object;>;)Lscala/Function1<TA;Ljava/lang/Object;>;")]
 			[LineNumberTable(762)]
-			public scala.Function1 ComposeSpecialized6(scala.Function1 g)
+			public scala.Function1 ComposeFloatToDouble(scala.Function1 g)
 			{
-				return scala.ByteStringOps.ComposeSpecialized6(this, g);
+				return scala.Function1Class.ComposeFloatToDouble(this, g);
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			[Signature("<A:Ljava/lang/Object;>(Lscala/Function1<TA;Ljava/lang/Object;>;)Lscala/Function1<TA;Ljava/lang/Object;>;")]
 			[LineNumberTable(762)]
-			public scala.Function1 ComposeSpecialized7(scala.Function1 g)
+			public scala.Function1 ComposeFloatToFloat(scala.Function1 g)
 			{
-				return scala.ByteStringOps.ComposeSpecialized7(this, g);
+				return scala.Function1Class.ComposeFloatToFloat(this, g);
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			[Signature("<A:Ljava/lang/Object;>(Lscala/Function1<TA;Ljava/lang/Object;>;)Lscala/Function1<TA;Ljava/lang/Object;>;")]
 			[LineNumberTable(762)]
-			public scala.Function1 ComposeSpecialized8(scala.Function1 g)
+			public scala.Function1 ComposeFloatToInt(scala.Function1 g)
 			{
-				return scala.ByteStringOps.ComposeSpecialized8(this, g);
+				return scala.Function1Class.ComposeFloatToInt(this, g);
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			[Signature("<A:Ljava/lang/Object;>(Lscala/Function1<TA;Ljava/lang/Object;>;)Lscala/Function1<TA;Ljava/lang/Object;>;")]
 			[LineNumberTable(762)]
-			public scala.Function1 ComposeSpecialized9(scala.Function1 g)
+			public scala.Function1 ComposeFloatToLong(scala.Function1 g)
 			{
-				return scala.ByteStringOps.ComposeSpecialized9(this, g);
+				return scala.Function1Class.ComposeFloatToLong(this, g);
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			[Signature("<A:Ljava/lang/Object;>(Lscala/Function1<TA;Ljava/lang/Object;>;)Lscala/Function1<TA;Lscala/runtime/BoxedUnit;>;")]
 			[LineNumberTable(762)]
-			public scala.Function1 ComposeSpecialized10(scala.Function1 g)
+			public scala.Function1 ComposeFloatToUnit(scala.Function1 g)
 			{
-				return scala.ByteStringOps.ComposeSpecialized10(this, g);
+				return scala.Function1Class.ComposeFloatToUnit(this, g);
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			[Signature("<A:Ljava/lang/Object;>(Lscala/Function1<TA;Ljava/lang/Object;>;)Lscala/Function1<TA;Ljava/lang/Object;>;")]
 			[LineNumberTable(762)]
-			public scala.Function1 ComposeSpecialized11(scala.Function1 g)
+			public scala.Function1 ComposeIntToBoolean(scala.Function1 g)
 			{
-				return scala.ByteStringOps.ComposeSpecialized11(this, g);
+				return scala.Function1Class.ComposeIntToBoolean(this, g);
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			[Signature("<A:Ljava/lang/Object;>(Lscala/Function1<TA;Ljava/lang/Object;>;)Lscala/Function1<TA;Ljava/lang/Object;>;")]
 			[LineNumberTable(762)]
-			public scala.Function1 ComposeSpecialized12(scala.Function1 g)
+			public scala.Function1 ComposeIntToDouble(scala.Function1 g)
 			{
-				return scala.ByteStringOps.ComposeSpecialized12(this, g);
+				return scala.Function1Class.ComposeIntToDouble(this, g);
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			[Signature("<A:Ljava/lang/Object;>(Lscala/Function1<TA;Ljava/lang/Object;>;)Lscala/Function1<TA;Ljava/lang/Object;>;")]
 			[LineNumberTable(762)]
-			public scala.Function1 ComposeSpecialized13(scala.Function1 g)
+			public scala.Function1 ComposeIntToFloat(scala.Function1 g)
 			{
-				return scala.ByteStringOps.ComposeSpecialized13(this, g);
+				return scala.Function1Class.ComposeIntToFloat(this, g);
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			[Signature("<A:Ljava/lang/Object;>(Lscala/Function1<TA;Ljava/lang/Object;>;)Lscala/Function1<TA;Ljava/lang/Object;>;")]
 			[LineNumberTable(762)]
-			public scala.Function1 ComposeSpecialized14(scala.Function1 g)
+			public scala.Function1 ComposeIntToInt(scala.Function1 g)
 			{
-				return scala.ByteStringOps.ComposeSpecialized14(this, g);
+				return scala.Function1Class.ComposeIntToInt(this, g);
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			[Signature("<A:Ljava/lang/Object;>(Lscala/Function1<TA;Ljava/lang/Object;>;)Lscala/Function1<TA;Ljava/lang/Object;>;")]
 			[LineNumberTable(762)]
-			public scala.Function1 ComposeSpecialized15(scala.Function1 g)
+			public scala.Function1 ComposeIntToLong(scala.Function1 g)
 			{
-				return scala.ByteStringOps.ComposeSpecialized15(this, g);
+				return scala.Function1Class.ComposeIntToLong(this, g);
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			[Signature("<A:Ljava/lang/Object;>(Lscala/Function1<TA;Ljava/lang/Object;>;)Lscala/Function1<TA;Lscala/runtime/BoxedUnit;>;")]
 			[LineNumberTable(762)]
-			public scala.Function1 ComposeSpecialized16(scala.Function1 g)
+			public scala.Function1 ComposeIntToUnit(scala.Function1 g)
 			{
-				return scala.ByteStringOps.ComposeSpecialized16(this, g);
+				return scala.Function1Class.ComposeIntToUnit(this, g);
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			[Signature("<A:Ljava/lang/Object;>(Lscala/Function1<TA;Ljava/lang/Object;>;)Lscala/Function1<TA;Ljava/lang/Object;>;")]
 			[LineNumberTable(762)]
-			public scala.Function1 ComposeSpecialized17(scala.Function1 g)
+			public scala.Function1 ComposeLongToBoolean(scala.Function1 g)
 			{
-				return scala.ByteStringOps.ComposeSpecialized17(this, g);
+				return scala.Function1Class.ComposeLongToBoolean(this, g);
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			[Signature("<A:Ljava/lang/Object;>(Lscala/Function1<TA;Ljava/lang/Object;>;)Lscala/Function1<TA;Ljava/lang/Object;>;")]
 			[LineNumberTable(762)]
-			public scala.Function1 ComposeSpecialized18(scala.Function1 g)
+			public scala.Function1 ComposeLongToDouble(scala.Function1 g)
 			{
-				return scala.ByteStringOps.ComposeSpecialized18(this, g);
+				return scala.Function1Class.ComposeLongToDouble(this, g);
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			[Signature("<A:Ljava/lang/Object;>(Lscala/Function1<TA;Ljava/lang/Object;>;)Lscala/Function1<TA;Ljava/lang/Object;>;")]
 			[LineNumberTable(762)]
-			public scala.Function1 ComposeSpecialized19(scala.Function1 g)
+			public scala.Function1 ComposeLongToFloat(scala.Function1 g)
 			{
-				return scala.ByteStringOps.ComposeSpecialized19(this, g);
+				return scala.Function1Class.ComposeLongToFloat(this, g);
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			[Signature("<A:Ljava/lang/Object;>(Lscala/Function1<TA;Ljava/lang/Object;>;)Lscala/Function1<TA;Ljava/lang/Object;>;")]
 			[LineNumberTable(762)]
-			public scala.Function1 ComposeSpecialized20(scala.Function1 g)
+			public scala.Function1 ComposeLongToInt(scala.Function1 g)
 			{
-				return scala.ByteStringOps.ComposeSpecialized20(this, g);
+				return scala.Function1Class.ComposeLongToInt(this, g);
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			[Signature("<A:Ljava/lang/Object;>(Lscala/Function1<TA;Ljava/lang/Object;>;)Lscala/Function1<TA;Ljava/lang/Object;>;")]
 			[LineNumberTable(762)]
-			public scala.Function1 ComposeSpecialized21(scala.Function1 g)
+			public scala.Function1 ComposeLongToLong(scala.Function1 g)
 			{
-				return scala.ByteStringOps.ComposeSpecialized21(this, g);
+				return scala.Function1Class.ComposeLongToLong(this, g);
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			[Signature("<A:Ljava/lang/Object;>(Lscala/Function1<TA;Ljava/lang/Object;>;)Lscala/Function1<TA;Lscala/runtime/BoxedUnit;>;")]
 			[LineNumberTable(762)]
-			public scala.Function1 ComposeSpecialized22(scala.Function1 g)
+			public scala.Function1 ComposeLongToUnit(scala.Function1 g)
 			{
-				return scala.ByteStringOps.ComposeSpecialized22(this, g);
+				return scala.Function1Class.ComposeLongToUnit(this, g);
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -206,202 +205,202 @@ namespace akka.actor
 			{
 				// Plain andThen: the result feeds an Input to this chain and then passes the
 				// resulting (Iteratee, Input) pair to g, so g has to accept that pair type.
-				return scala.ByteStringOps.andThen(this, g);
+				return scala.Function1Class.andThen(this, g);
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			[Signature("<A:Ljava/lang/Object;>(Lscala/Function1<Ljava/lang/Object;TA;>;)Lscala/Function1<Ljava/lang/Object;TA;>;")]
 			[LineNumberTable(762)]
-			public scala.Function1 AndThenSpecialized1(scala.Function1 g)
+			public scala.Function1 AndThenDoubleToBoolean(scala.Function1 g)
 			{
-				// The AndThenSpecializedN members each return a function that applies this chain
-				// first and then g, with the work done in the matching helper. Variants 6, 12, 18
-				// and 24 take a g whose input is BoxedUnit, as their signatures state.
-				return scala.ByteStringOps.AndThenSpecialized1(this, g);
+				// The AndThenXToY members each return a function that applies this chain first
+				// and then g, with the work done in the helper of the same name. The AndThenXToUnit
+				// variants take a g whose input is BoxedUnit, as their signatures state.
+				return scala.Function1Class.AndThenDoubleToBoolean(this, g);
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			[Signature("<A:Ljava/lang/Object;>(Lscala/Function1<Ljava/lang/Object;TA;>;)Lscala/Function1<Ljava/lang/Object;TA;>;")]
 			[LineNumberTable(762)]
-			public scala.Function1 AndThenSpecialized2(scala.Function1 g)
+			public scala.Function1 AndThenDoubleToDouble(scala.Function1 g)
 			{
-				return scala.ByteStringOps.AndThenSpecialized2(this, g);
+				return scala.Function1Class.AndThenDoubleToDouble(this, g);
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			[Signature("<A:Ljava/lang/Object;>(Lscala/Function1<Ljava/lang/Object;TA;>;)Lscala/Function1<Ljava/lang/Object;TA;>;")]
 			[LineNumberTable(762)]
-			public scala.Function1 AndThenSpecialized3(scala.Function1 g)
+			public scala.Function1 AndThenDoubleToFloat(scala.Function1 g)
 			{
-				return scala.ByteStringOps.AndThenSpecialized3(this, g);
+				return scala.Function1Class.AndThenDoubleToFloat(this, g);
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			[Signature("<A:Ljava/lang/Object;>(Lscala/Function1<Ljava/lang/Object;TA;>;)Lscala/Function1<Ljava/lang/Object;TA;>;")]
 			[LineNumberTable(762)]
-			public scala.Function1 AndThenSpecialized4(scala.Function1 g)
+			public scala.Function1 AndThenDoubleToInt(scala.Function1 g)
 			{
-				return scala.ByteStringOps.AndThenSpecialized4(this, g);
+				return scala.Function1Class.AndThenDoubleToInt(this, g);
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			[Signature("<A:Ljava/lang/Object;>(Lscala/Function1<Ljava/lang/Object;TA;>;)Lscala/Function1<Ljava/lang/Object;TA;>;")]
 			[LineNumberTable(762)]
-			public scala.Function1 AndThenSpecialized5(scala.Function1 g)
+			public scala.Function1 AndThenDoubleToLong(scala.Function1 g)
 			{
-				return scala.ByteStringOps.AndThenSpecialized5(this, g);
+				return scala.Function1Class.AndThenDoubleToLong(this, g);
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			[Signature("<A:Ljava/lang/Object;>(Lscala/Function1<Lscala/runtime/BoxedUnit;TA;>;)Lscala/Function1<Ljava/lang/Object;TA;>;")]
 			[LineNumberTable(762)]
-			public scala.Function1 AndThenSpecialized6(scala.Function1 g)
+			public scala.Function1 AndThenDoubleToUnit(scala.Function1 g)
 			{
-				return scala.ByteStringOps.AndThenSpecialized6(this, g);
+				return scala.Function1Class.AndThenDoubleToUnit(this, g);
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			[Signature("<A:Ljava/lang/Object;>(Lscala/Function1<Ljava/lang/Object;TA;>;)Lscala/Function1<Ljava/lang/Object;TA;>;")]
 			[LineNumberTable(762)]
-			public scala.Function1 AndThenSpecialized7(scala.Function1 g)
+			public scala.Function1 AndThenFloatToBoolean(scala.Function1 g)
 			{
-				return scala.ByteStringOps.AndThenSpecialized7(this, g);
+				return scala.Function1Class.AndThenFloatToBoolean(this, g);
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			[Signature("<A:Ljava/lang/Object;>(Lscala/Function1<Ljava/lang/Object;TA;>;)Lscala/Function1<Ljava/lang/Object;TA;>;")]
 			[LineNumberTable(762)]
-			public scala.Function1 AndThenSpecialized8(scala.Function1 g)
+			public scala.Function1 AndThenFloatToDouble(scala.Function1 g)
 			{
-				return scala.ByteStringOps.AndThenSpecialized8(this, g);
+				return scala.Function1Class.AndThenFloatToDouble(this, g);
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			[Signature("<A:Ljava/lang/Object;>(Lscala/Function1<Ljava/lang/Object;TA;>;)Lscala/Function1<Ljava/lang/Object;TA;>;")]
 			[LineNumberTable(762)]
-			public scala.Function1 AndThenSpecialized9(scala.Function1 g)
+			public scala.Function1 AndThenFloatToFloat(scala.Function1 g)
 			{
-				return scala.ByteStringOps.AndThenSpecialized9(this, g);
+				return scala.Function1Class.AndThenFloatToFloat(this, g);
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			[Signature("<A:Ljava/lang/Object;>(Lscala/Function1<Ljava/lang/Object;TA;>;)Lscala/Function1<Ljava/lang/Object;TA;>;")]
 			[LineNumberTable(762)]
-			public scala.Function1 AndThenSpecialized10(scala.Function1 g)
+			public scala.Function1 AndThenFloatToInt(scala.Function1 g)
 			{
-				return scala.ByteStringOps.AndThenSpecialized10(this, g);
+				return scala.Function1Class.AndThenFloatToInt(this, g);
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			[Signature("<A:Ljava/lang/Object;>(Lscala/Function1<Ljava/lang/Object;TA;>;)Lscala/Function1<Ljava/lang/Object;TA;>;")]
 			[LineNumberTable(762)]
-			public scala.Function1 AndThenSpecialized11(scala.Function1 g)
+			public scala.Function1 AndThenFloatToLong(scala.Function1 g)
 			{
-				return scala.ByteStringOps.AndThenSpecialized11(this, g);
+				return scala.Function1Class.AndThenFloatToLong(this, g);
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			[Signature("<A:Ljava/lang/Object;>(Lscala/Function1<Lscala/runtime/BoxedUnit;TA;>;)Lscala/Function1<Ljava/lang/Object;TA;>;")]
 			[LineNumberTable(762)]
-			public scala.Function1 AndThenSpecialized12(scala.Function1 g)
+			public scala.Function1 AndThenFloatToUnit(scala.Function1 g)
 			{
-				return scala.ByteStringOps.AndThenSpecialized12(this, g);
+				return scala.Function1Class.AndThenFloatToUnit(this, g);
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			[Signature("<A:Ljava/lang/Object;>(Lscala/Function1<Ljava/lang/Object;TA;>;)Lscala/Function1<Ljava/lang/Object;TA;>;")]
 			[LineNumberTable(762)]
-			public scala.Function1 AndThenSpecialized13(scala.Function1 g)
+			public scala.Function1 AndThenIntToBoolean(scala.Function1 g)
 			{
-				return scala.ByteStringOps.AndThenSpecialized13(this, g);
+				return scala.Function1Class.AndThenIntToBoolean(this, g);
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			[Signature("<A:Ljava/lang/Object;>(Lscala/Function1<Ljava/lang/Object;TA;>;)Lscala/Function1<Ljava/lang/Object;TA;>;")]
 			[LineNumberTable(762)]
-			public scala.Function1 AndThenSpecialized14(scala.Function1 g)
+			public scala.Function1 AndThenIntToDouble(scala.Function1 g)
 			{
-				return scala.ByteStringOps.AndThenSpecialized14(this, g);
+				return scala.Function1Class.AndThenIntToDouble(this, g);
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			[Signature("<A:Ljava/lang/Object;>(Lscala/Function1<Ljava/lang/Object;TA;>;)Lscala/Function1<Ljava/lang/Object;TA;>;")]
 			[LineNumberTable(762)]
-			public scala.Function1 AndThenSpecialized15(scala.Function1 g)
+			public scala.Function1 AndThenIntToFloat(scala.Function1 g)
 			{
-				return scala.ByteStringOps.AndThenSpecialized15(this, g);
+				return scala.Function1Class.AndThenIntToFloat(this, g);
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			[Signature("<A:Ljava/lang/Object;>(Lscala/Function1<Ljava/lang/Object;TA;>;)Lscala/Function1<Ljava/lang/Object;TA;>;")]
 			[LineNumberTable(762)]
-			public scala.Function1 AndThenSpecialized16(scala.Function1 g)
+			public scala.Function1 AndThenIntToInt(scala.Function1 g)
 			{
-				return scala.ByteStringOps.AndThenSpecialized16(this, g);
+				return scala.Function1Class.AndThenIntToInt(this, g);
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			[Signature("<A:Ljava/lang/Object;>(Lscala/Function1<Ljava/lang/Object;TA;>;)Lscala/Function1<Ljava/lang/Object;TA;>;")]
 			[LineNumberTable(762)]
-			public scala.Function1 AndThenSpecialized17(scala.Function1 g)
+			public scala.Function1 AndThenIntToLong(scala.Function1 g)
 			{
-				return scala.ByteStringOps.AndThenSpecialized17(this, g);
+				return scala.Function1Class.AndThenIntToLong(this, g);
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			[Signature("<A:Ljava/lang/Object;>(Lscala/Function1<Lscala/runtime/BoxedUnit;TA;>;)Lscala/Function1<Ljava/lang/Object;TA;>;")]
 			[LineNumberTable(762)]
-			public scala.Function1 AndThenSpecialized18(scala.Function1 g)
+			public scala.Function1 AndThenIntToUnit(scala.Function1 g)
 			{
-				return scala.ByteStringOps.AndThenSpecialized18(this, g);
+				return scala.Function1Class.AndThenIntToUnit(this, g);
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			[Signature("<A:Ljava/lang/Object;>(Lscala/Function1<Ljava/lang/Object;TA;>;)Lscala/Function1<Ljava/lang/Object;TA;>;")]
 			[LineNumberTable(762)]
-			public scala.Function1 AndThenSpecialized19(scala.Function1 g)
+			public scala.Function1 AndThenLongToBoolean(scala.Function1 g)
 			{
-				return scala.ByteStringOps.AndThenSpecialized19(this, g);
+				return scala.Function1Class.AndThenLongToBoolean(this, g);
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			[Signature("<A:Ljava/lang/Object;>(Lscala/Function1<Ljava/lang/Object;TA;>;)Lscala/Function1<Ljava/lang/Object;TA;>;")]
 			[LineNumberTable(762)]
-			public scala.Function1 AndThenSpecialized20(scala.Function1 g)
+			public scala.Function1 AndThenLongToDouble(scala.Function1 g)
 			{
-				return scala.ByteStringOps.AndThenSpecialized20(this, g);
+				return scala.Function1Class.AndThenLongToDouble(this, g);
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			[Signature("<A:Ljava/lang/Object;>(Lscala/Function1<Ljava/lang/Object;TA;>;)Lscala/Function1<Ljava/lang/Object;TA;>;")]
 			[LineNumberTable(762)]
-			public scala.Function1 AndThenSpecialized21(scala.Function1 g)
+			public scala.Function1 AndThenLongToFloat(scala.Function1 g)
 			{
-				return scala.ByteStringOps.AndThenSpecialized21(this, g);
+				return scala.Function1Class.AndThenLongToFloat(this, g);
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			[Signature("<A:Ljava/lang/Object;>(Lscala/Function1<Ljava/lang/Object;TA;>;)Lscala/Function1<Ljava/lang/Object;TA;>;")]
 			[LineNumberTable(762)]
-			public scala.Function1 AndThenSpecialized22(scala.Function1 g)
+			public scala.Function1 AndThenLongToInt(scala.Function1 g)
 			{
-				return scala.ByteStringOps.AndThenSpecialized22(this, g);
+				return scala.Function1Class.AndThenLongToInt(this, g);
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			[Signature("<A:Ljava/lang/Object;>(Lscala/Function1<Ljava/lang/Object;TA;>;)Lscala/Function1<Ljava/lang/Object;TA;>;")]
 			[LineNumberTable(762)]
-			public scala.Function1 AndThenSpecialized23(scala.Function1 g)
+			public scala.Function1 AndThenLongToLong(scala.Function1 g)
 			{
-				return scala.ByteStringOps.AndThenSpecialized23(this, g);
+				return scala.Function1Class.AndThenLongToLong(this, g);
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
 			[Signature("<A:Ljava/lang/Object;>(Lscala/Function1<Lscala/runtime/BoxedUnit;TA;>;)Lscala/Function1<Ljava/lang/Object;TA;>;")]
 			[LineNumberTable(762)]
-			public scala.Function1 AndThenSpecialized24(scala.Function1 g)
+			public scala.Function1 AndThenLongToUnit(scala.Function1 g)
 			{
-				return scala.ByteStringOps.AndThenSpecialized24(this, g);
+				return scala.Function1Class.AndThenLongToUnit(this, g);
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]
@@ -410,7 +409,7 @@ namespace akka.actor
 			{
 				// Printing is left to the shared helper so it matches the other case classes,
 				// which is why the result depends on productPrefix and the field accessors.
-				return scala.ByteStringOps.toString(this);
+				return scala.Function1Class.toString(this);
 			}
 
 			[MethodImpl(MethodImplOptions.NoInlining)]

@@ -33,7 +33,7 @@ namespace akka.util
             scala.collection.IterableLikeClass.Initialize(this);
             scala.collection.IterableClass.Initialize(this);
             scala.collection.immutable.IterableClass.Initialize(this);
-            scala.ByteStringOps.Initialize(this);
+            scala.Function1Class.Initialize(this);
             scala.PartialFunctionClass.Initialize(this);
             scala.collection.GenSeqLikeClass.Initialize(this);
             scala.collection.GenSeqClass.Initialize(this);

@@ -15,71 +15,71 @@ namespace akka.util {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [IKVM.Attributes.SignatureAttribute("<A:Ljava/lang/Object;>(Lscala/Function1<Ljava/lang/Object;TA;>;)Lscala/Function1<Ljava/lang/Object;TA;>;")]
         [IKVM.Attributes.LineNumberTableAttribute(((ushort)(251)))]
-        public virtual scala.Function1 ApplyFunctionOne(scala.Function1 g) {
-            return ByteStringOps.kos(this, g);
+        public virtual scala.Function1 AndThenDoubleToFloat(scala.Function1 g) {
+            return Function1Class.AndThenDoubleToFloat(this, g);
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [IKVM.Attributes.SignatureAttribute("<A:Ljava/lang/Object;>(Lscala/Function1<Ljava/lang/Object;TA;>;)Lscala/Function1<Ljava/lang/Object;TA;>;")]
         [IKVM.Attributes.LineNumberTableAttribute(((ushort)(251)))]
-        public virtual scala.Function1 ApplyFunctionTwo(scala.Function1 g) {
-            return ByteStringOps.kot(this, g);
+        public virtual scala.Function1 AndThenDoubleToInt(scala.Function1 g) {
+            return Function1Class.AndThenDoubleToInt(this, g);
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [IKVM.Attributes.SignatureAttribute("<A:Ljava/lang/Object;>(Lscala/Function1<Ljava/lang/Object;TA;>;)Lscala/Function1<Ljava/lang/Object;TA;>;")]
         [IKVM.Attributes.LineNumberTableAttribute(((ushort)(251)))]
-        public virtual scala.Function1 ApplyFunctionThree(scala.Function1 g) {
-            return ByteStringOps.kou(this, g);
+        public virtual scala.Function1 AndThenDoubleToLong(scala.Function1 g) {
+            return Function1Class.AndThenDoubleToLong(this, g);
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [IKVM.Attributes.SignatureAttribute("<A:Ljava/lang/Object;>(Lscala/Function1<Lscala/runtime/BoxedUnit;TA;>;)Lscala/Function1<Ljava/lang/Object;TA;>;")]
         [IKVM.Attributes.LineNumberTableAttribute(((ushort)(251)))]
-        public virtual scala.Function1 ApplyUnitFunction(scala.Function1 g) {
-            return ByteStringOps.kov(this, g);
+        public virtual scala.Function1 AndThenDoubleToUnit(scala.Function1 g) {
+            return Function1Class.AndThenDoubleToUnit(this, g);
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [IKVM.Attributes.SignatureAttribute("<A:Ljava/lang/Object;>(Lscala/Function1<Ljava/lang/Object;TA;>;)Lscala/Function1<Ljava/lang/Object;TA;>;")]
         [IKVM.Attributes.LineNumberTableAttribute(((ushort)(251)))]
-        public virtual scala.Function1 ApplyFunctionFour(scala.Function1 g) {
-            return ByteStringOps.kow(this, g);
+        public virtual scala.Function1 AndThenFloatToBoolean(scala.Function1 g) {
+            return Function1Class.AndThenFloatToBoolean(this, g);
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [IKVM.Attributes.SignatureAttribute("<A:Ljava/lang/Object;>(Lscala/Function1<Ljava/lang/Object;TA;>;)Lscala/Function1<Ljava/lang/Object;TA;>;")]
         [IKVM.Attributes.LineNumberTableAttribute(((ushort)(251)))]
-        public virtual scala.Function1 ApplyFunctionFive(scala.Function1 g) {
-            return ByteStringOps.kox(this, g);
+        public virtual scala.Function1 AndThenFloatToDouble(scala.Function1 g) {
+            return Function1Class.AndThenFloatToDouble(this, g);
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [IKVM.Attributes.SignatureAttribute("<A:Ljava/lang/Object;>(Lscala/Function1<Ljava/lang/Object;TA;>;)Lscala/Function1<Ljava/lang/Object;TA;>;")]
         [IKVM.Attributes.LineNumberTableAttribute(((ushort)(251)))]
-        public virtual scala.Function1 ApplyFunctionSix(scala.Function1 g) {
-            return ByteStringOps.koy(this, g);
+        public virtual scala.Function1 AndThenFloatToFloat(scala.Function1 g) {
+            return Function1Class.AndThenFloatToFloat(this, g);
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [IKVM.Attributes.SignatureAttribute("<A:Ljava/lang/Object;>(Lscala/Function1<Ljava/lang/Object;TA;>;)Lscala/Function1<Ljava/lang/Object;TA;>;")]
         [IKVM.Attributes.LineNumberTableAttribute(((ushort)(251)))]
-        public virtual scala.Function1 ApplyFunctionSeven(scala.Function1 g) {
-            return ByteStringOps.koz(this, g);
+        public virtual scala.Function1 AndThenFloatToInt(scala.Function1 g) {
+            return Function1Class.AndThenFloatToInt(this, g);
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [IKVM.Attributes.SignatureAttribute("<A:Ljava/lang/Object;>(Lscala/Function1<Ljava/lang/Object;TA;>;)Lscala/Function1<Ljava/lang/Object;TA;>;")]
         [IKVM.Attributes.LineNumberTableAttribute(((ushort)(251)))]
-        public virtual scala.Function1 ApplyFunctionEight(scala.Function1 g) {
-            return ByteStringOps.kpa(this, g);
+        public virtual scala.Function1 AndThenFloatToLong(scala.Function1 g) {
+            return Function1Class.AndThenFloatToLong(this, g);
         }
         
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [IKVM.Attributes.SignatureAttribute("<A:Ljava/lang/Object;>(Lscala/Function1<Lscala/runtime/BoxedUnit;TA;>;)Lscala/Function1<Ljava/lang/Object;TA;>;")]
         [IKVM.Attributes.LineNumberTableAttribute(((ushort)(251)))]
-        public virtual scala.Function1 ApplyUnitFunctionTwo(scala.Function1 g) {
-            return ByteStringOps.kpb(this, g);
+        public virtual scala.Function1 AndThenFloatToUnit(scala.Function1 g) {
+            return Function1Class.AndThenFloatToUnit(this, g);
         }
     }
 }

@@ -8,72 +8,72 @@ namespace akka.util
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[Signature("<A:Ljava/lang/Object;>(Lscala/Function1<Ljava/lang/Object;TA;>;)Lscala/Function1<Ljava/lang/Object;TA;>;")]
-		public virtual Function1 ComposeWithFunction(Function1 g)
+		public virtual Function1 AndThenIntToBoolean(Function1 g)
 		{
-			return ByteStringOps.kpc(this, g);
+			return Function1Class.AndThenIntToBoolean(this, g);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[Signature("<A:Ljava/lang/Object;>(Lscala/Function1<Ljava/lang/Object;TA;>;)Lscala/Function1<Ljava/lang/Object;TA;>;")]
-		public virtual Function1 AndThenFunction(Function1 g)
+		public virtual Function1 AndThenIntToDouble(Function1 g)
 		{
-			return ByteStringOps.kpd(this, g);
+			return Function1Class.AndThenIntToDouble(this, g);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[Signature("<A:Ljava/lang/Object;>(Lscala/Function1<Ljava/lang/Object;TA;>;)Lscala/Function1<Ljava/lang/Object;TA;>;")]
-		public virtual Function1 OrElseFunction(Function1 g)
+		public virtual Function1 AndThenIntToFloat(Function1 g)
 		{
-			return ByteStringOps.kpe(this, g);
+			return Function1Class.AndThenIntToFloat(this, g);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[Signature("<A:Ljava/lang/Object;>(Lscala/Function1<Ljava/lang/Object;TA;>;)Lscala/Function1<Ljava/lang/Object;TA;>;")]
-		public virtual Function1 LiftFunction(Function1 g)
+		public virtual Function1 AndThenIntToInt(Function1 g)
 		{
-			return ByteStringOps.kpf(this, g);
+			return Function1Class.AndThenIntToInt(this, g);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[Signature("<A:Ljava/lang/Object;>(Lscala/Function1<Ljava/lang/Object;TA;>;)Lscala/Function1<Ljava/lang/Object;TA;>;")]
-		public virtual Function1 CombineFunction(Function1 g)
+		public virtual Function1 AndThenIntToLong(Function1 g)
 		{
-			return ByteStringOps.kpg(this, g);
+			return Function1Class.AndThenIntToLong(this, g);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[Signature("<A:Ljava/lang/Object;>(Lscala/Function1<Lscala/runtime/BoxedUnit;TA;>;)Lscala/Function1<Ljava/lang/Object;TA;>;")]
-		public virtual Function1 AdaptUnitFunction(Function1 g)
+		public virtual Function1 AndThenIntToUnit(Function1 g)
 		{
-			return ByteStringOps.kph(this, g);
+			return Function1Class.AndThenIntToUnit(this, g);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[Signature("<A:Ljava/lang/Object;>(Lscala/Function1<Ljava/lang/Object;TA;>;)Lscala/Function1<Ljava/lang/Object;TA;>;")]
-		public virtual Function1 ChainFunction(Function1 g)
+		public virtual Function1 AndThenLongToBoolean(Function1 g)
 		{
-			return ByteStringOps.kpi(this, g);
+			return Function1Class.AndThenLongToBoolean(this, g);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[Signature("<A:Ljava/lang/Object;>(Lscala/Function1<Ljava/lang/Object;TA;>;)Lscala/Function1<Ljava/lang/Object;TA;>;")]
-		public virtual Function1 PipeFunction(Function1 g)
+		public virtual Function1 AndThenLongToDouble(Function1 g)
 		{
-			return ByteStringOps.kpj(this, g);
+			return Function1Class.AndThenLongToDouble(this, g);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[Signature("<A:Ljava/lang/Object;>(Lscala/Function1<Ljava/lang/Object;TA;>;)Lscala/Function1<Ljava/lang/Object;TA;>;")]
-		public virtual Function1 WrapFunction(Function1 g)
+		public virtual Function1 AndThenLongToFloat(Function1 g)
 		{
-			return ByteStringOps.kpk(this, g);
+			return Function1Class.AndThenLongToFloat(this, g);
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[Signature("<A:Ljava/lang/Object;>(Lscala/Function1<Ljava/lang/Object;TA;>;)Lscala/Function1<Ljava/lang/Object;TA;>;")]
-		public virtual Function1 TransformFunction(Function1 g)
+		public virtual Function1 AndThenLongToInt(Function1 g)
 		{
-			return ByteStringOps.kpl(this, g);
+			return Function1Class.AndThenLongToInt(this, g);
 		}
 	}
 }

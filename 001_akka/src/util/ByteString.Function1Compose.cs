@@ -5,81 +5,81 @@ namespace akka.util
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [global::IKVM.Attributes.Signature("<A:Ljava/lang/Object;>(Lscala/Function1<TA;Ljava/lang/Object;>;)Lscala/Function1<TA;Ljava/lang/Object;>;")]
         [global::IKVM.Attributes.LineNumberTable(251)]
-        public virtual global::scala.Function1 LiftElementPredicate(global::scala.Function1 g)
+        public virtual global::scala.Function1 ComposeIntToLong(global::scala.Function1 g)
         {
-            return global::scala.ByteStringOps.koi(this, g);
+            return global::scala.Function1Class.ComposeIntToLong(this, g);
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [global::IKVM.Attributes.Signature("<A:Ljava/lang/Object;>(Lscala/Function1<TA;Ljava/lang/Object;>;)Lscala/Function1<TA;Lscala/runtime/BoxedUnit;>;")]
         [global::IKVM.Attributes.LineNumberTable(251)]
-        public virtual global::scala.Function1 ApplyElementAction(global::scala.Function1 g)
+        public virtual global::scala.Function1 ComposeIntToUnit(global::scala.Function1 g)
         {
-            return global::scala.ByteStringOps.koj(this, g);
+            return global::scala.Function1Class.ComposeIntToUnit(this, g);
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [global::IKVM.Attributes.Signature("<A:Ljava/lang/Object;>(Lscala/Function1<TA;Ljava/lang/Object;>;)Lscala/Function1<TA;Ljava/lang/Object;>;")]
         [global::IKVM.Attributes.LineNumberTable(251)]
-        public virtual global::scala.Function1 NegateElementPredicate(global::scala.Function1 g)
+        public virtual global::scala.Function1 ComposeLongToBoolean(global::scala.Function1 g)
         {
-            return global::scala.ByteStringOps.kok(this, g);
+            return global::scala.Function1Class.ComposeLongToBoolean(this, g);
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [global::IKVM.Attributes.Signature("<A:Ljava/lang/Object;>(Lscala/Function1<TA;Ljava/lang/Object;>;)Lscala/Function1<TA;Ljava/lang/Object;>;")]
         [global::IKVM.Attributes.LineNumberTable(251)]
-        public virtual global::scala.Function1 ConjoinElementPredicate(global::scala.Function1 g)
+        public virtual global::scala.Function1 ComposeLongToDouble(global::scala.Function1 g)
         {
-            return global::scala.ByteStringOps.kol(this, g);
+            return global::scala.Function1Class.ComposeLongToDouble(this, g);
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [global::IKVM.Attributes.Signature("<A:Ljava/lang/Object;>(Lscala/Function1<TA;Ljava/lang/Object;>;)Lscala/Function1<TA;Ljava/lang/Object;>;")]
         [global::IKVM.Attributes.LineNumberTable(251)]
-        public virtual global::scala.Function1 DisjoinElementPredicate(global::scala.Function1 g)
+        public virtual global::scala.Function1 ComposeLongToFloat(global::scala.Function1 g)
         {
-            return global::scala.ByteStringOps.kom(this, g);
+            return global::scala.Function1Class.ComposeLongToFloat(this, g);
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [global::IKVM.Attributes.Signature("<A:Ljava/lang/Object;>(Lscala/Function1<TA;Ljava/lang/Object;>;)Lscala/Function1<TA;Ljava/lang/Object;>;")]
         [global::IKVM.Attributes.LineNumberTable(251)]
-        public virtual global::scala.Function1 TestElementPredicate(global::scala.Function1 g)
+        public virtual global::scala.Function1 ComposeLongToInt(global::scala.Function1 g)
         {
-            return global::scala.ByteStringOps.kon(this, g);
+            return global::scala.Function1Class.ComposeLongToInt(this, g);
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [global::IKVM.Attributes.Signature("<A:Ljava/lang/Object;>(Lscala/Function1<TA;Ljava/lang/Object;>;)Lscala/Function1<TA;Ljava/lang/Object;>;")]
         [global::IKVM.Attributes.LineNumberTable(251)]
-        public virtual global::scala.Function1 ElementPredicateClosure(global::scala.Function1 g)
+        public virtual global::scala.Function1 ComposeLongToLong(global::scala.Function1 g)
         {
-            return global::scala.ByteStringOps.koo(this, g);
+            return global::scala.Function1Class.ComposeLongToLong(this, g);
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [global::IKVM.Attributes.Signature("<A:Ljava/lang/Object;>(Lscala/Function1<TA;Ljava/lang/Object;>;)Lscala/Function1<TA;Lscala/runtime/BoxedUnit;>;")]
         [global::IKVM.Attributes.LineNumberTable(251)]
-        public virtual global::scala.Function1 ElementActionClosure(global::scala.Function1 g)
+        public virtual global::scala.Function1 ComposeLongToUnit(global::scala.Function1 g)
         {
-            return global::scala.ByteStringOps.kop(this, g);
+            return global::scala.Function1Class.ComposeLongToUnit(this, g);
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [global::IKVM.Attributes.Signature("<A:Ljava/lang/Object;>(Lscala/Function1<Ljava/lang/Object;TA;>;)Lscala/Function1<Ljava/lang/Object;TA;>;")]
         [global::IKVM.Attributes.LineNumberTable(251)]
-        public virtual global::scala.Function1 MapIndexToElement(global::scala.Function1 g)
+        public virtual global::scala.Function1 AndThenDoubleToBoolean(global::scala.Function1 g)
         {
-            return global::scala.ByteStringOps.koq(this, g);
+            return global::scala.Function1Class.AndThenDoubleToBoolean(this, g);
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [global::IKVM.Attributes.Signature("<A:Ljava/lang/Object;>(Lscala/Function1<Ljava/lang/Object;TA;>;)Lscala/Function1<Ljava/lang/Object;TA;>;")]
         [global::IKVM.Attributes.LineNumberTable(251)]
-        public virtual global::scala.Function1 MapIndexToElementInverse(global::scala.Function1 g)
+        public virtual global::scala.Function1 AndThenDoubleToDouble(global::scala.Function1 g)
         {
-            return global::scala.ByteStringOps.kor(this, g);
+            return global::scala.Function1Class.AndThenDoubleToDouble(this, g);
         }
     }
 }

@@ -21,17 +21,17 @@ namespace akka.util
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[LineNumberTable(251)]
 		[Signature("<A:Ljava/lang/Object;>(Lscala/Function1<Ljava/lang/Object;TA;>;)Lscala/Function1<Ljava/lang/Object;TA;>;")]
-		public virtual Function1 ComposeFunction(Function1 g)
+		public virtual Function1 AndThenLongToLong(Function1 g)
 		{
-			return ByteStringOps.kpm(this, g);
+			return Function1Class.AndThenLongToLong(this, g);
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[LineNumberTable(251)]
 		[Signature("<A:Ljava/lang/Object;>(Lscala/Function1<Lscala/runtime/BoxedUnit;TA;>;)Lscala/Function1<Ljava/lang/Object;TA;>;")]
-		public virtual Function1 ComposeUnitFunction(Function1 g)
+		public virtual Function1 AndThenLongToUnit(Function1 g)
 		{
-			return ByteStringOps.kpn(this, g);
+			return Function1Class.AndThenLongToUnit(this, g);
 		}
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
