@@ -141,7 +141,7 @@ namespace akka.remote
         {
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
             [global::System.Runtime.CompilerServices.SpecialName()]
-            public static void InitializeStatics()
+            public static void clinit()
             {
             }
             

@@ -20,7 +20,7 @@ namespace scala.collection.concurrent {
     public sealed class TrieMapCompanion : Object {
         internal static TrieMapCompanion Instance;
         [MethodImpl(MethodImplOptions.NoInlining), SpecialName]
-        public static void InitializeModule() {
+        public static void clinit() {
         }
 
         /// <summary>
