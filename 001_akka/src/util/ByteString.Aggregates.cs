@@ -14,7 +14,7 @@ namespace akka.util
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[global::IKVM.Attributes.SignatureAttribute("<B:Ljava/lang/Object;>(TB;Lscala/Function2<TB;Ljava/lang/Object;TB;>;Lscala/Function2<TB;TB;TB;>;)TB;")]
 		[global::IKVM.Attributes.LineNumberTableAttribute(251)]
-		public virtual object aggregate(object z, global::scala.Function2/*scala.Function2*/ seqop, global::scala.Function2/*scala.Function2*/ combop)
+		public virtual object aggregate(object z, global::scala.Function2 seqop, global::scala.Function2 combop)
 		{
 			return global::scala.collection.TraversableOnceClass.aggregate(this, z, seqop, combop);
 		}
@@ -22,7 +22,7 @@ namespace akka.util
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[global::IKVM.Attributes.SignatureAttribute("<B:Ljava/lang/Object;>(Lscala/math/Numeric<TB;>;)TB;")]
 		[global::IKVM.Attributes.LineNumberTableAttribute(251)]
-		public virtual object sum(global::scala.math.Numeric/*scala.math.Numeric*/ num)
+		public virtual object sum(global::scala.math.Numeric num)
 		{
 			return global::scala.collection.TraversableOnceClass.sum(this, num);
 		}
@@ -30,7 +30,7 @@ namespace akka.util
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[global::IKVM.Attributes.SignatureAttribute("<B:Ljava/lang/Object;>(Lscala/math/Numeric<TB;>;)TB;")]
 		[global::IKVM.Attributes.LineNumberTableAttribute(251)]
-		public virtual object product(global::scala.math.Numeric/*scala.math.Numeric*/ num)
+		public virtual object product(global::scala.math.Numeric num)
 		{
 			return global::scala.collection.TraversableOnceClass.product(this, num);
 		}
@@ -38,7 +38,7 @@ namespace akka.util
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[global::IKVM.Attributes.SignatureAttribute("<B:Ljava/lang/Object;>(Lscala/math/Ordering<TB;>;)B")]
 		[global::IKVM.Attributes.LineNumberTableAttribute(251)]
-		public virtual object min(global::scala.math.Ordering/*scala.math.Ordering*/ cmp)
+		public virtual object min(global::scala.math.Ordering cmp)
 		{
 			return global::scala.collection.TraversableOnceClass.min(this, cmp);
 		}
@@ -46,7 +46,7 @@ namespace akka.util
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[global::IKVM.Attributes.SignatureAttribute("<B:Ljava/lang/Object;>(Lscala/math/Ordering<TB;>;)B")]
 		[global::IKVM.Attributes.LineNumberTableAttribute(251)]
-		public virtual object max(global::scala.math.Ordering/*scala.math.Ordering*/ cmp)
+		public virtual object max(global::scala.math.Ordering cmp)
 		{
 			return global::scala.collection.TraversableOnceClass.max(this, cmp);
 		}
@@ -54,7 +54,7 @@ namespace akka.util
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[global::IKVM.Attributes.SignatureAttribute("<B:Ljava/lang/Object;>(Lscala/Function1<Ljava/lang/Object;TB;>;Lscala/math/Ordering<TB;>;)B")]
 		[global::IKVM.Attributes.LineNumberTableAttribute(251)]
-		public virtual object maxBy(global::scala.Function1/*scala.Function1*/ f, global::scala.math.Ordering/*scala.math.Ordering*/ cmp)
+		public virtual object maxBy(global::scala.Function1 f, global::scala.math.Ordering cmp)
 		{
 			return global::scala.collection.TraversableOnceClass.maxBy(this, f, cmp);
 		}
@@ -62,7 +62,7 @@ namespace akka.util
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[global::IKVM.Attributes.SignatureAttribute("<B:Ljava/lang/Object;>(Lscala/Function1<Ljava/lang/Object;TB;>;Lscala/math/Ordering<TB;>;)B")]
 		[global::IKVM.Attributes.LineNumberTableAttribute(251)]
-		public virtual object minBy(global::scala.Function1/*scala.Function1*/ f, global::scala.math.Ordering/*scala.math.Ordering*/ cmp)
+		public virtual object minBy(global::scala.Function1 f, global::scala.math.Ordering cmp)
 		{
 			return global::scala.collection.TraversableOnceClass.minBy(this, f, cmp);
 		}
@@ -70,7 +70,7 @@ namespace akka.util
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[global::IKVM.Attributes.SignatureAttribute("<B:Ljava/lang/Object;>(Lscala/collection/mutable/Buffer<TB;>;)V")]
 		[global::IKVM.Attributes.LineNumberTableAttribute(251)]
-		public virtual void copyToBuffer(global::scala.collection.mutable.Buffer/*scala.collection.mutable.Buffer*/ dest)
+		public virtual void copyToBuffer(global::scala.collection.mutable.Buffer dest)
 		{
 			global::scala.collection.TraversableOnceClass.copyToBuffer(this, dest);
 		}
