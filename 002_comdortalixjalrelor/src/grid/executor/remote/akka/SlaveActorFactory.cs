@@ -8,67 +8,6 @@ using ikvm.@internal;
 
 namespace com.dortalix.jalrelor.grid.executor.remote.akka
 {
-	/// <summary>
-	/// Serializable so the Props can be shipped with remote deployment; the IKVM serialization
-	/// hooks keep Java and .NET serialization consistent.
-	/// </summary>
-	[Serializable]
-	internal sealed class OrderedAccumulatorFactory : java.lang.Object, UntypedActorFactory, Creator, scala.Serializable, global::java.io.Serializable.__Interface, ISerializable
-	{
-		private const long serialVersionUID = -1648025270925993690L;
-
-		internal int Size;
-
-		internal OrderedAccumulatorFactory(int size)
-		{
-			this.Size = size;
-		}
-
-		public Actor create()
-		{
-			// Runs the accumulator's static setup before the first instance is built.
-			global::com.dortalix.jalrelor.grid.executor.remote.akka.actor.OrderedAccumulator.boz();
-			return new OrderedAccumulator(this.Size);
-		}
-
-		object Creator.create()
-		{
-			return this.create();
-		}
-
-		[SecurityCritical]
-		protected void GetObjectData(SerializationInfo info, StreamingContext context)
-		{
-			global::ikvm.@internal.Serialization.writeObject(this, info);
-		}
-
-		void ISerializable.GetObjectData(SerializationInfo info, StreamingContext context)
-		{
-			this.GetObjectData(info, context);
-		}
-
-		protected OrderedAccumulatorFactory(SerializationInfo info, StreamingContext context)
-		{
-			global::ikvm.@internal.Serialization.readObject(this, info);
-		}
-	}
-	
-	/// <summary>
-	/// Builds a failure detector for a given master with default settings, used when no
-	/// failure-detection configuration is supplied.
-	/// </summary>
-	internal sealed class DefaultMasterAwareProps : java.lang.Object, Master.MasterAwareProps
-	{
-		internal DefaultMasterAwareProps()
-		{
-		}
-
-		public Props props(ActorRef master)
-		{
-			return new Props(new DefaultFailureDetectorFactory(this, master));
-		}
-	}
-
     /// <summary>
     /// Creates the slave actor with a fixed worker count; the count travels with the factory when
     /// serialized.
