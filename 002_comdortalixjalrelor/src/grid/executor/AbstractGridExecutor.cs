@@ -16,7 +16,7 @@ namespace com.dortalix.jalrelor.grid.executor
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[global::System.Runtime.CompilerServices.SpecialName]
-		protected internal static void EnsureClassInitialized()
+		protected internal static void clinit()
 		{
 		}
 		

@@ -62,7 +62,7 @@ namespace com.dortalix.jalrelor.grid.config.xml
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[SpecialName]
-		public static void InitializeCallerId()
+		public static void clinit()
 		{
 		}
 		
@@ -98,7 +98,7 @@ namespace com.dortalix.jalrelor.grid.config.xml
 			// Repeatable is ignored too, since only the remote adaptor receives it.
 			if (config.getLocal() != null)
 			{
-				LocalGridExecutorFactory.EnsureClassInitialized();
+				LocalGridExecutorFactory.clinit();
 				com.dortalix.jalrelor.grid.config.xml.schema.LocalConfig local = config.getLocal();
 				factory = new LocalGridExecutorFactory(new LocalConfigurationAdaptor(local, obj));
 			}

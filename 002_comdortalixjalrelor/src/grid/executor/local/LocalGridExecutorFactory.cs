@@ -13,7 +13,7 @@ namespace com.dortalix.jalrelor.grid.executor.local
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[global::System.Runtime.CompilerServices.SpecialName]
-		public static void EnsureClassInitialized()
+		public static void clinit()
 		{
 		}
 		
@@ -38,7 +38,7 @@ namespace com.dortalix.jalrelor.grid.executor.local
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public virtual com.dortalix.jalrelor.grid.executor.GridExecutor newExecutor()
 		{
-			com.dortalix.jalrelor.grid.executor.local.LocalParallelGridExecutor.EnsureClassInitialized2();
+			com.dortalix.jalrelor.grid.executor.local.LocalParallelGridExecutor.clinit();
 			com.dortalix.jalrelor.grid.executor.local.LocalParallelGridExecutor localParallelGridExecutor = new com.dortalix.jalrelor.grid.executor.local.LocalParallelGridExecutor(this.config);
 			return this.CreateRngExecutor(localParallelGridExecutor);
 		}

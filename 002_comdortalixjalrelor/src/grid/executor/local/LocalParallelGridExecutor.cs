@@ -16,7 +16,7 @@ namespace com.dortalix.jalrelor.grid.executor.local
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[global::System.Runtime.CompilerServices.SpecialName]
-		public static void EnsureClassInitialized2()
+		public static void clinit()
 		{
 		}
 		
@@ -78,7 +78,7 @@ namespace com.dortalix.jalrelor.grid.executor.local
 		[global::IKVM.Attributes.LineNumberTableAttribute(new byte[] { 159, 105, 165, 235, 159, 143 })]
 		static LocalParallelGridExecutor()
 		{
-			com.dortalix.jalrelor.grid.executor.AbstractGridExecutor.EnsureClassInitialized();
+			com.dortalix.jalrelor.grid.executor.AbstractGridExecutor.clinit();
 			global::com.dortalix.jalrelor.misc.license.Package.validate("GRID");
 		}
 		

@@ -18,7 +18,7 @@ namespace com.dortalix.jalrelor.grid.executor.local
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[global::System.Runtime.CompilerServices.SpecialName]
-		public static void EnsureClassInitialized()
+		public static void clinit()
 		{
 		}
 		

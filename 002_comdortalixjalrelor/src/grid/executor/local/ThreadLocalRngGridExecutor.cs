@@ -18,7 +18,7 @@ namespace com.dortalix.jalrelor.grid.executor.local
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[global::System.Runtime.CompilerServices.SpecialName]
-		public static void InitializeStatics()
+		public static void clinit()
 		{
 		}
 
@@ -50,7 +50,7 @@ namespace com.dortalix.jalrelor.grid.executor.local
 		[global::IKVM.Attributes.LineNumberTable(new byte[] { 159, 99, 101, 235, 26 })]
 		static ThreadLocalRngGridExecutor()
 		{
-			global::com.dortalix.jalrelor.grid.executor.AbstractGridExecutor.EnsureClassInitialized();
+			global::com.dortalix.jalrelor.grid.executor.AbstractGridExecutor.clinit();
 			// The static initializer validates the "GRID" package when the type is first used,
 			// which can fail type initialization.
 			global::com.dortalix.jalrelor.misc.license.Package.validate("GRID");

@@ -36,7 +36,7 @@ namespace com.dortalix.jalrelor.grid.config.xml.schema
 		
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		[SpecialName]
-		public static void InitializeObjectFactory()
+		public static void clinit()
 		{
 		}
 		

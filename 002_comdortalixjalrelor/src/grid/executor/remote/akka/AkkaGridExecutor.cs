@@ -28,7 +28,7 @@ namespace com.dortalix.jalrelor.grid.executor.remote.akka {
         // Has no body. Calling it runs the static constructor, which sets MtPeriod and TIMEOUT.
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [global::System.Runtime.CompilerServices.SpecialName]
-        public static void EnsureInitialized() {
+        public static void clinit() {
         }
     #region constructors
 
@@ -355,7 +355,7 @@ namespace com.dortalix.jalrelor.grid.executor.remote.akka {
         [global::IKVM.Attributes.LineNumberTable(new byte[] { 159, 86, 101, 234, 47 })]
         static AkkaGridExecutor() {
             // The base class's static setup has to run first.
-            com.dortalix.jalrelor.grid.executor.AbstractGridExecutor.EnsureClassInitialized();
+            com.dortalix.jalrelor.grid.executor.AbstractGridExecutor.clinit();
             com.dortalix.jalrelor.grid.executor.remote.akka.AkkaGridExecutor.MtPeriod = com.dortalix.jalrelor.stats.random.rng.univariate.uniform.mersennetwister.dynamiccreation.MersenneExponent.bsq;
             // MAX_TIMEOUT_NANOS is one below the largest long, in nanoseconds.
             global::akka.util.Timeout timeout = new global::akka.util.Timeout(MAX_TIMEOUT_NANOS, global::java.util.concurrent.TimeUnit.NANOSECONDS);

@@ -31,7 +31,7 @@ namespace com.dortalix.jalrelor.grid.executor.remote.akka {
         public virtual com.dortalix.jalrelor.grid.executor.GridExecutor newExecutor() {
             // Runs the executor's static setup, which sets MtPeriod and TIMEOUT, before
             // construction.
-            global::com.dortalix.jalrelor.grid.executor.remote.akka.AkkaGridExecutor.EnsureInitialized();
+            global::com.dortalix.jalrelor.grid.executor.remote.akka.AkkaGridExecutor.clinit();
             return new global::com.dortalix.jalrelor.grid.executor.remote.akka.AkkaGridExecutor(config);
         }
     #endregion

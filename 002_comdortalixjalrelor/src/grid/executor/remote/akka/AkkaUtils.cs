@@ -57,7 +57,7 @@ namespace com.dortalix.jalrelor.grid.executor.remote.akka {
         /// </summary>
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [global::System.Runtime.CompilerServices.SpecialName]
-        public static void EnsureInitialized() {
+        public static void clinit() {
         }
         
         /// <summary>

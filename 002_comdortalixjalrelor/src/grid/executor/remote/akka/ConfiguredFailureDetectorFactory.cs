@@ -32,7 +32,7 @@ namespace com.dortalix.jalrelor.grid.executor.remote.akka
 
 		public virtual Actor create()
 		{
-			global::com.dortalix.jalrelor.grid.executor.remote.akka.actor.FailureDetector.InitializeStatics();
+			global::com.dortalix.jalrelor.grid.executor.remote.akka.actor.FailureDetector.clinit();
 			// Argument order is scan interval, timeout, then maximum retries, all in milliseconds
 			// except the retry count.
 			return new FailureDetector(this.Monitor, this.owner.FailureDetection.timeoutScanIntervalMillis(), this.owner.FailureDetection.timeoutMillis(), this.owner.FailureDetection.maximumRetries());

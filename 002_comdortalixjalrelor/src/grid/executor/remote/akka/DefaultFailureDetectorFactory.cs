@@ -34,7 +34,7 @@ namespace com.dortalix.jalrelor.grid.executor.remote.akka
 		
 		public virtual Actor create()
 		{
-			global::com.dortalix.jalrelor.grid.executor.remote.akka.actor.FailureDetector.InitializeStatics();
+			global::com.dortalix.jalrelor.grid.executor.remote.akka.actor.FailureDetector.clinit();
 			// Statics must be initialized before construction, as in the other factories.
 			return new FailureDetector(this.Monitor, long.MaxValue, long.MaxValue, 0);
 		}

@@ -35,7 +35,7 @@ namespace com.dortalix.jalrelor.grid.executor.remote.akka {
         [global::IKVM.Attributes.LineNumberTable(45)]
         [global::IKVM.Attributes.Throws(new string[]{ "java.lang.Exception" })]
         public virtual global::akka.actor.Actor create() {
-            global::com.dortalix.jalrelor.grid.executor.remote.akka.actor.Master.bpc();
+            global::com.dortalix.jalrelor.grid.executor.remote.akka.actor.Master.clinit();
             // The accumulator is sized to ResultCount, the number of inputs in the map call.
             return new global::com.dortalix.jalrelor.grid.executor.remote.akka.actor.Master(RemoteQueueSize, com.dortalix.jalrelor.grid.executor.remote.akka.AkkaGridExecutor.GetSlaveRefs(Executor), com.dortalix.jalrelor.grid.executor.remote.akka.AkkaGridExecutor.IsRepeatable(Executor), com.dortalix.jalrelor.grid.executor.remote.akka.ActorProps.orderedAccumulatorProps(ResultCount), com.dortalix.jalrelor.grid.executor.remote.akka.AkkaGridExecutor.GetMasterProps(Executor));
         }

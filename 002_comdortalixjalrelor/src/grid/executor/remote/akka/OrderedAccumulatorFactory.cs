@@ -27,7 +27,7 @@ namespace com.dortalix.jalrelor.grid.executor.remote.akka
 		public Actor create()
 		{
 			// Runs the accumulator's static setup before the first instance is built.
-			global::com.dortalix.jalrelor.grid.executor.remote.akka.actor.OrderedAccumulator.boz();
+			global::com.dortalix.jalrelor.grid.executor.remote.akka.actor.OrderedAccumulator.clinit();
 			return new OrderedAccumulator(this.Size);
 		}
 

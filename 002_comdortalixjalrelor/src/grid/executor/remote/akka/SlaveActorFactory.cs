@@ -22,7 +22,7 @@ namespace com.dortalix.jalrelor.grid.executor.remote.akka
 
         public Actor create()
         {
-            global::com.dortalix.jalrelor.grid.executor.remote.akka.actor.Slave.bov();
+            global::com.dortalix.jalrelor.grid.executor.remote.akka.actor.Slave.clinit();
             return new Slave(this.WorkerCount);
         }
 

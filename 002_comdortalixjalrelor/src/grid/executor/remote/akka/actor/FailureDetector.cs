@@ -24,7 +24,7 @@ namespace com.dortalix.jalrelor.grid.executor.remote.akka.actor
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[global::System.Runtime.CompilerServices.SpecialName]
-		public static void InitializeStatics()
+		public static void clinit()
 		{
 		}
 
@@ -317,7 +317,7 @@ namespace com.dortalix.jalrelor.grid.executor.remote.akka.actor
 
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			[global::System.Runtime.CompilerServices.SpecialName]
-			public static void InitializeStatics()
+			public static void clinit()
 			{
 			}
 

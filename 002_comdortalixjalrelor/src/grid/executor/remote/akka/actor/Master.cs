@@ -60,7 +60,7 @@ namespace com.dortalix.jalrelor.grid.executor.remote.akka.actor
 
 		private int nextSlave;
 
-		public static void bpc()
+		public static void clinit()
 		{
 		}
 

@@ -20,7 +20,7 @@ namespace com.dortalix.jalrelor.grid.executor.remote.akka.actor
 
 		private ActorRef requester;
 
-		public static void boz()
+		public static void clinit()
 		{
 		}
 

@@ -27,7 +27,7 @@ namespace com.dortalix.jalrelor.grid.executor.remote.akka.actor
 
 		private int nextWorker;
 
-		public static void bov()
+		public static void clinit()
 		{
 		}
 

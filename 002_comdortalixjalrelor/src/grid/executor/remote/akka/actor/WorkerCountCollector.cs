@@ -31,7 +31,7 @@ namespace com.dortalix.jalrelor.grid.executor.remote.akka.actor
 		private List workerCounts;
 		private Timeout timeout;
 
-		public static void EnsureInitialized()
+		public static void clinit()
 		{
 		}
 

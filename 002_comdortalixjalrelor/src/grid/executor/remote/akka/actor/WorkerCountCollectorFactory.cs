@@ -24,7 +24,7 @@ namespace com.dortalix.jalrelor.grid.executor.remote.akka.actor
   
 		public Actor create()
 		{
-			global::com.dortalix.jalrelor.grid.executor.remote.akka.actor.WorkerCountCollector.EnsureInitialized();
+			global::com.dortalix.jalrelor.grid.executor.remote.akka.actor.WorkerCountCollector.clinit();
 			return new WorkerCountCollector(this.slaves, this.timeout, null);
 		}
  
