@@ -109,9 +109,9 @@ namespace com.dortalix.jalrelor.grid.executor.remote.akka {
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [global::IKVM.Attributes.LineNumberTable(new byte[] { 25, 236, 160, 115 })]
         private global::akka.actor.Props CreateMasterProps(int nResults) {
-            // The master's worker count comes from remoteQueueSize, not from the number of slaves.
-            int nWorkers = this.config.remoteQueueSize();
-            return new global::akka.actor.Props((global::akka.actor.UntypedActorFactory)new com.dortalix.jalrelor.grid.executor.remote.akka.MasterActorFactory(this, nWorkers, nResults));
+            // The master's queue size comes from remoteQueueSize, not from the number of slaves.
+            int queueSize = this.config.remoteQueueSize();
+            return new global::akka.actor.Props((global::akka.actor.UntypedActorFactory)new com.dortalix.jalrelor.grid.executor.remote.akka.MasterActorFactory(this, queueSize, nResults));
         }
         
         /// <summary>
@@ -326,10 +326,9 @@ namespace com.dortalix.jalrelor.grid.executor.remote.akka {
         internal static global::java.util.List GetSlaveRefs(AkkaGridExecutor executor) {
             return executor.slaves;
         }
-        // Despite its name, this returns failureDetectorProps.
         [global::IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Static | global::IKVM.Attributes.Modifiers.Synthetic)]
         [global::IKVM.Attributes.LineNumberTable(134)]
-        internal static com.dortalix.jalrelor.grid.executor.remote.akka.actor.Master.MasterAwareProps GetMasterProps(AkkaGridExecutor executor) {
+        internal static com.dortalix.jalrelor.grid.executor.remote.akka.actor.Master.MasterAwareProps GetFailureDetectorProps(AkkaGridExecutor executor) {
             return executor.failureDetectorProps;
         }
 

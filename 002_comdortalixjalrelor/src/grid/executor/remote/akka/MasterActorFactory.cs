@@ -13,10 +13,10 @@ namespace com.dortalix.jalrelor.grid.executor.remote.akka {
         // runs.
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [global::IKVM.Attributes.LineNumberTable(190)]
-        internal MasterActorFactory(com.dortalix.jalrelor.grid.executor.remote.akka.AkkaGridExecutor executor, int nWorkers, int orderedResultsCount) {
+        internal MasterActorFactory(com.dortalix.jalrelor.grid.executor.remote.akka.AkkaGridExecutor executor, int queueSize, int orderedResultsCount) {
             Executor = executor;
             // This value comes from remoteQueueSize in the configuration.
-            RemoteQueueSize = nWorkers;
+            RemoteQueueSize = queueSize;
             // This is the number of inputs in the map call that built this factory.
             ResultCount = orderedResultsCount;
         }
@@ -37,7 +37,7 @@ namespace com.dortalix.jalrelor.grid.executor.remote.akka {
         public virtual global::akka.actor.Actor create() {
             global::com.dortalix.jalrelor.grid.executor.remote.akka.actor.Master.clinit();
             // The accumulator is sized to ResultCount, the number of inputs in the map call.
-            return new global::com.dortalix.jalrelor.grid.executor.remote.akka.actor.Master(RemoteQueueSize, com.dortalix.jalrelor.grid.executor.remote.akka.AkkaGridExecutor.GetSlaveRefs(Executor), com.dortalix.jalrelor.grid.executor.remote.akka.AkkaGridExecutor.IsRepeatable(Executor), com.dortalix.jalrelor.grid.executor.remote.akka.ActorProps.orderedAccumulatorProps(ResultCount), com.dortalix.jalrelor.grid.executor.remote.akka.AkkaGridExecutor.GetMasterProps(Executor));
+            return new global::com.dortalix.jalrelor.grid.executor.remote.akka.actor.Master(RemoteQueueSize, com.dortalix.jalrelor.grid.executor.remote.akka.AkkaGridExecutor.GetSlaveRefs(Executor), com.dortalix.jalrelor.grid.executor.remote.akka.AkkaGridExecutor.IsRepeatable(Executor), com.dortalix.jalrelor.grid.executor.remote.akka.ActorProps.orderedAccumulatorProps(ResultCount), com.dortalix.jalrelor.grid.executor.remote.akka.AkkaGridExecutor.GetFailureDetectorProps(Executor));
         }
 
         // The untyped Creator method forwards here, so both interfaces produce the same kind of
