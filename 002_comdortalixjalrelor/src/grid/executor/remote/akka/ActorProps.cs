@@ -28,7 +28,7 @@ namespace com.dortalix.jalrelor.grid.executor.remote.akka {
         [global::IKVM.Attributes.LineNumberTable(54)]
         public static global::akka.actor.Props slaveProps(int nWorkers) {
             // Every slave actor built from these props gets the same nWorkers.
-            return new global::akka.actor.Props((global::akka.actor.UntypedActorFactory)new com.dortalix.jalrelor.grid.executor.remote.akka.SlaveActorFactory(nWorkers));
+            return new global::akka.actor.Props(new com.dortalix.jalrelor.grid.executor.remote.akka.SlaveActorFactory(nWorkers));
         }
         
         /// <summary>
@@ -60,7 +60,7 @@ namespace com.dortalix.jalrelor.grid.executor.remote.akka {
         [global::IKVM.Attributes.LineNumberTable(12)]
         public static global::akka.actor.Props orderedAccumulatorProps(int nResults) {
             // Each master gets its own accumulator, sized to the number of results expected.
-            return new global::akka.actor.Props((global::akka.actor.UntypedActorFactory)new com.dortalix.jalrelor.grid.executor.remote.akka.OrderedAccumulatorFactory(nResults));
+            return new global::akka.actor.Props(new com.dortalix.jalrelor.grid.executor.remote.akka.OrderedAccumulatorFactory(nResults));
         }
         
         /// <summary>

@@ -51,10 +51,9 @@ namespace com.dortalix.jalrelor.grid.executor.remote.akka {
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [global::IKVM.Attributes.LineNumberTable(new byte[] { 159, 92, 130, 232, 159, 111, 231, 160, 166, 231, 15, 235, 88, 236, 159, 170, 251, 159, 181, 240, 160, 147, 236, 61, 237, 99 })]
         public AkkaGridExecutor(com.dortalix.jalrelor.grid.config.remote.RemoteConfiguration config, bool repeatable) {
-            int num = repeatable ? 1 : 0;
             this.config = config;
             // The master receives this flag through IsRepeatable.
-            this.repeatable = num != 0;
+            this.repeatable = repeatable;
             // Must come before createActorSystem, because the hostname is read from system
             // properties when the configuration is loaded.
             com.dortalix.jalrelor.grid.executor.remote.akka.AkkaUtils.setAkkaHostname(config.hostname());
@@ -67,8 +66,8 @@ namespace com.dortalix.jalrelor.grid.executor.remote.akka {
             this.system = com.dortalix.jalrelor.grid.executor.remote.akka.AkkaUtils.createActorSystem(SYSTEM_NAME);
             // Paths follow config.slaves() order, so slaves.get(i) refers to
             // config.slaves().get(i). GetInitMessages relies on this alignment.
-            string[] strs = com.dortalix.jalrelor.grid.executor.remote.akka.AkkaUtils.getKernelPathsFromHosts(config.slaves());
-            this.slaves = FindSlaves(strs);
+            string[] paths = com.dortalix.jalrelor.grid.executor.remote.akka.AkkaUtils.getKernelPathsFromHosts(config.slaves());
+            this.slaves = FindSlaves(paths);
         }
 
     #endregion
@@ -86,8 +85,7 @@ namespace com.dortalix.jalrelor.grid.executor.remote.akka {
             // Keeps the order of paths. actorFor does not contact the remote side, so a wrong path
             // shows up only when messages are sent to it.
             global::java.util.ArrayList list = new global::java.util.ArrayList(paths.Length);
-            string[] strs = paths;
-            int num = strs.Length;
+            int num = paths.Length;
             int n = 0;
             while (true)
             {
@@ -95,8 +93,8 @@ namespace com.dortalix.jalrelor.grid.executor.remote.akka {
                 {
                     break;
                 }
-                string item = strs[n];
-                ((global::java.util.List)list).add((object)this.system.actorFor(item));
+                string item = paths[n];
+                list.add(this.system.actorFor(item));
                 n++;
             }
             return list;
@@ -111,7 +109,7 @@ namespace com.dortalix.jalrelor.grid.executor.remote.akka {
         private global::akka.actor.Props CreateMasterProps(int nResults) {
             // The master's queue size comes from remoteQueueSize, not from the number of slaves.
             int queueSize = this.config.remoteQueueSize();
-            return new global::akka.actor.Props((global::akka.actor.UntypedActorFactory)new com.dortalix.jalrelor.grid.executor.remote.akka.MasterActorFactory(this, queueSize, nResults));
+            return new global::akka.actor.Props(new com.dortalix.jalrelor.grid.executor.remote.akka.MasterActorFactory(this, queueSize, nResults));
         }
         
         /// <summary>
@@ -123,7 +121,7 @@ namespace com.dortalix.jalrelor.grid.executor.remote.akka {
             // Sent from deadLetters, so no reply comes back to this executor. Akka keeps message
             // order between one sender and one receiver, so this arrives at the master before the
             // Work messages sent after it in map.
-            this.master.tell((object)new com.dortalix.jalrelor.grid.executor.remote.akka.message.BroadcastMessage(GetInitMessages()), this.system.deadLetters());
+            this.master.tell(new com.dortalix.jalrelor.grid.executor.remote.akka.message.BroadcastMessage(GetInitMessages()), this.system.deadLetters());
         }
         
         /// <summary>
@@ -147,7 +145,7 @@ namespace com.dortalix.jalrelor.grid.executor.remote.akka {
                     break;
                 }
                 object item = xs.get(n);
-                this.master.tell((object)new com.dortalix.jalrelor.grid.executor.remote.akka.message.Work(n, f, item, this.repeatable), this.system.deadLetters());
+                this.master.tell(new com.dortalix.jalrelor.grid.executor.remote.akka.message.Work(n, f, item, this.repeatable), this.system.deadLetters());
                 n++;
             }
         }
@@ -165,11 +163,11 @@ namespace com.dortalix.jalrelor.grid.executor.remote.akka {
         private global::java.util.List CollectResults() {
             // TIMEOUT is close to the largest long in nanoseconds, and Await waits without limit,
             // so this call blocks until the master answers.
-            global::scala.concurrent.Future future = global::akka.pattern.Patterns.ask(this.master, (object)new com.dortalix.jalrelor.grid.executor.remote.akka.message.GetResults(), com.dortalix.jalrelor.grid.executor.remote.akka.AkkaGridExecutor.TIMEOUT);
+            global::scala.concurrent.Future future = global::akka.pattern.Patterns.ask(this.master, new com.dortalix.jalrelor.grid.executor.remote.akka.message.GetResults(), com.dortalix.jalrelor.grid.executor.remote.akka.AkkaGridExecutor.TIMEOUT);
             try
             {
                 // The cast is unchecked; the elements are whatever the function returned.
-                return (global::java.util.List)((global::com.dortalix.jalrelor.grid.executor.remote.akka.message.Result)global::scala.concurrent.Await.result((global::scala.concurrent.Awaitable)future, Duration.Inf())).value();
+                return (global::java.util.List)((global::com.dortalix.jalrelor.grid.executor.remote.akka.message.Result)global::scala.concurrent.Await.result(future, Duration.Inf())).value();
             }
             catch (global::System.Exception _ex)
             {
@@ -208,8 +206,8 @@ namespace com.dortalix.jalrelor.grid.executor.remote.akka {
             {
                 // Counts are read by position, so entry i must belong to slave i. A null count is
                 // treated as 0 workers and gives that slave an empty range.
-                global::java.lang.Integer obj = (global::java.lang.Integer)(object)slaveWorkerCounts.get(i);
-                int n = (object)obj == null ? 0 : obj.intValue();
+                global::java.lang.Integer count = (global::java.lang.Integer)slaveWorkerCounts.get(i);
+                int n = count == null ? 0 : count.intValue();
                 // Ranges are contiguous and do not overlap. For example, counts 3, 2 and 4 give
                 // IdRange(0, 3), IdRange(3, 5) and IdRange(5, 9). Every slave receives the same
                 // period and seed arrays; only the range differs.
@@ -232,13 +230,13 @@ namespace com.dortalix.jalrelor.grid.executor.remote.akka {
             // The collector is given 5 seconds for its own requests to the slaves.
             global::akka.util.Timeout timeout = new global::akka.util.Timeout(Duration.create(TIMEOUT_SECONDS, global::java.util.concurrent.TimeUnit.SECONDS));
             // The actor name is fixed, so the collector has to be stopped after each use.
-            global::akka.actor.ActorRef worker = this.system.actorOf(com.dortalix.jalrelor.grid.executor.remote.akka.actor.WorkerCountCollector.props((global::java.util.List)this.slaves, (global::akka.util.Timeout)timeout), "worker-count-collector");
+            global::akka.actor.ActorRef worker = this.system.actorOf(com.dortalix.jalrelor.grid.executor.remote.akka.actor.WorkerCountCollector.props(this.slaves, timeout), "worker-count-collector");
             // The ask waits 6 seconds, one second longer than the collector's own 5.
             global::akka.util.Timeout t = new global::akka.util.Timeout(Duration.create(6L, global::java.util.concurrent.TimeUnit.SECONDS));
-            global::scala.concurrent.Future future = global::akka.pattern.Patterns.ask(worker, (object)new com.dortalix.jalrelor.grid.executor.remote.akka.message.CollectWorkerCounts(), t);
+            global::scala.concurrent.Future future = global::akka.pattern.Patterns.ask(worker, new com.dortalix.jalrelor.grid.executor.remote.akka.message.CollectWorkerCounts(), t);
             try
             {
-                return (global::java.util.List)global::scala.concurrent.Await.result((global::scala.concurrent.Awaitable)future, t.duration());
+                return (global::java.util.List)global::scala.concurrent.Await.result(future, t.duration());
             }
             catch (global::System.Exception _ex)
             {
@@ -254,7 +252,7 @@ namespace com.dortalix.jalrelor.grid.executor.remote.akka {
             finally
             {
                 // Stops the collector whether the ask succeeded or failed.
-                worker.tell((object)global::akka.actor.PoisonPill.getInstance(), this.system.deadLetters());
+                worker.tell(global::akka.actor.PoisonPill.getInstance(), this.system.deadLetters());
             }
         }
         
@@ -303,7 +301,7 @@ namespace com.dortalix.jalrelor.grid.executor.remote.akka {
             this.master = this.system.actorOf(this.CreateMasterProps(n));
             // The check uses the runtime class, so subclasses of RandomizedFunction also trigger
             // seeding. Seeding runs on every such call, before any work is sent.
-            if (global::ikvm.@internal.ClassLiteral<com.dortalix.jalrelor.grid.function.random.RandomizedFunction>.Value.isAssignableFrom(global::java.lang.Object.instancehelper_getClass((object)f)))
+            if (global::ikvm.@internal.ClassLiteral<com.dortalix.jalrelor.grid.function.random.RandomizedFunction>.Value.isAssignableFrom(global::java.lang.Object.instancehelper_getClass(f)))
             {
                 // Must precede SendWork so the slaves are initialized before work arrives.
                 BroadcastInit();
@@ -357,8 +355,7 @@ namespace com.dortalix.jalrelor.grid.executor.remote.akka {
             com.dortalix.jalrelor.grid.executor.AbstractGridExecutor.clinit();
             com.dortalix.jalrelor.grid.executor.remote.akka.AkkaGridExecutor.MtPeriod = com.dortalix.jalrelor.stats.random.rng.univariate.uniform.mersennetwister.dynamiccreation.MersenneExponent.bsq;
             // MAX_TIMEOUT_NANOS is one below the largest long, in nanoseconds.
-            global::akka.util.Timeout timeout = new global::akka.util.Timeout(MAX_TIMEOUT_NANOS, global::java.util.concurrent.TimeUnit.NANOSECONDS);
-            com.dortalix.jalrelor.grid.executor.remote.akka.AkkaGridExecutor.TIMEOUT = timeout;
+            com.dortalix.jalrelor.grid.executor.remote.akka.AkkaGridExecutor.TIMEOUT = new global::akka.util.Timeout(MAX_TIMEOUT_NANOS, global::java.util.concurrent.TimeUnit.NANOSECONDS);
         }
 
     #endregion

@@ -84,8 +84,7 @@ namespace com.dortalix.jalrelor.grid.executor.remote.akka {
         public static int getSystemPort(global::akka.actor.ActorSystem system) {
             // The port is a Scala Option, and get() throws when the provider's default address has
             // no port.
-            int num = ((global::java.lang.Integer)(object)system.provider().getDefaultAddress().port().get()).intValue();
-            return num;
+            return ((global::java.lang.Integer)system.provider().getDefaultAddress().port().get()).intValue();
         }
 
         /// <summary>
@@ -144,7 +143,7 @@ namespace com.dortalix.jalrelor.grid.executor.remote.akka {
         public static void runKernel(global::akka.kernel.Bootable kernel) {
             // Port 0 (AUTO_SELECT_PORT) lets Akka pick a free port. It also clears any port left
             // by an earlier setAkkaPort call. The property has to be set before startup reads it.
-            setAkkaPort(0);
+            setAkkaPort(AUTO_SELECT_PORT);
             kernel.startup();
         }
         
@@ -170,9 +169,8 @@ namespace com.dortalix.jalrelor.grid.executor.remote.akka {
                 {
                     break;
                 }
-                com.dortalix.jalrelor.grid.config.remote.Host host = (com.dortalix.jalrelor.grid.config.remote.Host)(object)iterator.next();
-                string t = GetKernelPath(host);
-                result[n] = t;
+                com.dortalix.jalrelor.grid.config.remote.Host host = (com.dortalix.jalrelor.grid.config.remote.Host)iterator.next();
+                result[n] = GetKernelPath(host);
                 n++;
             }
             return result;
@@ -190,7 +188,7 @@ namespace com.dortalix.jalrelor.grid.executor.remote.akka {
             kernel.startup();
             // The port is reset to 0 afterwards, so kernels started later in this process do not
             // try to bind the same port.
-            setAkkaPort(0);
+            setAkkaPort(AUTO_SELECT_PORT);
         }
 
         [global::System.Runtime.CompilerServices.SpecialName]

@@ -44,8 +44,7 @@ namespace com.dortalix.jalrelor.grid.executor.remote.akka
 		{
 			try
 			{
-				int i = java.lang.Integer.parseInt(port);
-				AkkaUtils.setAkkaPort(i);
+				AkkaUtils.setAkkaPort(java.lang.Integer.parseInt(port));
 			}
 			catch (java.lang.NumberFormatException)
 			{
@@ -120,8 +119,7 @@ namespace com.dortalix.jalrelor.grid.executor.remote.akka
 			// system is null until startup() has run.
 			if (system == null)
 			{
-				string message = "the kernel has not been started yet";
-				throw new java.lang.RuntimeException(message);
+				throw new java.lang.RuntimeException("the kernel has not been started yet");
 			}
 
 			return AkkaUtils.getSystemPort(system);

@@ -56,8 +56,8 @@ namespace com.dortalix.jalrelor.grid.executor.remote.akka {
             global::ikvm.@internal.Serialization.writeObject(this, info);
         }
 
-        void global::System.Runtime.Serialization.ISerializable.GetObjectData(global::System.Runtime.Serialization.SerializationInfo p0, global::System.Runtime.Serialization.StreamingContext p1) {
-            this.GetObjectData(p0, p1);
+        void global::System.Runtime.Serialization.ISerializable.GetObjectData(global::System.Runtime.Serialization.SerializationInfo info, global::System.Runtime.Serialization.StreamingContext context) {
+            this.GetObjectData(info, context);
         }
     #endregion
     #region fields

@@ -87,9 +87,7 @@ namespace com.dortalix.jalrelor.grid.executor.remote.akka.actor
 
 			default: 
 			{
-				java.lang.StringBuilder messageBuilder = new java.lang.StringBuilder().append("unknown result type: ");
-				java.lang.StringBuilder fullMessage = messageBuilder.append(result.type());
-				throw new java.lang.RuntimeException(fullMessage.toString());
+				throw new java.lang.RuntimeException(new java.lang.StringBuilder().append("unknown result type: ").append(result.type()).toString());
 			}
 			}
 		}

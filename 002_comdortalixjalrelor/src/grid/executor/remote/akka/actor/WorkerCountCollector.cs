@@ -83,7 +83,7 @@ namespace com.dortalix.jalrelor.grid.executor.remote.akka.actor
             // Scheduled after the requests so a slow answer still triggers a reply carrying
             // whatever counts have arrived. With an empty slave list no reply ever meets the
             // count, so only the timeout answers.
-            this.timeoutTask = base.getContext().system().scheduler().scheduleOnce(this.timeout.duration(), base.getSelf(), WorkerCountCollector.timeoutMessage, ((ExecutionContext)base.getContext().system().dispatcher()));
+            this.timeoutTask = base.getContext().system().scheduler().scheduleOnce(this.timeout.duration(), base.getSelf(), WorkerCountCollector.timeoutMessage, base.getContext().system().dispatcher());
         }
 
         private void handleTimeout()
@@ -116,8 +116,7 @@ namespace com.dortalix.jalrelor.grid.executor.remote.akka.actor
 		
 		static WorkerCountCollector()
 		{
-			object obj = new object();
-			global::com.dortalix.jalrelor.grid.executor.remote.akka.actor.WorkerCountCollector.timeoutMessage = obj;
+			global::com.dortalix.jalrelor.grid.executor.remote.akka.actor.WorkerCountCollector.timeoutMessage = new object();
 		}
     }
 }
