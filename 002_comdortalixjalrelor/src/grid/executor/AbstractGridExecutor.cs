@@ -36,9 +36,9 @@ namespace com.dortalix.jalrelor.grid.executor
 			{
 				return global::java.util.Collections.emptyList();
 			}
-			int num = (end - start) / increment;
+			int capacity = (end - start) / increment;
 			// Only the starting capacity. The list grows if the loop adds more entries.
-			global::java.util.ArrayList arrayList = new global::java.util.ArrayList(num);
+			global::java.util.ArrayList arrayList = new global::java.util.ArrayList(capacity);
 			for (int i = start; i < end; i += increment)
 			{
 				arrayList.add(global::java.lang.Integer.valueOf(i));

@@ -76,14 +76,13 @@ namespace com.dortalix.jalrelor.grid.executor
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public static com.dortalix.jalrelor.grid.executor.GridExecutorFactory getInstance()
 		{
-			string obj = com.dortalix.jalrelor.grid.executor.DefaultGridExecutorFactory.configurationPath;
-			global::java.io.InputStream inputStream = com.dortalix.jalrelor.grid.executor.DefaultGridExecutorFactory.OpenResource(obj);
+			string path = com.dortalix.jalrelor.grid.executor.DefaultGridExecutorFactory.configurationPath;
+			global::java.io.InputStream inputStream = com.dortalix.jalrelor.grid.executor.DefaultGridExecutorFactory.OpenResource(path);
 			if (inputStream == null)
 			{
-				if (!global::java.lang.String.instancehelper_equals(obj, global::com.dortalix.jalrelor.grid.executor.DefaultGridExecutorFactory.DEFAULT_CONFIG_PATH))
+				if (!global::java.lang.String.instancehelper_equals(path, global::com.dortalix.jalrelor.grid.executor.DefaultGridExecutorFactory.DEFAULT_CONFIG_PATH))
 				{
-					global::java.io.FileNotFoundException ex = new global::java.io.FileNotFoundException(com.dortalix.jalrelor.grid.executor.DefaultGridExecutorFactory.configurationPath);
-					throw new global::java.lang.RuntimeException(ex);
+					throw new global::java.lang.RuntimeException(new global::java.io.FileNotFoundException(com.dortalix.jalrelor.grid.executor.DefaultGridExecutorFactory.configurationPath));
 				}
 				inputStream = com.dortalix.jalrelor.grid.executor.DefaultGridExecutorFactory.OpenResource(com.dortalix.jalrelor.grid.executor.DefaultGridExecutorFactory.FALLBACK_CONFIG_PATH);
 			}

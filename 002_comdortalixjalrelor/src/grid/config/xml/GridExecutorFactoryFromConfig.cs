@@ -37,17 +37,16 @@ namespace com.dortalix.jalrelor.grid.config.xml
 			160, 74, 246, 84, 227, 160, 72, 251, 159, 161
 		})]
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private static InputStream OpenResource(string text)
+		private static InputStream OpenResource(string path)
 		{
 			// Resolved through this class's class loader, so the path is a classpath resource
 			// name, not a file path.
-			InputStream resourceAsStream = ClassLiteral<GridExecutorFactoryFromConfig>.Value.getClassLoader(GetCallerId()).getResourceAsStream(text);
+			InputStream resourceAsStream = ClassLiteral<GridExecutorFactoryFromConfig>.Value.getClassLoader(GetCallerId()).getResourceAsStream(path);
 			if (resourceAsStream == null)
 			{
 				// The message shows the path resolved against the working directory, which may
 				// differ from where the resource was searched.
-				FileNotFoundException ex = new FileNotFoundException(new File(text).getAbsolutePath());
-				throw new global::java.lang.RuntimeException(ex);
+				throw new global::java.lang.RuntimeException(new FileNotFoundException(new File(path).getAbsolutePath()));
 			}
 			return resourceAsStream;
 		}
@@ -80,7 +79,7 @@ namespace com.dortalix.jalrelor.grid.config.xml
 			GridConfig config = GridConfigXmlUtils.parse(inputStream);
 			// Default dynamic creator settings apply when there is no rng element or it has no
 			// dynamicCreator.
-			global::com.dortalix.jalrelor.grid.config.dc.DynamicCreatorConfiguration obj = new com.dortalix.jalrelor.grid.config.dc.DefaultDynamicCreatorConfiguration();
+			global::com.dortalix.jalrelor.grid.config.dc.DynamicCreatorConfiguration dcConfig = new com.dortalix.jalrelor.grid.config.dc.DefaultDynamicCreatorConfiguration();
 			bool repeatable = false;
 			RngConfig rng = config.getRng();
 			if (rng != null)
@@ -88,7 +87,7 @@ namespace com.dortalix.jalrelor.grid.config.xml
 				com.dortalix.jalrelor.grid.config.xml.schema.DynamicCreatorConfig dynamicCreator = rng.getDynamicCreator();
 				if (dynamicCreator != null)
 				{
-					obj = new DynamicCreatorConfigurationAdaptor(dynamicCreator);
+					dcConfig = new DynamicCreatorConfigurationAdaptor(dynamicCreator);
 				}
 				global::java.lang.Boolean isRepeatable = rng.isRepeatable();
 				// A missing repeatable value counts as false.
@@ -100,19 +99,18 @@ namespace com.dortalix.jalrelor.grid.config.xml
 			{
 				LocalGridExecutorFactory.clinit();
 				com.dortalix.jalrelor.grid.config.xml.schema.LocalConfig local = config.getLocal();
-				factory = new LocalGridExecutorFactory(new LocalConfigurationAdaptor(local, obj));
+				factory = new LocalGridExecutorFactory(new LocalConfigurationAdaptor(local, dcConfig));
 			}
 			else if (config.getRemote() != null)
 			{
 				com.dortalix.jalrelor.grid.config.xml.schema.RemoteConfig remote = config.getRemote();
-				factory = new AkkaGridExecutorFactory(new RemoteConfigurationAdaptor(remote, obj, repeatable));
+				factory = new AkkaGridExecutorFactory(new RemoteConfigurationAdaptor(remote, dcConfig, repeatable));
 			}
 			else
 			{
 				// At least one of local or remote is required, so an empty grid element fails
 				// here.
-				string text = "configuration should contain either 'local' or 'remote' settings";
-				throw new global::java.lang.RuntimeException(text);
+				throw new global::java.lang.RuntimeException("configuration should contain either 'local' or 'remote' settings");
 			}
 		}
 

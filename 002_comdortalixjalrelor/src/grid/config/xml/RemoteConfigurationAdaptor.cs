@@ -44,7 +44,7 @@ namespace com.dortalix.jalrelor.grid.config.xml
 			while (iterator.hasNext())
 			{
 				com.dortalix.jalrelor.grid.config.xml.schema.SlaveConfig slaveConfig = (com.dortalix.jalrelor.grid.config.xml.schema.SlaveConfig)iterator.next();
-				((global::java.util.List)arrayList).add((object)new com.dortalix.jalrelor.grid.config.remote.Host(slaveConfig.getHostname(), slaveConfig.getPort()));
+				arrayList.add(new com.dortalix.jalrelor.grid.config.remote.Host(slaveConfig.getHostname(), slaveConfig.getPort()));
 			}
 			return arrayList;
 		}

@@ -63,7 +63,7 @@ namespace com.dortalix.jalrelor.grid.executor.local
 		[global::IKVM.Attributes.LineNumberTableAttribute(new byte[] { 160, 155, 238, 159, 31 })]
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public LocalParallelGridExecutor()
-			: this(new com.dortalix.jalrelor.misc.parallel.ParallelExecutor(), (com.dortalix.jalrelor.grid.config.local.LocalConfiguration)null)
+			: this(new com.dortalix.jalrelor.misc.parallel.ParallelExecutor(), null)
 		{
 		}
 		
@@ -91,17 +91,16 @@ namespace com.dortalix.jalrelor.grid.executor.local
 		{
 			// The size is read once. If xs changes size during the run, indexes can fall outside
 			// the result list.
-			int num = xs.size();
-			global::java.util.List list = this.CreateNullList(num);
+			int size = xs.size();
+			global::java.util.List list = this.CreateNullList(size);
 			try
 			{
-				// Covers the indexes 0 up to num - 1. Each index reads its input and writes its
+				// Covers the indexes 0 up to size - 1. Each index reads its input and writes its
 				// result slot.
-				this.parallelExecutor.forLoop(0, num, new global::com.dortalix.jalrelor.grid.executor.local.MapLoopBody(this, xs, list, f));
+				this.parallelExecutor.forLoop(0, size, new global::com.dortalix.jalrelor.grid.executor.local.MapLoopBody(this, xs, list, f));
 			}
-			catch (global::com.dortalix.jalrelor.misc.parallel.MultipleExecutionException listException)
+			catch (global::com.dortalix.jalrelor.misc.parallel.MultipleExecutionException ex)
 			{
-				global::com.dortalix.jalrelor.misc.parallel.MultipleExecutionException ex = listException;
 				throw new global::java.lang.RuntimeException(ex);
 			}
 			return list;

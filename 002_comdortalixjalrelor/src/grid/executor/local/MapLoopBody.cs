@@ -34,11 +34,11 @@ namespace com.dortalix.jalrelor.grid.executor.local
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		public virtual void run(int index)
 		{
-			object obj = this.inputs.get(index);
+			object input = this.inputs.get(index);
 			// Each iteration writes only its own slot, so iterations with different indexes never
 			// write the same position. set() does not change the list size, so writing distinct
 			// slots at once does not resize it.
-			this.outputs.set(index, this.function.eval(obj));
+			this.outputs.set(index, this.function.eval(input));
 		}
 	}
 }

@@ -62,7 +62,7 @@ namespace com.dortalix.jalrelor.grid.config.xml.schema
 		{
 			// Wraps a GridConfig as the root "grid" element. The null scope makes it a global
 			// element declaration rather than one local to another type.
-			return new global::javax.xml.bind.JAXBElement(gridQName, global::ikvm.@internal.ClassLiteral<GridConfig>.Value, null, (object)value);
+			return new global::javax.xml.bind.JAXBElement(gridQName, global::ikvm.@internal.ClassLiteral<GridConfig>.Value, null, value);
 		}
 
 		[LineNumberTable(188)]

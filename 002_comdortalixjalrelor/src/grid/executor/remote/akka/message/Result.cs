@@ -32,7 +32,7 @@ namespace com.dortalix.jalrelor.grid.executor.remote.akka.message
 			internal static Type TemporaryFailureType;
 
 			[Modifiers(Modifiers.Private), LineNumberTable(232), Signature("()V")]
-			private Type(string a, int b) : base(a, b)
+			private Type(string name, int ordinal) : base(name, ordinal)
 			{
 				global::System.GC.KeepAlive(this);
 			}

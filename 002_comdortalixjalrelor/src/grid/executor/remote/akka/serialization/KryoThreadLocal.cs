@@ -18,9 +18,9 @@ namespace com.dortalix.jalrelor.grid.executor.remote.akka.serialization
 		internal KryoSerializer serializer;
 
 		[LineNumberTable(151)]
-		internal KryoThreadLocal(KryoSerializer outer_instance)
+		internal KryoThreadLocal(KryoSerializer serializer)
 		{
-			serializer = outer_instance;
+			this.serializer = serializer;
 		}
 
 		protected override object initialValue()
