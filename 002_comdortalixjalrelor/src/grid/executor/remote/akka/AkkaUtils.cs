@@ -89,16 +89,16 @@ namespace com.dortalix.jalrelor.grid.executor.remote.akka {
 
         /// <summary>
         /// Set Akka hostname for connections to this kernel from other kernels.
-        /// @param url the URL
+        /// @param hostname the hostname
         /// </summary>
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [global::IKVM.Attributes.LineNumberTable(new byte[] { 160, 73, 236, 69, 236, 78, 231, 159, 111 })]
-        public static void setAkkaHostname(string url) {
+        public static void setAkkaHostname(string hostname) {
             // The advertised hostname and the outbound local address are both set to the same
             // value. As system properties, they take precedence over values in the configuration
             // file when ConfigFactory.load merges them.
-            global::java.lang.System.setProperty("akka.remote.netty.hostname", url);
-            global::java.lang.System.setProperty("akka.remote.netty.outbound-local-address", url);
+            global::java.lang.System.setProperty("akka.remote.netty.hostname", hostname);
+            global::java.lang.System.setProperty("akka.remote.netty.outbound-local-address", hostname);
             // Without this, a configuration cached by an earlier load would not see the new
             // properties.
             InvalidateConfigCache();

@@ -23,7 +23,7 @@ namespace com.dortalix.jalrelor.grid.executor.remote.akka.message
 		}
 
 		/// <summary>
-		/// Pairs a worker count with the id of the worker that reported it, so the sender can match
+		/// Pairs a worker count with the id of the slave that reported it, so the sender can match
 		/// replies to requests.
 		/// </summary>
 		[LineNumberTable(new byte[]{160, 97, 232, 159, 138, 231, 160, 138, 103})]

@@ -5,7 +5,7 @@ namespace com.dortalix.jalrelor.grid.executor.remote.akka.message
 	using IKVM.Attributes;
 
 	/// <summary>
-	/// Sent to a worker to ask how many workers it runs; the id comes back in the reply.
+	/// Sent to a slave to ask how many workers it runs; the id comes back in the reply.
 	/// </summary>
 	[SourceFile("ucb")]
 	public class WorkerCountRequest : object
