@@ -230,13 +230,13 @@ namespace com.dortalix.jalrelor.grid.executor.remote.akka {
             // The collector is given 5 seconds for its own requests to the slaves.
             global::akka.util.Timeout timeout = new global::akka.util.Timeout(Duration.create(TIMEOUT_SECONDS, global::java.util.concurrent.TimeUnit.SECONDS));
             // The actor name is fixed, so the collector has to be stopped after each use.
-            global::akka.actor.ActorRef worker = this.system.actorOf(com.dortalix.jalrelor.grid.executor.remote.akka.actor.WorkerCountCollector.props(this.slaves, timeout), "worker-count-collector");
+            global::akka.actor.ActorRef collector = this.system.actorOf(com.dortalix.jalrelor.grid.executor.remote.akka.actor.WorkerCountCollector.props(this.slaves, timeout), "worker-count-collector");
             // The ask waits 6 seconds, one second longer than the collector's own 5.
-            global::akka.util.Timeout t = new global::akka.util.Timeout(Duration.create(6L, global::java.util.concurrent.TimeUnit.SECONDS));
-            global::scala.concurrent.Future future = global::akka.pattern.Patterns.ask(worker, new com.dortalix.jalrelor.grid.executor.remote.akka.message.CollectWorkerCounts(), t);
+            global::akka.util.Timeout askTimeout = new global::akka.util.Timeout(Duration.create(6L, global::java.util.concurrent.TimeUnit.SECONDS));
+            global::scala.concurrent.Future future = global::akka.pattern.Patterns.ask(collector, new com.dortalix.jalrelor.grid.executor.remote.akka.message.CollectWorkerCounts(), askTimeout);
             try
             {
-                return (global::java.util.List)global::scala.concurrent.Await.result(future, t.duration());
+                return (global::java.util.List)global::scala.concurrent.Await.result(future, askTimeout.duration());
             }
             catch (global::System.Exception _ex)
             {
@@ -252,7 +252,7 @@ namespace com.dortalix.jalrelor.grid.executor.remote.akka {
             finally
             {
                 // Stops the collector whether the ask succeeded or failed.
-                worker.tell(global::akka.actor.PoisonPill.getInstance(), this.system.deadLetters());
+                collector.tell(global::akka.actor.PoisonPill.getInstance(), this.system.deadLetters());
             }
         }
         
