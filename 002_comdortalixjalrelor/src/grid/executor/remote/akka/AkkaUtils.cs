@@ -57,7 +57,7 @@ namespace com.dortalix.jalrelor.grid.executor.remote.akka {
         /// </summary>
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [global::System.Runtime.CompilerServices.SpecialName]
-        public static void EnsureInitialized() {
+        public static void clinit() {
         }
         
         /// <summary>
@@ -84,22 +84,21 @@ namespace com.dortalix.jalrelor.grid.executor.remote.akka {
         public static int getSystemPort(global::akka.actor.ActorSystem system) {
             // The port is a Scala Option, and get() throws when the provider's default address has
             // no port.
-            int num = ((global::java.lang.Integer)(object)system.provider().getDefaultAddress().port().get()).intValue();
-            return num;
+            return ((global::java.lang.Integer)system.provider().getDefaultAddress().port().get()).intValue();
         }
 
         /// <summary>
         /// Set Akka hostname for connections to this kernel from other kernels.
-        /// @param url the URL
+        /// @param hostname the hostname
         /// </summary>
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [global::IKVM.Attributes.LineNumberTable(new byte[] { 160, 73, 236, 69, 236, 78, 231, 159, 111 })]
-        public static void setAkkaHostname(string url) {
+        public static void setAkkaHostname(string hostname) {
             // The advertised hostname and the outbound local address are both set to the same
             // value. As system properties, they take precedence over values in the configuration
             // file when ConfigFactory.load merges them.
-            global::java.lang.System.setProperty("akka.remote.netty.hostname", url);
-            global::java.lang.System.setProperty("akka.remote.netty.outbound-local-address", url);
+            global::java.lang.System.setProperty("akka.remote.netty.hostname", hostname);
+            global::java.lang.System.setProperty("akka.remote.netty.outbound-local-address", hostname);
             // Without this, a configuration cached by an earlier load would not see the new
             // properties.
             InvalidateConfigCache();
@@ -144,7 +143,7 @@ namespace com.dortalix.jalrelor.grid.executor.remote.akka {
         public static void runKernel(global::akka.kernel.Bootable kernel) {
             // Port 0 (AUTO_SELECT_PORT) lets Akka pick a free port. It also clears any port left
             // by an earlier setAkkaPort call. The property has to be set before startup reads it.
-            setAkkaPort(0);
+            setAkkaPort(AUTO_SELECT_PORT);
             kernel.startup();
         }
         
@@ -170,9 +169,8 @@ namespace com.dortalix.jalrelor.grid.executor.remote.akka {
                 {
                     break;
                 }
-                com.dortalix.jalrelor.grid.config.remote.Host host = (com.dortalix.jalrelor.grid.config.remote.Host)(object)iterator.next();
-                string t = GetKernelPath(host);
-                result[n] = t;
+                com.dortalix.jalrelor.grid.config.remote.Host host = (com.dortalix.jalrelor.grid.config.remote.Host)iterator.next();
+                result[n] = GetKernelPath(host);
                 n++;
             }
             return result;
@@ -190,7 +188,7 @@ namespace com.dortalix.jalrelor.grid.executor.remote.akka {
             kernel.startup();
             // The port is reset to 0 afterwards, so kernels started later in this process do not
             // try to bind the same port.
-            setAkkaPort(0);
+            setAkkaPort(AUTO_SELECT_PORT);
         }
 
         [global::System.Runtime.CompilerServices.SpecialName]

@@ -24,7 +24,7 @@ namespace com.dortalix.jalrelor.grid.executor.remote.akka.actor
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[global::System.Runtime.CompilerServices.SpecialName]
-		public static void InitializeStatics()
+		public static void clinit()
 		{
 		}
 
@@ -87,9 +87,7 @@ namespace com.dortalix.jalrelor.grid.executor.remote.akka.actor
 
 			default: 
 			{
-				java.lang.StringBuilder messageBuilder = new java.lang.StringBuilder().append("unknown result type: ");
-				java.lang.StringBuilder fullMessage = messageBuilder.append(result.type());
-				throw new java.lang.RuntimeException(fullMessage.toString());
+				throw new java.lang.RuntimeException(new java.lang.StringBuilder().append("unknown result type: ").append(result.type()).toString());
 			}
 			}
 		}
@@ -317,7 +315,7 @@ namespace com.dortalix.jalrelor.grid.executor.remote.akka.actor
 
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			[global::System.Runtime.CompilerServices.SpecialName]
-			public static void InitializeStatics()
+			public static void clinit()
 			{
 			}
 

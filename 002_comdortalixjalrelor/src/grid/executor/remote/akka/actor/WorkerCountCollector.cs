@@ -31,7 +31,7 @@ namespace com.dortalix.jalrelor.grid.executor.remote.akka.actor
 		private List workerCounts;
 		private Timeout timeout;
 
-		public static void EnsureInitialized()
+		public static void clinit()
 		{
 		}
 
@@ -83,7 +83,7 @@ namespace com.dortalix.jalrelor.grid.executor.remote.akka.actor
             // Scheduled after the requests so a slow answer still triggers a reply carrying
             // whatever counts have arrived. With an empty slave list no reply ever meets the
             // count, so only the timeout answers.
-            this.timeoutTask = base.getContext().system().scheduler().scheduleOnce(this.timeout.duration(), base.getSelf(), WorkerCountCollector.timeoutMessage, ((ExecutionContext)base.getContext().system().dispatcher()));
+            this.timeoutTask = base.getContext().system().scheduler().scheduleOnce(this.timeout.duration(), base.getSelf(), WorkerCountCollector.timeoutMessage, base.getContext().system().dispatcher());
         }
 
         private void handleTimeout()
@@ -116,51 +116,7 @@ namespace com.dortalix.jalrelor.grid.executor.remote.akka.actor
 		
 		static WorkerCountCollector()
 		{
-			object obj = new object();
-			global::com.dortalix.jalrelor.grid.executor.remote.akka.actor.WorkerCountCollector.timeoutMessage = obj;
+			global::com.dortalix.jalrelor.grid.executor.remote.akka.actor.WorkerCountCollector.timeoutMessage = new object();
 		}
     }
-
-	[Serializable]
-	internal sealed class WorkerCountCollectorFactory : java.lang.Object, UntypedActorFactory, Creator, scala.Serializable, global::java.io.Serializable.__Interface, ISerializable
-	{
-		internal List slaves;
-
-		private const long serialVersionUID = 1L;
-
-		internal Timeout timeout;
-
-		internal WorkerCountCollectorFactory(List slaves, Timeout timeout)
-		{
-			this.slaves = slaves;
-			this.timeout = timeout;
-		}
-  
-		public Actor create()
-		{
-			global::com.dortalix.jalrelor.grid.executor.remote.akka.actor.WorkerCountCollector.EnsureInitialized();
-			return new WorkerCountCollector(this.slaves, this.timeout, null);
-		}
- 
-		object Creator.create()
-		{
-			return this.create();
-		}
-
-		[SecurityCritical]
-		protected void GetObjectData(SerializationInfo info, StreamingContext context)
-		{
-			global::ikvm.@internal.Serialization.writeObject(this, info);
-		}
-
-		void ISerializable.GetObjectData(SerializationInfo info, StreamingContext context)
-		{
-			this.GetObjectData(info, context);
-		}
-
-		protected WorkerCountCollectorFactory(SerializationInfo info, StreamingContext context)
-		{
-			global::ikvm.@internal.Serialization.readObject(this, info);
-		}
-	}
 }
