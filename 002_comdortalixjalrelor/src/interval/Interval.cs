@@ -17,7 +17,7 @@ namespace com.dortalix.jalrelor.interval
         /// The static setup hook that subclasses call before they are used.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void cmh()
+        public static void clinit()
         {
         }
 

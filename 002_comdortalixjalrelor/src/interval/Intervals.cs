@@ -18,7 +18,7 @@ namespace com.dortalix.jalrelor.interval
         /// The static setup hook that subclasses call before they are used.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void clf()
+        public static void clinit()
         {
         }
 

@@ -32,7 +32,7 @@ namespace com.dortalix.jalrelor.misc.parallel {
         
         [MethodImpl(MethodImplOptions.NoInlining)]
         [SpecialName]
-        public static void InitializeStatics() {
+        public static void clinit() {
         }
         
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -9,7 +9,7 @@ namespace com.dortalix.jalrelor.number.big
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[global::System.Runtime.CompilerServices.SpecialName]
-		public static void InitializeBigDecimalStatics()
+		public static void clinit()
 		{
 		}
 
@@ -441,7 +441,7 @@ namespace com.dortalix.jalrelor.misc
 
 			[System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			[global::System.Runtime.CompilerServices.SpecialName]
-			public static void InitializeHolderStatics()
+			public static void clinit()
 			{
 			}
 
@@ -477,7 +477,7 @@ namespace com.dortalix.jalrelor.misc
 	{
 		[System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[global::System.Runtime.CompilerServices.SpecialName]
-		public static void InitializePrecisionStatics()
+		public static void clinit()
 		{
 		}
 
@@ -618,7 +618,7 @@ namespace com.dortalix.jalrelor.misc
 
 		[System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[global::System.Runtime.CompilerServices.SpecialName]
-		public static void InitializePhysicalStatics()
+		public static void clinit()
 		{
 		}
 

@@ -20,7 +20,7 @@ namespace com.dortalix.jalrelor.misc.datastructure.time
     {
         [MethodImpl(MethodImplOptions.NoInlining)]
         [SpecialName]
-        public static void IntervalInitializerStub()
+        public static void clinit()
         {
         }
 
@@ -35,7 +35,7 @@ namespace com.dortalix.jalrelor.misc.datastructure.time
         [HideFromJava]
         static TimeInterval()
         {
-            Interval.cmh();
+            Interval.clinit();
         }
     }
 }

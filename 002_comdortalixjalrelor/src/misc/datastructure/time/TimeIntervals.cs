@@ -22,7 +22,7 @@ namespace com.dortalix.jalrelor.misc.datastructure.time
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
         [SpecialName]
-        public static void IntervalsInitializerStub()
+        public static void clinit()
         {
         }
 
@@ -59,12 +59,12 @@ namespace com.dortalix.jalrelor.misc.datastructure.time
 
         /// <summary>
         /// The base class's static setup must run before any instance is created, so it is invoked
-        /// here through Intervals.clf.
+        /// here through Intervals.clinit.
         /// </summary>
         [HideFromJava]
         static TimeIntervals()
         {
-            Intervals.clf();
+            Intervals.clinit();
         }
     }
 }

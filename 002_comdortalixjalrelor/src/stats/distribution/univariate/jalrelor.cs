@@ -340,7 +340,7 @@ internal sealed class BaseMeasure : com.dortalix.jalrelor.analysis.function.rn2r
 	
 	[IKVM.Attributes.HideFromJavaAttribute]
 	static BaseMeasure() {
-		com.dortalix.jalrelor.analysis.function.rn2r1.univariate.AbstractUnivariateRealFunction.ctg();
+		com.dortalix.jalrelor.analysis.function.rn2r1.univariate.AbstractUnivariateRealFunction.clinit();
 	}
 }
 
@@ -509,7 +509,7 @@ internal sealed class ScaledBaseMeasure : com.dortalix.jalrelor.analysis.functio
 
 	[IKVM.Attributes.HideFromJavaAttribute]
 	static ScaledBaseMeasure() {
-		com.dortalix.jalrelor.analysis.function.rn2r1.univariate.AbstractUnivariateRealFunction.ctg();
+		com.dortalix.jalrelor.analysis.function.rn2r1.univariate.AbstractUnivariateRealFunction.clinit();
 	}
 }
 

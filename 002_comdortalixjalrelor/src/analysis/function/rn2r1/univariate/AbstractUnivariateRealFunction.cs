@@ -8,7 +8,7 @@ namespace com.dortalix.jalrelor.analysis.function.rn2r1.univariate
     public abstract class AbstractUnivariateRealFunction : AbstractRealScalarFunction, UnivariateRealFunction
     {
         [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
-        public static void ctg()
+        public static void clinit()
         {
         }
 

@@ -16,7 +16,7 @@ namespace com.dortalix.jalrelor.analysis.differentialequation.ode.ivp.solver.run
 	public class RungeKutta1 : RungeKuttaStepper
 	{
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public static void InitializeStaticHelper()
+		public static void clinit()
 		{
 		}
 

@@ -35,7 +35,7 @@ namespace com.dortalix.jalrelor.analysis.differentialequation.ode.ivp.solver.run
 		private static double[] weights;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public static void InitializeStaticHelper()
+		public static void clinit()
 		{
 		}
 

@@ -37,7 +37,7 @@ namespace com.dortalix.jalrelor.analysis.differentialequation.ode.ivp.solver.run
 		private RungeKutta.Step step;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public static void InitializeStaticHelper()
+		public static void clinit()
 		{
 		}
 

@@ -19,7 +19,7 @@ public class ExplicitCentralDifference1D : java.lang.Object, PDESolver
 {
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     [System.Runtime.CompilerServices.SpecialName]
-    public static void InitializeClass()
+    public static void clinit()
     {
     }
 

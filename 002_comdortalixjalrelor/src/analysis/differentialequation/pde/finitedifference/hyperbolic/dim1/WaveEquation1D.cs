@@ -33,7 +33,7 @@ public class WaveEquation1D : java.lang.Object, PDE
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     [System.Runtime.CompilerServices.SpecialName]
-    public static void InitializeClass()
+    public static void clinit()
     {
     }
 

@@ -24,7 +24,7 @@ namespace com.dortalix.jalrelor.stats.timeseries.linear.univariate.stationarypro
 
         [global::IKVM.Attributes.HideFromJava]
 		static SquareFunction() {
-			com.dortalix.jalrelor.analysis.function.rn2r1.univariate.AbstractUnivariateRealFunction.ctg();
+			com.dortalix.jalrelor.analysis.function.rn2r1.univariate.AbstractUnivariateRealFunction.clinit();
 		}
 	}
 }

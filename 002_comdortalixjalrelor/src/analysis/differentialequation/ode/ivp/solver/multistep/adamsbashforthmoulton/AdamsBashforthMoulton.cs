@@ -28,7 +28,7 @@ namespace com.dortalix.jalrelor.analysis.differentialequation.ode.ivp.solver.mul
 		private double stepSize;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public static void InitializeStaticHelper()
+		public static void clinit()
 		{
 		}
 
