@@ -18,9 +18,9 @@ namespace jalrelor.Tests.Stats
         {
             // KolmogorovDistribution.asymptoticCDF behind the class's check, summed as it sums:
             // K(1) = 0.7300003, K(1.36) = 0.9505
-            Assert.Equal(0.730000328322645479, new Summation(new KolmogorovTerm(1.0), 1e-15).sumToInfinity(1) * Constants.cks / 1.0, 13);
-            Assert.Equal(0.950514123244622090, new Summation(new KolmogorovTerm(1.36), 1e-15).sumToInfinity(1) * Constants.cks / 1.36, 13);
-            Assert.Equal(0.0360547563351249056, new Summation(new KolmogorovTerm(0.5), 1e-15).sumToInfinity(1) * Constants.cks / 0.5, 13);
+            Assert.Equal(0.730000328322645479, new Summation(new KolmogorovTerm(1.0), 1e-15).sumToInfinity(1) * Constants.SQRT_2PI / 1.0, 13);
+            Assert.Equal(0.950514123244622090, new Summation(new KolmogorovTerm(1.36), 1e-15).sumToInfinity(1) * Constants.SQRT_2PI / 1.36, 13);
+            Assert.Equal(0.0360547563351249056, new Summation(new KolmogorovTerm(0.5), 1e-15).sumToInfinity(1) * Constants.SQRT_2PI / 0.5, 13);
         }
 
         [Fact]

@@ -21,24 +21,24 @@ namespace com.dortalix.jalrelor.misc
         public const double Tolerance = 1e-8;
 
         /// <summary>
-        /// a small positive number kept away from a boundary, e.g., an open interval (cko, 1 - cko)
+        /// a small positive number kept away from a boundary, e.g., an open interval (EPSILON, 1 - EPSILON)
         /// </summary>
-        public const double cko = 1e-15;
+        public const double EPSILON = 1e-15;
 
         /// <summary>
         /// the default scale (number of decimal places) of BigDecimal computations
         /// </summary>
-        public const int ckp = 32;
+        public const int BIG_DECIMAL_SCALE = 32;
 
         /// <summary>
         /// the precision used as the tolerance unit of numerical comparisons: the machine epsilon
         /// </summary>
-        public const double ckr = EPS;
+        public const double PRECISION = EPS;
 
         /// <summary>
         /// sqrt(2 * pi)
         /// </summary>
-        public const double cks = 2.5066282746310002;
+        public const double SQRT_2PI = 2.5066282746310002;
 
         private Constants()
         {

@@ -26,7 +26,7 @@ namespace com.dortalix.jalrelor.misc
 		public static double autoEpsilon(params double[] inputs)
 		{
 			// The tolerance grows with the largest magnitude and with the square root of the
-			// count: a largest value of 3 across 4 inputs gives 3 * 2 * ckr * 10 = 60 * ckr.
+			// count: a largest value of 3 across 4 inputs gives 3 * 2 * PRECISION * 10 = 60 * PRECISION.
 			double num = 0.0;
 			int num2 = inputs.Length;
 			for (int i = 0; i < num2; i++)
@@ -38,7 +38,7 @@ namespace com.dortalix.jalrelor.misc
 					num = num4;
 				}
 			}
-			double num5 = num * global::java.lang.Math.sqrt(inputs.Length) * global::com.dortalix.jalrelor.misc.Constants.ckr * 10.0;
+			double num5 = num * global::java.lang.Math.sqrt(inputs.Length) * global::com.dortalix.jalrelor.misc.Constants.PRECISION * 10.0;
 			// An empty array or all-zero input would yield a zero tolerance, so the smallest
 			// normal positive double is used instead.
 			if (num5 == 0.0)

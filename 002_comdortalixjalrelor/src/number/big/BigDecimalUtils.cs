@@ -254,14 +254,14 @@ namespace com.dortalix.jalrelor.number.big
 		[global::IKVM.Attributes.LineNumberTable(164)]
 		public static global::java.math.BigDecimal pow(global::java.math.BigDecimal a, int n)
 		{
-			return pow(a, n, global::com.dortalix.jalrelor.misc.Constants.ckp);
+			return pow(a, n, global::com.dortalix.jalrelor.misc.Constants.BIG_DECIMAL_SCALE);
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[global::IKVM.Attributes.LineNumberTable(23)]
 		public static global::java.math.BigDecimal pow(global::java.math.BigDecimal a, global::java.math.BigDecimal b)
 		{
-			return pow(a, b, global::com.dortalix.jalrelor.misc.Constants.ckp);
+			return pow(a, b, global::com.dortalix.jalrelor.misc.Constants.BIG_DECIMAL_SCALE);
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -314,21 +314,21 @@ namespace com.dortalix.jalrelor.number.big
 		[global::IKVM.Attributes.LineNumberTable(288)]
 		public static global::java.math.BigDecimal exp(double x)
 		{
-			return exp(x, global::com.dortalix.jalrelor.misc.Constants.ckp);
+			return exp(x, global::com.dortalix.jalrelor.misc.Constants.BIG_DECIMAL_SCALE);
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[global::IKVM.Attributes.LineNumberTable(24)]
 		public static global::java.math.BigDecimal log(global::java.math.BigDecimal x)
 		{
-			return log(x, global::com.dortalix.jalrelor.misc.Constants.ckp);
+			return log(x, global::com.dortalix.jalrelor.misc.Constants.BIG_DECIMAL_SCALE);
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[global::IKVM.Attributes.LineNumberTable(401)]
 		public static global::java.math.BigDecimal exp(global::java.math.BigDecimal x)
 		{
-			return exp(x, global::com.dortalix.jalrelor.misc.Constants.ckp);
+			return exp(x, global::com.dortalix.jalrelor.misc.Constants.BIG_DECIMAL_SCALE);
 		}
 
 		[global::IKVM.Attributes.Modifiers(global::IKVM.Attributes.Modifiers.Public | global::IKVM.Attributes.Modifiers.Static | global::IKVM.Attributes.Modifiers.Final)]

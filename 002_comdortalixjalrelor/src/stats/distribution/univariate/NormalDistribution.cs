@@ -39,7 +39,7 @@ namespace com.dortalix.jalrelor.stats.distribution.univariate
         /// </summary>
         private static double standardCdf(double z)
         {
-            double phi = java.lang.Math.exp(-z * z / 2.0) / Constants.cks;
+            double phi = java.lang.Math.exp(-z * z / 2.0) / Constants.SQRT_2PI;
             if (java.lang.Math.abs(z) < 3.0)
             {
                 double sum = z;
@@ -80,7 +80,7 @@ namespace com.dortalix.jalrelor.stats.distribution.univariate
         public virtual double density(double x)
         {
             double z = (x - mu) / sigma;
-            return java.lang.Math.exp(-z * z / 2.0) / (Constants.cks * sigma);
+            return java.lang.Math.exp(-z * z / 2.0) / (Constants.SQRT_2PI * sigma);
         }
 
         public virtual double moment(double t)
@@ -115,7 +115,7 @@ namespace com.dortalix.jalrelor.stats.distribution.univariate
 
         public virtual double entropy()
         {
-            return java.lang.Math.log(Constants.cks * sigma) + 0.5;
+            return java.lang.Math.log(Constants.SQRT_2PI * sigma) + 0.5;
         }
 
         /// <summary>

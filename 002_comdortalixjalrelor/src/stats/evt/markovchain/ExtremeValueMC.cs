@@ -58,7 +58,7 @@ namespace com.dortalix.jalrelor.stats.evt.markovchain
 			Package.validate("EVT");
 			// The iteration limit is set to int.MaxValue, so the solver stops on tolerance rather
 			// than on a count.
-			solver = new BrentRoot(Constants.ckr, 2147483647);
+			solver = new BrentRoot(Constants.PRECISION, 2147483647);
 		}
 
 		[Modifiers(Modifiers.Static | Modifiers.Synthetic)]
@@ -106,9 +106,9 @@ namespace com.dortalix.jalrelor.stats.evt.markovchain
 			double x;
 			try
 			{
-				// The search stays inside (cko, 1 - cko), away from 0 and 1, where the marginal
+				// The search stays inside (EPSILON, 1 - EPSILON), away from 0 and 1, where the marginal
 				// transforms below diverge.
-				x = solver.solve(f, Constants.cko, 1.0 - Constants.cko, new double[0]);
+				x = solver.solve(f, Constants.EPSILON, 1.0 - Constants.EPSILON, new double[0]);
 			}
 			catch (NoRootFoundException e)
 			{

@@ -28,7 +28,7 @@ namespace com.dortalix.jalrelor.stats.evt.evd.bivariate
 			global::com.dortalix.jalrelor.misc.license.Package.validate("EVT");
 			// One shared Brent root finder with an iteration cap of int.MaxValue, so solves stop
 			// on tolerance or failure, not on a count.
-			uniroot = new BrentRoot(Constants.ckr, int.MaxValue);
+			uniroot = new BrentRoot(Constants.PRECISION, int.MaxValue);
 		}
 
 		/// <summary>
@@ -121,8 +121,8 @@ namespace com.dortalix.jalrelor.stats.evt.evd.bivariate
 			NextVectorRootFunction brFunc = new NextVectorRootFunction(this, components);
 			try
 			{
-				// Search stays inside (cko, 1 - cko) so -log in the copula never sees 0 or 1.
-				components[0] = uniroot.solve(brFunc, Constants.cko, 1.0 - Constants.cko);
+				// Search stays inside (EPSILON, 1 - EPSILON) so -log in the copula never sees 0 or 1.
+				components[0] = uniroot.solve(brFunc, Constants.EPSILON, 1.0 - Constants.EPSILON);
 			}
 			catch (NoRootFoundException ex)
 			{

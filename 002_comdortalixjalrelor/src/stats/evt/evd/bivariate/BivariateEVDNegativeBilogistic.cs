@@ -31,7 +31,7 @@ namespace com.dortalix.jalrelor.stats.evt.evd.bivariate
 		Package.validate("EVT");
 		// One solver is shared by every instance and every thread, so solve must keep no per-call
 		// state.
-		invertFunction = new BrentRoot(Constants.ckr, int.MaxValue);
+		invertFunction = new BrentRoot(Constants.PRECISION, int.MaxValue);
 	  }
 
 	  /// <summary>
@@ -204,7 +204,7 @@ namespace com.dortalix.jalrelor.stats.evt.evd.bivariate
 		{
 		  // The bracket stays strictly inside (0,1) because invert takes -log of its argument,
 		  // which is infinite at 0.
-		  root = invertFunction.solve(f, Constants.cko, 1 - Constants.cko);
+		  root = invertFunction.solve(f, Constants.EPSILON, 1 - Constants.EPSILON);
 		}
 		catch (NoRootFoundException e)
 		{

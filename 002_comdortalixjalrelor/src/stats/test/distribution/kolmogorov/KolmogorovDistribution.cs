@@ -198,7 +198,7 @@ namespace com.dortalix.jalrelor.stats.test.distribution.kolmogorov
         {
             Summation summation = new Summation(new KolmogorovTerm(x), 1.0E-15);
             double sum = (double)summation.sumToInfinity(1);
-            sum *= Constants.cks / x;
+            sum *= Constants.SQRT_2PI / x;
             return sum;
         }
     }

@@ -320,7 +320,7 @@ namespace com.dortalix.jalrelor.algebra.linear.matrix.doubles.factorization.eige
         [global::IKVM.Attributes.LineNumberTableAttribute(new byte[] { 85, 235, 159, 163, 255, 15, 118, 255, 15, 160, 185 })]
         static BlockVector()
         {
-            epsilon = global::com.dortalix.jalrelor.misc.Constants.cko;
+            epsilon = global::com.dortalix.jalrelor.misc.Constants.EPSILON;
             // The loose and tight cluster tolerances scale with sqrt(epsilon) but are never below
             // 4·epsilon. For example, with epsilon 1e-16 they come to 5e-10 and 5e-11, and the
             // sqrt term wins.
