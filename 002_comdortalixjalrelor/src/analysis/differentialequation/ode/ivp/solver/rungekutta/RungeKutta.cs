@@ -65,9 +65,9 @@ namespace com.dortalix.jalrelor.analysis.differentialequation.ode.ivp.solver.run
 			// The last grid point is forced to equal x1 exactly, because accumulated rounding, or
 			// a constant step that does not divide the range, could leave it short. With a
 			// constant step this can make the last interval differ from h.
-			x[x.Length - 1] = (double)ode.x1();
+			x[x.Length - 1] = ode.x1();
 			RungeKuttaIntegrator rungeKuttaIntegrator = new RungeKuttaIntegrator(this.stepper);
-			Vector[] y = ((ODEIntegrator)rungeKuttaIntegrator).integrate(ode, x);
+			Vector[] y = rungeKuttaIntegrator.integrate(ode, x);
 			return new ODESolution(x, y);
 		}
 

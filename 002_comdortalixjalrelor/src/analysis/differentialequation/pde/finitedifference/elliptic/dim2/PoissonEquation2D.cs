@@ -36,9 +36,9 @@ public class PoissonEquation2D : java.lang.Object, PDE
     {
         // Unlike the wave model, the check here includes the boundary (a closed range), so f may
         // be evaluated at x = 0 or x = a.
-        ArgumentAssertion.assertRange(Double.valueOf((double)x), Double.valueOf((double)0f), Double.valueOf(xLength), "x");
-        ArgumentAssertion.assertRange(Double.valueOf((double)y), Double.valueOf((double)0f), Double.valueOf(yLength), "y");
-        return sourceTerm.evaluate((double)x, (double)y);
+        ArgumentAssertion.assertRange(Double.valueOf(x), Double.valueOf(0.0), Double.valueOf(xLength), "x");
+        ArgumentAssertion.assertRange(Double.valueOf(y), Double.valueOf(0.0), Double.valueOf(yLength), "y");
+        return sourceTerm.evaluate(x, y);
     }
 
     public virtual double XLength()
@@ -51,9 +51,9 @@ public class PoissonEquation2D : java.lang.Object, PDE
     public virtual double ExactSolutionAt(double x, double y)
     {
         // Boundary points are accepted because g supplies the Dirichlet values there.
-        ArgumentAssertion.assertRange(Double.valueOf((double)x), Double.valueOf((double)0f), Double.valueOf(xLength), "x");
-        ArgumentAssertion.assertRange(Double.valueOf((double)y), Double.valueOf((double)0f), Double.valueOf(yLength), "y");
-        return exactSolution.evaluate((double)x, (double)y);
+        ArgumentAssertion.assertRange(Double.valueOf(x), Double.valueOf(0.0), Double.valueOf(xLength), "x");
+        ArgumentAssertion.assertRange(Double.valueOf(y), Double.valueOf(0.0), Double.valueOf(yLength), "y");
+        return exactSolution.evaluate(x, y);
     }
 
     [IKVM.Attributes.LineNumberTableAttribute(new byte[] { 160, 167, 235, 158, 233 })]
@@ -72,11 +72,11 @@ public class PoissonEquation2D : java.lang.Object, PDE
     public PoissonEquation2D(double a, double b, BivariateRealFunction f, BivariateRealFunction g)
     {
         // Only the lengths are checked; f and g are stored as given, even if null.
-        ArgumentAssertion.assertPositive(Double.valueOf((double)a), "a");
-        ArgumentAssertion.assertPositive(Double.valueOf((double)b), "b");
+        ArgumentAssertion.assertPositive(Double.valueOf(a), "a");
+        ArgumentAssertion.assertPositive(Double.valueOf(b), "b");
 
-        xLength = (double)(double)a;
-        yLength = (double)(double)b;
+        xLength = a;
+        yLength = b;
         sourceTerm = f;
         exactSolution = g;
     }

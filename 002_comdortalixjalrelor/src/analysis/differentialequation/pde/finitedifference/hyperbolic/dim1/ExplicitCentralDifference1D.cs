@@ -33,12 +33,12 @@ public class ExplicitCentralDifference1D : java.lang.Object, PDESolver
     private static Matrix CreateIterationMatrix(double mu, int size)
     {
         double[] diagonal = new double[size];
-        Arrays.fill(diagonal, 2f * (1f - (double)mu));
+        Arrays.fill(diagonal, 2.0 * (1.0 - mu));
 
         // There are size − 1 off-diagonal entries, so size must be at least 1; solve guarantees n
         // ≥ 2.
         double[] offDiagonal = new double[size - 1];
-        Arrays.fill(offDiagonal, (double)mu);
+        Arrays.fill(offDiagonal, mu);
 
         TridiagonalMatrix.dlo();
         return new TridiagonalMatrix(new double[][] { offDiagonal, diagonal, offDiagonal });
@@ -56,7 +56,7 @@ public class ExplicitCentralDifference1D : java.lang.Object, PDESolver
         // The loop runs from 1 through count, so the vector is set with 1-based indices.
         for (int i = 1; i <= count; i++)
         {
-            ((Vector)vector).@set(i, pde.InitialDisplacementAt(space[i]));
+            vector.@set(i, pde.InitialDisplacementAt(space[i]));
         }
         return vector;
     }
@@ -70,7 +70,7 @@ public class ExplicitCentralDifference1D : java.lang.Object, PDESolver
 
         for (int i = 1; i <= count; i++)
         {
-            ((Vector)vector).@set(i, pde.InitialVelocityAt(space[i]));
+            vector.@set(i, pde.InitialVelocityAt(space[i]));
         }
         return vector;
     }
@@ -86,10 +86,10 @@ public class ExplicitCentralDifference1D : java.lang.Object, PDESolver
         // consider both the time dimension and the space dimension as two independent uniform axes
         // divide the time and space dimensions into m and n equal parts respectively
         // and finally, we get a time-space grid
-        double[] time = DoubleUtils.seq((double)0f, pde.GetDuration(), m + 1);
+        double[] time = DoubleUtils.seq(0.0, pde.GetDuration(), m + 1);
         // n + 2 points give n interior points plus the two fixed ends; for a = 1 and n = 3 the
         // step is 0.25.
-        double[] space = DoubleUtils.seq((double)0f, pde.GetLength(), n + 2);
+        double[] space = DoubleUtils.seq(0.0, pde.GetLength(), n + 2);
 
         Vector[] solution = new Vector[m + 1];
         double timeStepSize = time[1];
@@ -103,14 +103,14 @@ public class ExplicitCentralDifference1D : java.lang.Object, PDESolver
 
         // μ = β·Δt²/Δx². For example β = 1, Δt = 0.1 and Δx = 0.25 give μ = 0.16. This explicit
         // scheme is only stable for roughly μ ≤ 1, and nothing here checks that.
-        double miu = (double)(pde.beta() * (timeStepSize * timeStepSize) / (spaceStepSize * spaceStepSize));
+        double miu = pde.beta() * (timeStepSize * timeStepSize) / (spaceStepSize * spaceStepSize);
         Matrix mtx = CreateIterationMatrix(miu, n);
 
         Vector vt = InitialDisplacements(pde, space); //initial displacements at the interior space points
         Vector vt1 = InitialVelocities(pde, space); //initial velocities at the interior space points
 
         //various methods are used to calculate w[k+1] based on whether k = 0.
-        solution[1] = mtx.multiply(vt).scaled((double)0.5).@add(vt1.scaled(timeStepSize));
+        solution[1] = mtx.multiply(vt).scaled(0.5).@add(vt1.scaled(timeStepSize));
 
         // Each later level follows u^{k+1} = A·u^k − u^{k−1}, so every step needs the two levels
         // before it.

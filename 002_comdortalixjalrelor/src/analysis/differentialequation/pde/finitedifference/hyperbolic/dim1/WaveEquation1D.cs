@@ -58,8 +58,8 @@ public class WaveEquation1D : java.lang.Object, PDE
     {
         // The interval is open, so x = 0 and x = a are rejected; the ends are fixed at zero and
         // never need f.
-        ArgumentAssertion.assertRangeOpen(Double.valueOf((double)x), Double.valueOf((double)0f), Double.valueOf(length), "x");
-        return initialDisplacement.evaluate((double)x);
+        ArgumentAssertion.assertRangeOpen(Double.valueOf(x), Double.valueOf(0.0), Double.valueOf(length), "x");
+        return initialDisplacement.evaluate(x);
     }
 
     [IKVM.Attributes.LineNumberTableAttribute(new byte[] { 46, 235, 160, 185 })]
@@ -81,13 +81,13 @@ public class WaveEquation1D : java.lang.Object, PDE
     {
         // Lengths and β must be strictly positive; a zero length would give a zero step size, and
         // the solver divides by it.
-        ArgumentAssertion.assertPositive(Double.valueOf((double)beta), "beta");
-        ArgumentAssertion.assertPositive(Double.valueOf((double)T), "T");
-        ArgumentAssertion.assertPositive(Double.valueOf((double)a), "a");
+        ArgumentAssertion.assertPositive(Double.valueOf(beta), "beta");
+        ArgumentAssertion.assertPositive(Double.valueOf(T), "T");
+        ArgumentAssertion.assertPositive(Double.valueOf(a), "a");
 
-        coefficient = (double)(double)beta;
-        duration = (double)(double)T;
-        length = (double)(double)a;
+        coefficient = beta;
+        duration = T;
+        length = a;
         // f and g are stored without checks; a null function only fails later, when a displacement
         // or velocity is evaluated.
         initialDisplacement = f;
@@ -105,8 +105,8 @@ public class WaveEquation1D : java.lang.Object, PDE
     {
         // Open interval for the same reason as the displacement: the fixed ends have no velocity
         // to evaluate.
-        ArgumentAssertion.assertRangeOpen(Double.valueOf((double)x), Double.valueOf((double)0f), Double.valueOf(length), "x");
-        return initialVelocity.evaluate((double)x);
+        ArgumentAssertion.assertRangeOpen(Double.valueOf(x), Double.valueOf(0.0), Double.valueOf(length), "x");
+        return initialVelocity.evaluate(x);
     }
 
     public virtual double GetLength()

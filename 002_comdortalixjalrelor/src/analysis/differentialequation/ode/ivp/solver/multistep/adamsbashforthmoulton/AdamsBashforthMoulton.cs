@@ -128,7 +128,7 @@ namespace com.dortalix.jalrelor.analysis.differentialequation.ode.ivp.solver.mul
 			245,
 			125
 		})]
-		public AdamsBashforthMoulton(ABMPredictorCorrector predictorCorrector, double stepSize) : this(predictorCorrector, stepSize, (ODEIntegrator)new com.dortalix.jalrelor.analysis.differentialequation.ode.ivp.solver.rungekutta.RungeKuttaIntegrator((RungeKuttaStepper)new com.dortalix.jalrelor.analysis.differentialequation.ode.ivp.solver.rungekutta.RungeKutta2()))
+		public AdamsBashforthMoulton(ABMPredictorCorrector predictorCorrector, double stepSize) : this(predictorCorrector, stepSize, new com.dortalix.jalrelor.analysis.differentialequation.ode.ivp.solver.rungekutta.RungeKuttaIntegrator(new com.dortalix.jalrelor.analysis.differentialequation.ode.ivp.solver.rungekutta.RungeKutta2()))
 		{
 		}
 
