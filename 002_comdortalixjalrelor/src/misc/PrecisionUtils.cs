@@ -43,7 +43,7 @@ namespace com.dortalix.jalrelor.misc
 			// normal positive double is used instead.
 			if (num5 == 0.0)
 			{
-				num5 = 2.2250738585072014E-308;
+				num5 = global::com.dortalix.jalrelor.misc.Constants.VERY_SMALL_MACHINE_EPS;
 			}
 			return num5;
 		}

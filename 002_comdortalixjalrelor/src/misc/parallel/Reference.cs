@@ -26,8 +26,7 @@ namespace com.dortalix.jalrelor.misc.parallel
 		{
 			object obj = value;
 			value = newValue;
-			object obj2 = obj;
-			return obj2;
+			return obj;
 		}
 
 		[IKVM.Attributes.Signature("()TT;")]

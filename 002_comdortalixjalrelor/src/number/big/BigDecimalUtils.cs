@@ -57,8 +57,7 @@ namespace com.dortalix.jalrelor.number.big
 		public static global::java.math.BigDecimal getWhole(global::java.math.BigDecimal num)
 		{
 			// Rounding mode 1 is DOWN, truncating toward zero: 2.7 gives 2 and -2.7 gives -2.
-			global::java.math.BigDecimal result = num.setScale(0, 1);
-			return result;
+			return num.setScale(0, 1);
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -173,11 +172,9 @@ namespace com.dortalix.jalrelor.number.big
 				// x.
 				global::java.math.BigDecimal bigDecimal2 = x.divide(n, num, 6);
 				bigDecimal = global::java.math.BigDecimal.ONE.subtract(bigDecimal2);
-				global::java.math.BigDecimal valObj = number.subtract(bigDecimal);
-				number = valObj;
+				number = number.subtract(bigDecimal);
 			}
-			global::java.math.BigDecimal valObj2 = number;
-			return valObj2.setScale(scale, 6);
+			return number.setScale(scale, 6);
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -234,8 +231,7 @@ namespace com.dortalix.jalrelor.number.big
 				num++;
 			}
 			// The earlier of the two converged sums is returned; they differ by at most 10^-scale.
-			global::java.math.BigDecimal valObj = a;
-			return valObj.setScale(scale, 6);
+			return a.setScale(scale, 6);
 		}
 
 		[IKVM.Attributes.LineNumberTable(new byte[]
