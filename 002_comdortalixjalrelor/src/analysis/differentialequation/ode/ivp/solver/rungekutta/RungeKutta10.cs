@@ -8,9 +8,8 @@ using IKVM.Runtime;
 namespace com.dortalix.jalrelor.analysis.differentialequation.ode.ivp.solver.rungekutta
 {
 	/// <summary>
-	/// Explicit 18-stage Runge-Kutta step, ported here as a tenth-order scheme per the task
-	/// description. Stages, nodes and weights use indices 1 to 18, and index 0 of every table stays
-	/// zero.
+	/// Explicit 18-stage Runge-Kutta step of tenth order. Stages, nodes and weights use indices 1 to
+	/// 18, and index 0 of every table stays zero.
 	/// </summary>
 	[Implements("com.dortalix.jalrelor.analysis.differentialequation.ode.ivp.solver.rungekutta.RungeKuttaStepper")]
 	[SourceFile("rmb")]
