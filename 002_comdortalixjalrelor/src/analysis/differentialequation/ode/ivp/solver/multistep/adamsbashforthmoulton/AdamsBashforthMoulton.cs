@@ -70,14 +70,14 @@ namespace com.dortalix.jalrelor.analysis.differentialequation.ode.ivp.solver.mul
 			230,
 			103
 		})]
-		private static double[] TakeBackward(double[] a, int b, int c)
+		private static double[] TakeBackward(double[] values, int last, int count)
 		{
-			// Gathers c entries ending at index b, newest first. For example, b = 5 and c = 3 give
-			// a[5], a[4], a[3]. b must be at least c - 1.
-			double[] array = new double[c];
-			for (int i = 0; i < c; i++)
+			// Gathers count entries ending at index last, newest first. For example, last = 5 and
+			// count = 3 give values[5], values[4], values[3]. last must be at least count - 1.
+			double[] array = new double[count];
+			for (int i = 0; i < count; i++)
 			{
-				array[i] = a[b - i];
+				array[i] = values[last - i];
 			}
 			return array;
 		}
@@ -98,12 +98,12 @@ namespace com.dortalix.jalrelor.analysis.differentialequation.ode.ivp.solver.mul
 			230,
 			90
 		})]
-		private static Vector[] TakeBackward(Vector[] a, int b, int c)
+		private static Vector[] TakeBackward(Vector[] values, int last, int count)
 		{
-			Vector[] array = new Vector[c];
-			for (int i = 0; i < c; i++)
+			Vector[] array = new Vector[count];
+			for (int i = 0; i < count; i++)
 			{
-				array[i] = a[b - i];
+				array[i] = values[last - i];
 			}
 			return array;
 		}
