@@ -37,7 +37,7 @@ namespace com.dortalix.jalrelor.analysis.differentialequation.ode.ivp.solver.run
 		private RungeKutta.Step step;
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public static void InitializeStaticHelper()
+		public static void clinit()
 		{
 		}
 
@@ -65,9 +65,9 @@ namespace com.dortalix.jalrelor.analysis.differentialequation.ode.ivp.solver.run
 			// The last grid point is forced to equal x1 exactly, because accumulated rounding, or
 			// a constant step that does not divide the range, could leave it short. With a
 			// constant step this can make the last interval differ from h.
-			x[x.Length - 1] = (double)ode.x1();
+			x[x.Length - 1] = ode.x1();
 			RungeKuttaIntegrator rungeKuttaIntegrator = new RungeKuttaIntegrator(this.stepper);
-			Vector[] y = ((ODEIntegrator)rungeKuttaIntegrator).integrate(ode, x);
+			Vector[] y = rungeKuttaIntegrator.integrate(ode, x);
 			return new ODESolution(x, y);
 		}
 
@@ -126,59 +126,6 @@ namespace com.dortalix.jalrelor.analysis.differentialequation.ode.ivp.solver.run
 		static RungeKutta()
 		{
 			Package.validate("OPDE");
-		}
-	}
-
-	[EnclosingMethod("com.dortalix.jalrelor.analysis.differentialequation.ode.ivp.solver.rungekutta.RungeKutta", "<init>", "(Lcom.dortalix.jalrelor.analysis.differentialequation.ode.ivp.solver.rungekutta.RungeKuttaStepper;I)V")]
-	[Implements("com.dortalix.jalrelor.analysis.differentialequation.ode.ivp.solver.rungekutta.RungeKutta$Step")]
-	[SourceFile("oe")]
-	internal class EvenlySpacedStep : Object, RungeKutta.Step
-	{
-		[Modifiers(Modifiers.Synthetic | Modifiers.Final)]
-		internal RungeKutta owner;
-
-		[Modifiers(Modifiers.Synthetic | Modifiers.Final)]
-		internal int pointCount;
-
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		[LineNumberTable(212)]
-		internal EvenlySpacedStep(RungeKutta owner, int pointCount)
-		{
-			this.owner = owner;
-			this.pointCount = pointCount;
-		}
-
-		/// <summary>
-		/// With N points there are N - 1 intervals. For example, a = 0, b = 1 and N = 5 give 0.25.
-		/// </summary>
-		public virtual double size(double a, double b)
-		{
-			return (b - a) / (double)(this.pointCount - 1);
-		}
-	}
-
-	[EnclosingMethod("com.dortalix.jalrelor.analysis.differentialequation.ode.ivp.solver.rungekutta.RungeKutta", "<init>", "(Lcom.dortalix.jalrelor.analysis.differentialequation.ode.ivp.solver.rungekutta.RungeKuttaStepper;D)V")]
-	[Implements("com.dortalix.jalrelor.analysis.differentialequation.ode.ivp.solver.rungekutta.RungeKutta$Step")]
-	[SourceFile("oe")]
-	internal class ConstantStep : Object, RungeKutta.Step
-	{
-		[Modifiers(Modifiers.Synthetic | Modifiers.Final)]
-		internal double fixedStep;
-
-		[Modifiers(Modifiers.Synthetic | Modifiers.Final)]
-		internal RungeKutta owner;
-
-		[MethodImpl(MethodImplOptions.NoInlining)]
-		[LineNumberTable(3)]
-		internal ConstantStep(RungeKutta owner, double fixedStep)
-		{
-			this.owner = owner;
-			this.fixedStep = fixedStep;
-		}
-
-		public virtual double size(double a, double b)
-		{
-			return this.fixedStep;
 		}
 	}
 }
