@@ -32,7 +32,7 @@ public partial class HomogeneousPathFollowingMinimizer : global::java.lang.Objec
 
 	public virtual HomogeneousPathFollowingMinimizer.Solution solve(SDPDualProblem problem)
 	{
-		PrimalDualPathFollowingMinimizer.bml();
+		PrimalDualPathFollowingMinimizer.clinit();
 		return new HomogeneousPathFollowingMinimizer.Solution(this, new PrimalDualPathFollowingMinimizer(this.gamma0, this.sigma0, this.epsilon), problem, this.gamma0, this.sigma0);
 	}
 

@@ -33,7 +33,7 @@ namespace com.dortalix.jalrelor.optimization.multivariate.constrained.convex.sdp
 		/// The static setup hook that callers run before they use the class.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public static void bml()
+		public static void clinit()
 		{
 		}
 
