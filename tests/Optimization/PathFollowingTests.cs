@@ -38,9 +38,9 @@ namespace jalrelor.Tests.Optimization
         /// </summary>
         private static void AssertSolves(SDPDualProblem problem, CentralPath path, double tolerance)
         {
-            Matrix X = path.bnb;
-            Vector y = path.bna;
-            Matrix S = path.bnc;
+            Matrix X = path.X;
+            Vector y = path.y;
+            Matrix S = path.S;
             Matrix residual = problem.C().minus(S);
             for (int i = 1; i <= problem.p(); i++)
             {
@@ -69,9 +69,9 @@ namespace jalrelor.Tests.Optimization
             // X = [[1, -1], [-1, 1]]; both optimal values are 2
             var two = new SDPDualProblem(new DenseVector(1.0, 1.0), M(new[] { 2.0, 1.0 }, new[] { 1.0, 2.0 }), Unit(2, 1), Unit(2, 2));
             CentralPath path = Search(() => new HomogeneousPathFollowingMinimizer(1e-6).solve(two).search(Start(2, 2)));
-            Assert.Equal(-1.0, path.bnb.get(1, 2), 1e-5);
-            Assert.Equal(1.0, path.bna.get(1), 1e-5);
-            Assert.Equal(1.0, path.bna.get(2), 1e-5);
+            Assert.Equal(-1.0, path.X.get(1, 2), 1e-5);
+            Assert.Equal(1.0, path.y.get(1), 1e-5);
+            Assert.Equal(1.0, path.y.get(2), 1e-5);
             AssertSolves(two, path, 1e-5);
 
             // the max-cut relaxation of a triangle: min C.X subject to diag(X) = 1 with C its
@@ -79,8 +79,8 @@ namespace jalrelor.Tests.Optimization
             Matrix laplacian = M(new[] { 2.0, -1.0, -1.0 }, new[] { -1.0, 2.0, -1.0 }, new[] { -1.0, -1.0, 2.0 });
             var three = new SDPDualProblem(new DenseVector(1.0, 1.0, 1.0), laplacian, Unit(3, 1), Unit(3, 2), Unit(3, 3));
             path = Search(() => new HomogeneousPathFollowingMinimizer(1e-8).solve(three).search(Start(3, 3)));
-            Assert.Equal(1.0, path.bnb.get(1, 3), 1e-6);
-            Assert.Equal(0.0, path.bna.get(2), 1e-6);
+            Assert.Equal(1.0, path.X.get(1, 3), 1e-6);
+            Assert.Equal(0.0, path.y.get(2), 1e-6);
             AssertSolves(three, path, 1e-6);
 
             // a negative b: max -y subject to -y I + S = -M has y = the largest eigenvalue of
@@ -88,7 +88,7 @@ namespace jalrelor.Tests.Optimization
             Matrix minusI = MatrixFactory.identity(3, 3).scaled(-1.0);
             var largest = new SDPDualProblem(new DenseVector(-1.0), M(new[] { -2.0, -1.0, 0.0 }, new[] { -1.0, -2.0, -1.0 }, new[] { 0.0, -1.0, -2.0 }), minusI);
             path = Search(() => new HomogeneousPathFollowingMinimizer(1e-5).solve(largest).search(Start(3, 1)));
-            Assert.Equal(2.0 + Math.Sqrt(2.0), path.bna.get(1), 1e-4);
+            Assert.Equal(2.0 + Math.Sqrt(2.0), path.y.get(1), 1e-4);
             AssertSolves(largest, path, 1e-4);
         }
 
@@ -110,7 +110,7 @@ namespace jalrelor.Tests.Optimization
         {
             var problem = new SDPDualProblem(new DenseVector(1.0, 1.0), M(new[] { 2.0, 1.0 }, new[] { 1.0, 2.0 }), Unit(2, 1), Unit(2, 2));
             CentralPath path = Search(() => new PrimalDualPathFollowingMinimizer(0.9, 0.5, 1e-8).solve(problem).search(Start(2, 2)));
-            Assert.Equal(-1.0, path.bnb.get(1, 2), 1e-7);
+            Assert.Equal(-1.0, path.X.get(1, 2), 1e-7);
             AssertSolves(problem, path, 1e-7);
         }
     }

@@ -12,26 +12,26 @@ namespace com.dortalix.jalrelor.optimization.multivariate.constrained.convex.sdp
 		/// <summary>
 		/// the dual vector y
 		/// </summary>
-		public readonly Vector bna;
+		public readonly Vector y;
 
 		/// <summary>
 		/// the primal matrix X
 		/// </summary>
-		public readonly Matrix bnb;
+		public readonly Matrix X;
 
 		/// <summary>
 		/// the dual slack matrix S
 		/// </summary>
-		public readonly Matrix bnc;
+		public readonly Matrix S;
 
 		/// <param name="X"> the primal matrix </param>
 		/// <param name="y"> the dual vector </param>
 		/// <param name="S"> the dual slack matrix </param>
 		public CentralPath(Matrix X, Vector y, Matrix S)
 		{
-			this.bnb = X;
-			this.bna = y;
-			this.bnc = S;
+			this.X = X;
+			this.y = y;
+			this.S = S;
 		}
 	}
 }

@@ -140,9 +140,9 @@ namespace com.dortalix.jalrelor.optimization.multivariate.constrained.convex.sdp
 			/// <returns> true after a step, false when the point reached is the solution </returns>
 			public virtual java.lang.Boolean step()
 			{
-				Matrix X = path.bnb;
-				Vector y = path.bna;
-				Matrix S = path.bnc;
+				Matrix X = path.X;
+				Vector y = path.y;
+				Matrix S = path.S;
 				double gap = MatrixMeasure.tr(X.multiply(S));
 				delta = gap / bmp;
 				DenseVector.czl();
