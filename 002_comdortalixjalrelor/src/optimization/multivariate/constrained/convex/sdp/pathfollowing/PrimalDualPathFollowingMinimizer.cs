@@ -69,22 +69,22 @@ namespace com.dortalix.jalrelor.optimization.multivariate.constrained.convex.sdp
 			/// <summary>
 			/// the problem
 			/// </summary>
-			protected internal readonly SDPDualProblem bmq;
+			protected internal readonly SDPDualProblem problem;
 
 			/// <summary>
 			/// the n x n identity
 			/// </summary>
-			protected internal readonly Matrix bmr;
+			protected internal readonly Matrix I;
 
 			/// <summary>
 			/// the matrix whose rows are svec(A_i)' (see svecA)
 			/// </summary>
-			protected internal readonly Matrix bmn;
+			protected internal readonly Matrix A;
 
 			/// <summary>
 			/// n, the dimension of the matrices
 			/// </summary>
-			protected internal readonly int bmp;
+			protected internal readonly int n;
 
 			/// <summary>
 			/// the point reached
@@ -112,23 +112,23 @@ namespace com.dortalix.jalrelor.optimization.multivariate.constrained.convex.sdp
 			public Solution(PrimalDualPathFollowingMinimizer minimizer, SDPDualProblem problem)
 			{
 				this.minimizer = minimizer;
-				this.bmq = problem;
-				this.bmp = problem.n();
-				this.bmr = MatrixFactory.identity(bmp, bmp);
+				this.problem = problem;
+				this.n = problem.n();
+				this.I = MatrixFactory.identity(n, n);
 				this.gamma = minimizer.gamma0;
 				this.sigma = minimizer.sigma0;
-				this.bmn = this.svecA();
+				this.A = this.svecA();
 			}
 
 			/// <returns> the p x n(n+1)/2 matrix whose i-th row is svec(A_i)' </returns>
 			protected internal virtual Matrix svecA()
 			{
-				int m = bmp * (bmp + 1) / 2;
-				DenseMatrix result = new DenseMatrix(bmq.p(), m);
-				for (int i = 1; i <= bmq.p(); ++i)
+				int m = n * (n + 1) / 2;
+				DenseMatrix result = new DenseMatrix(problem.p(), m);
+				for (int i = 1; i <= problem.p(); ++i)
 				{
 					SVEC.dat();
-					SVEC row = new SVEC(bmq.A(i));
+					SVEC row = new SVEC(problem.A(i));
 					for (int j = 1; j <= m; ++j)
 					{
 						result.set(i, j, row.get(j));
@@ -144,34 +144,34 @@ namespace com.dortalix.jalrelor.optimization.multivariate.constrained.convex.sdp
 				Vector y = path.y;
 				Matrix S = path.S;
 				double gap = MatrixMeasure.tr(X.multiply(S));
-				delta = gap / bmp;
+				delta = gap / n;
 				DenseVector.czl();
-				DenseVector AX = new DenseVector(bmq.p());
-				Matrix Ay = new DenseMatrix(bmp, bmp);
-				for (int i = 1; i <= bmq.p(); ++i)
+				DenseVector AX = new DenseVector(problem.p());
+				Matrix Ay = new DenseMatrix(n, n);
+				for (int i = 1; i <= problem.p(); ++i)
 				{
-					AX.set(i, MatrixMeasure.tr(bmq.A(i).multiply(X)));
-					Ay = Ay.add(bmq.A(i).scaled(y.get(i)));
+					AX.set(i, MatrixMeasure.tr(problem.A(i).multiply(X)));
+					Ay = Ay.add(problem.A(i).scaled(y.get(i)));
 				}
-				Vector rp = bmq.b().minus(AX);
-				Matrix dualResidual = bmq.C().minus(S).minus(Ay);
-				phi = java.lang.Math.max(rp.norm() / java.lang.Math.max(1.0, bmq.b().norm()), MatrixMeasure.Frobenius(dualResidual) / java.lang.Math.max(1.0, MatrixMeasure.Frobenius(bmq.C())));
+				Vector rp = problem.b().minus(AX);
+				Matrix dualResidual = problem.C().minus(S).minus(Ay);
+				phi = java.lang.Math.max(rp.norm() / java.lang.Math.max(1.0, problem.b().norm()), MatrixMeasure.Frobenius(dualResidual) / java.lang.Math.max(1.0, MatrixMeasure.Frobenius(problem.C())));
 				if (delta < minimizer.epsilon && phi < minimizer.epsilon)
 				{
 					return java.lang.Boolean.valueOf(false);
 				}
 				double mu = sigma * delta;
 				SymmetricKronecker.das();
-				Matrix E = new SymmetricKronecker(S, bmr);
-				Matrix F = new SymmetricKronecker(X, bmr);
+				Matrix E = new SymmetricKronecker(S, I);
+				Matrix F = new SymmetricKronecker(X, I);
 				SVEC.dat();
-				Vector rc = new SVEC(bmr.scaled(mu).minus(new SymmetricProjector().evaluate(X.multiply(S))));
+				Vector rc = new SVEC(I.scaled(mu).minus(new SymmetricProjector().evaluate(X.multiply(S))));
 				Vector rd = new SVEC(dualResidual);
 				Matrix Einv = new Inverse(E);
-				Matrix AEinv = bmn.multiply(Einv);
-				Matrix schur = AEinv.multiply(F).multiply(bmn.t());
+				Matrix AEinv = A.multiply(Einv);
+				Matrix schur = AEinv.multiply(F).multiply(A.t());
 				Vector dy = new Inverse(schur).multiply(rp.add(AEinv.multiply(F.multiply(rd).minus(rc))));
-				Vector svecDS = rd.minus(bmn.t().multiply(dy));
+				Vector svecDS = rd.minus(A.t().multiply(dy));
 				Vector svecDX = Einv.multiply(rc.minus(F.multiply(svecDS)));
 				MAT.dbu();
 				Matrix dX = new MAT(svecDX);
