@@ -26,11 +26,10 @@ public class GeneralizedSimulatedAnnealingMinimizer : SimulatedAnnealingMinimize
   }
 
   /// <summary>
-  /// These literal values match DEFAULT_QV and DEFAULT_QA, so if either is changed, both places
-  /// need updating.
+  /// Uses the defaults DEFAULT_QV and DEFAULT_QA.
   /// </summary>
   public GeneralizedSimulatedAnnealingMinimizer(int dim, double initialTemperature, StopCondition stopCondition, RandomLongGenerator rlg)
-    : this(dim, initialTemperature, 2.62, -5.0, stopCondition, rlg)
+    : this(dim, initialTemperature, DEFAULT_QV, DEFAULT_QA, stopCondition, rlg)
   {
   }
 
@@ -39,7 +38,7 @@ public class GeneralizedSimulatedAnnealingMinimizer : SimulatedAnnealingMinimize
   /// not repeatable unless the generator seeds itself deterministically.
   /// </summary>
   public GeneralizedSimulatedAnnealingMinimizer(int dim, StopCondition stopCondition)
-    : this(dim, 5230.0, stopCondition, new MersenneTwister())
+    : this(dim, DEFAULT_INITIAL_TEMPERATURE, stopCondition, new MersenneTwister())
   {
   }
 }
