@@ -47,40 +47,36 @@ internal class AnnealingRun : Object, IterativeMinimizer, MinimizationSolution, 
   /// Only the first vector is used, and an empty array throws. The start point is evaluated once
   /// here, so best and current begin equal.
   /// </summary>
-  public virtual void setInitials(params Vector[] vectorArray)
+  public virtual void setInitials(params Vector[] initials)
   {
-    this.currentState = vectorArray[0];
-    double num1 = ((java.lang.Double) this.objectiveFunction.evaluate(this.currentState)).doubleValue();
-    this.currentEnergy = num1;
+    this.currentState = initials[0];
+    this.currentEnergy = ((java.lang.Double) this.objectiveFunction.evaluate(this.currentState)).doubleValue();
     this.bestState = this.currentState;
-    double num2 = this.currentEnergy;
-    this.bestEnergy = num2;
+    this.bestEnergy = this.currentEnergy;
   }
 
   public virtual object step()
   {
     // Both temperatures are fixed for the whole step, so all proposals in one Markov chain share
     // the same iteration index.
-    double num1 = SimulatedAnnealingMinimizer.GetTemperatureFunction(this.owner).visitingTemperature(this.iteration);
-    double num2 = SimulatedAnnealingMinimizer.GetTemperatureFunction(this.owner).acceptanceTemperature(this.iteration);
+    double visitingTemperature = SimulatedAnnealingMinimizer.GetTemperatureFunction(this.owner).visitingTemperature(this.iteration);
+    double acceptanceTemperature = SimulatedAnnealingMinimizer.GetTemperatureFunction(this.owner).acceptanceTemperature(this.iteration);
     for (int index = 0; index < SimulatedAnnealingMinimizer.GetMarkovLength(this.owner); ++index)
     {
-      Vector nextProposal = SimulatedAnnealingMinimizer.GetAnnealingFunction(this.owner).nextProposal(this.currentState, num1);
-      double num3 = ((java.lang.Double) this.objectiveFunction.evaluate(nextProposal)).doubleValue();
+      Vector nextProposal = SimulatedAnnealingMinimizer.GetAnnealingFunction(this.owner).nextProposal(this.currentState, visitingTemperature);
+      double proposalEnergy = ((java.lang.Double) this.objectiveFunction.evaluate(nextProposal)).doubleValue();
       // Acceptance compares against the current energy, not the best, so uphill moves can be taken
       // and the chain can leave a local minimum.
-      double num4 = SimulatedAnnealingMinimizer.GetProbabilityFunction(this.owner).acceptanceProbability(this.currentState, this.currentEnergy, nextProposal, num3, num2);
-      if (BernoulliTrial.nextTrial(SimulatedAnnealingMinimizer.GetRandomGenerator(this.owner), num4))
+      double acceptanceProbability = SimulatedAnnealingMinimizer.GetProbabilityFunction(this.owner).acceptanceProbability(this.currentState, this.currentEnergy, nextProposal, proposalEnergy, acceptanceTemperature);
+      if (BernoulliTrial.nextTrial(SimulatedAnnealingMinimizer.GetRandomGenerator(this.owner), acceptanceProbability))
       {
         this.currentState = nextProposal;
-        double num5 = num3;
-        this.currentEnergy = num5;
+        this.currentEnergy = proposalEnergy;
         // Strict less-than means a tie keeps the earlier best point.
         if (this.currentEnergy < this.bestEnergy)
         {
           this.bestState = this.currentState;
-          double num6 = this.currentEnergy;
-          this.bestEnergy = num6;
+          this.bestEnergy = this.currentEnergy;
         }
       }
     }
@@ -89,9 +85,9 @@ internal class AnnealingRun : Object, IterativeMinimizer, MinimizationSolution, 
     return this.bestState;
   }
 
-  public virtual Vector search(params Vector[] vectorArray)
+  public virtual Vector search(params Vector[] initials)
   {
-    this.setInitials(vectorArray);
+    this.setInitials(initials);
     // The iteration count is reset here, so a repeated search restarts the temperature schedule
     // from iteration zero.
     this.iteration = 0;
@@ -134,8 +130,7 @@ internal class AnnealingRun : Object, IterativeMinimizer, MinimizationSolution, 
   {
     // The function is re-evaluated at the minimizer instead of using the cached bestEnergy, so
     // each call pays one more evaluation.
-    double num = ((java.lang.Double) this.problem.f().evaluate(this.minimizer())).doubleValue();
-    return num;
+    return ((java.lang.Double) this.problem.f().evaluate(this.minimizer())).doubleValue();
   }
 
   public virtual object search(object[] x)
