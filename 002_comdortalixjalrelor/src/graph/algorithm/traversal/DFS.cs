@@ -71,9 +71,9 @@ namespace com.dortalix.jalrelor.graph.algorithm.traversal
 			// Tracks one traversal from a single root. Vertices are matched by reference, and only
 			// vertices reachable from root get a node.
 			IdentityHashMap identityHashMap = new IdentityHashMap();
-			((Map)identityHashMap).put(root, new DFS.Node(root));
+			identityHashMap.put(root, new DFS.Node(root));
 			Stack stack = new Stack();
-			stack.push(((Map)identityHashMap).get(root));
+			stack.push(identityHashMap.get(root));
 			while (true)
 			{
 				if (stack.isEmpty())
@@ -84,17 +84,13 @@ namespace com.dortalix.jalrelor.graph.algorithm.traversal
 				// has unvisited neighbours. A node pushed by two vertices while still white leaves
 				// a stale entry that is popped after it has finished; that entry is skipped.
 				DFS.Node node = (DFS.Node)stack.pop();
-				if ((object)node.colorState == (object)DFS.Node.Color.BlackColor)
+				if (node.colorState == DFS.Node.Color.BlackColor)
 				{
 					continue;
 				}
-				DFS.Node node1 = node;
-				int num = time;
-				int num1 = num;
 				// The clock advances on every pop. setVisitTime keeps the earliest value, so only
 				// the first pop sets the visit time.
-				time = num + 1;
-				node1.setVisitTime(num1);
+				node.setVisitTime(time++);
 				node.colorState = DFS.Node.Color.GrayColor;
 				ArrayDeque arrayDeque = new ArrayDeque();
 				Iterator iterator = g.edges(node.vertex()).iterator();
@@ -118,19 +114,18 @@ namespace com.dortalix.jalrelor.graph.algorithm.traversal
 							{
 								continue;
 							}
-							DFS.Node node2 = (DFS.Node)((Map)identityHashMap).get(obj);
+							DFS.Node node2 = (DFS.Node)identityHashMap.get(obj);
 							if (node2 == null)
 							{
-								DFS.Node node3 = new DFS.Node(obj);
-								node2 = node3;
-								((Map)identityHashMap).put(obj, node3);
+								node2 = new DFS.Node(obj);
+								identityHashMap.put(obj, node2);
 							}
-							if ((object)node2.colorState == (object)DFS.Node.Color.WhiteColor)
+							if (node2.colorState == DFS.Node.Color.WhiteColor)
 							{
 								node2.setParent(node.vertex());
-								((Collection)arrayDeque).add(node2);
+								arrayDeque.add(node2);
 							}
-							else if ((object)node2.colorState == (object)DFS.Node.Color.GrayColor)
+							else if (node2.colorState == DFS.Node.Color.GrayColor)
 							{
 								// Reaching a gray node means it is still open on the current path,
 								// so a cycle has been found. The flag is set on that node, not on
@@ -140,7 +135,7 @@ namespace com.dortalix.jalrelor.graph.algorithm.traversal
 						}
 					}
 				}
-				if (!((Collection)arrayDeque).isEmpty())
+				if (!arrayDeque.isEmpty())
 				{
 					// The current node goes back under its children so that it is finished only
 					// after all of them are done.
@@ -148,19 +143,15 @@ namespace com.dortalix.jalrelor.graph.algorithm.traversal
 				}
 				else
 				{
-					DFS.Node node4 = node;
-					int num2 = time;
-					int num3 = num2;
-					time = num2 + 1;
 					// A node is finished only once no unvisited neighbours remain. The clock also
 					// advances here, so each node normally uses two times, one for the visit and
 					// one for the finish.
-					node4.finishedAt = num3;
+					node.finishedAt = time++;
 					node.colorState = DFS.Node.Color.BlackColor;
 				}
 				// Children are pushed in reverse so the first neighbour found is popped and
 				// explored first.
-				iterator = ((Deque)arrayDeque).descendingIterator();
+				iterator = arrayDeque.descendingIterator();
 				while (true)
 				{
 					if (!iterator.hasNext())
@@ -170,9 +161,9 @@ namespace com.dortalix.jalrelor.graph.algorithm.traversal
 					stack.push(iterator.next());
 				}
 			}
-			ArrayList arrayList = new ArrayList(((Map)identityHashMap).values());
+			ArrayList arrayList = new ArrayList(identityHashMap.values());
 			// The result is sorted by visit time, so the root comes first.
-			Collections.sort((List)arrayList);
+			Collections.sort(arrayList);
 			return arrayList;
 		}
 
@@ -194,7 +185,7 @@ namespace com.dortalix.jalrelor.graph.algorithm.traversal
 					break;
 				}
 				GraphTraversal.Node node = (GraphTraversal.Node)iterator.next();
-				((List)arrayList).add((DFS.Node)node);
+				arrayList.add((DFS.Node)node);
 			}
 			// Returns the same nodes with their DFS details, still in visit order.
 			return arrayList;
