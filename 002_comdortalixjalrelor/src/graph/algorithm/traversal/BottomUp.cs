@@ -52,10 +52,10 @@ namespace com.dortalix.jalrelor.graph.algorithm.traversal
 				// Vertices with no children are the leaves and become the starting set.
 				if (this.dag.children(item).isEmpty())
 				{
-					((List)arrayList).add(item);
+					arrayList.add(item);
 				}
 			}
-			return this.getOrderedNodes((Collection)arrayList);
+			return this.getOrderedNodes(arrayList);
 		}
 
 		[Signature("(Ljava/util/Collection<TV;>;)Ljava/util/List<+Lcom/dortalix/jalrelor/graph/" +
@@ -72,24 +72,21 @@ namespace com.dortalix.jalrelor.graph.algorithm.traversal
 			// Insertion order is kept, so the returned list follows the order in which vertices
 			// were processed.
 			LinkedHashMap linkedHashMap = new LinkedHashMap();
-			int num = 0;
+			int time = 0;
 			// Vertices are processed first in, first out: the leaves in the given order, then each
 			// parent once all its children are done.
 			ConcurrentLinkedQueue concurrentLinkedQueue = new ConcurrentLinkedQueue(leaves);
 			while (true)
 			{
-				if (((Collection)concurrentLinkedQueue).isEmpty())
+				if (concurrentLinkedQueue.isEmpty())
 				{
 					break;
 				}
-				object obj = ((Queue)concurrentLinkedQueue).poll();
+				object obj = concurrentLinkedQueue.poll();
 				GraphTraversal.Node node = new GraphTraversal.Node(obj);
-				GraphTraversal.Node node1 = node;
 				// Visit times start at 1 and go up by one for each vertex processed.
-				int num1 = num + 1;
-				num = num1;
-				node1.setVisitTime(num1);
-				((Map)linkedHashMap).put(obj, node);
+				node.setVisitTime(++time);
+				linkedHashMap.put(obj, node);
 				Set set = this.dag.parents(obj);
 				Iterator iterator = set.iterator();
 				while (true)
@@ -106,7 +103,7 @@ namespace com.dortalix.jalrelor.graph.algorithm.traversal
 						node.setParent(item);
 					}
 					// This stays 1 only if every child of this parent already has a node.
-					int num2 = 1;
+					int allChildrenDone = 1;
 					Iterator iterator1 = this.dag.children(item).iterator();
 					while (true)
 					{
@@ -115,20 +112,20 @@ namespace com.dortalix.jalrelor.graph.algorithm.traversal
 							break;
 						}
 						object obj1 = iterator1.next();
-						if (!((Map)linkedHashMap).containsKey(obj1))
+						if (!linkedHashMap.containsKey(obj1))
 						{
-							num2 = 0;
+							allChildrenDone = 0;
 						}
 					}
 					// The parent is queued only once its last child is done; with an empty leaves
 					// collection, the result is an empty list.
-					if (num2 != 0)
+					if (allChildrenDone != 0)
 					{
-						((Queue)concurrentLinkedQueue).add(item);
+						concurrentLinkedQueue.add(item);
 					}
 				}
 			}
-			return new ArrayList(((Map)linkedHashMap).values());
+			return new ArrayList(linkedHashMap.values());
 		}
 	}
 }
