@@ -70,11 +70,11 @@ namespace com.dortalix.jalrelor.graph.algorithm.traversal
 			// Later calls hand out a copy, so callers cannot reorder or edit the cached ordering.
 			if (this.orderedNodes != null)
 			{
-				return new ArrayList((Collection)this.orderedNodes);
+				return new ArrayList(this.orderedNodes);
 			}
 			// Every vertex is tried as a root, in the order the graph lists them, so disconnected
 			// parts of the graph are also ordered.
-			ArrayList arrayList = new ArrayList((Collection)this.graph.vertices());
+			ArrayList arrayList = new ArrayList(this.graph.vertices());
 			// Vertices are matched by reference, not by equals, so two equal but distinct vertex
 			// objects get separate nodes.
 			IdentityHashMap identityHashMap = new IdentityHashMap();
@@ -82,7 +82,7 @@ namespace com.dortalix.jalrelor.graph.algorithm.traversal
 			// traversals (a DFS node's latest time is its finish time); for example, if the latest
 			// time so far is 9, the next root starts at 10.
 			int num = 1;
-			Iterator iterator = ((List)arrayList).iterator();
+			Iterator iterator = arrayList.iterator();
 			while (true)
 			{
 				if (!iterator.hasNext())
@@ -92,7 +92,7 @@ namespace com.dortalix.jalrelor.graph.algorithm.traversal
 				object item = iterator.next();
 				// A vertex already reached from an earlier root is skipped, so it is never used as
 				// a root again.
-				if ((object)((Map)identityHashMap).get(item) != null)
+				if (identityHashMap.get(item) != null)
 				{
 					continue;
 				}
@@ -105,11 +105,11 @@ namespace com.dortalix.jalrelor.graph.algorithm.traversal
 						break;
 					}
 					GraphTraversal.Node node = (GraphTraversal.Node)iterator1.next();
-					((Map)identityHashMap).put(node.vertex(), node);
+					identityHashMap.put(node.vertex(), node);
 					num = java.lang.Math.max(num, ((node is DFS.Node) ? ((DFS.Node)node).finishTime() : node.visitTime()) + 1);
 				}
 			}
-			this.orderedNodes = new ArrayList(((Map)identityHashMap).values());
+			this.orderedNodes = new ArrayList(identityHashMap.values());
 			// Sorting uses Node.compareTo, which orders nodes by ascending visit time.
 			Collections.sort(this.orderedNodes);
 			return this.orderedNodes;
@@ -134,7 +134,7 @@ namespace com.dortalix.jalrelor.graph.algorithm.traversal
 					break;
 				}
 				GraphTraversal.Node node = (GraphTraversal.Node)iterator.next();
-				((List)arrayList).add(node.vertex());
+				arrayList.add(node.vertex());
 			}
 			return arrayList;
 		}
