@@ -10,8 +10,7 @@ namespace com.dortalix.jalrelor.graph.community {
         public Map call() {
             // Each call builds its own DAG and Nodes, so tasks share only the graph, which
             // getCredits reads and does not change.
-            Map credit = EdgeBetweeness.getCredits(graph, vertex);
-            return credit;
+            return EdgeBetweeness.getCredits(graph, vertex);
         }
         object java.util.concurrent.Callable.call() {
             return call();

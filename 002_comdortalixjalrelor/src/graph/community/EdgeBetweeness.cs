@@ -44,7 +44,7 @@ namespace com.dortalix.jalrelor.graph.community {
                         total += p.label();
                     }
                     //divide in proportion to the number of each node's predecessors
-                    double ratio = (double)n.label() / (double)total;
+                    double ratio = (double)n.label() / total;
                     // Example: if n has label 1 and np's parents have labels 1 and 2, the arc gets
                     // one third of np's credit; if np has no parents the total is zero and the
                     // ratio is not finite.
