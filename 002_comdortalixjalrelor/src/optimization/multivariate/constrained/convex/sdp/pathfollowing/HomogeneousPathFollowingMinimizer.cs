@@ -97,14 +97,14 @@ public partial class HomogeneousPathFollowingMinimizer : global::java.lang.Objec
 				norms[i - 1] = MatrixMeasure.Frobenius(this.problem.A(i));
 				// Each constraint gives a candidate X scale of n(1+|b_i|)/(1+||A_i||_F). The largest
 				// candidate is used so that the initial X is large relative to every constraint.
-				scales[i - 1] = this.problem.n() * (1f + java.lang.Math.abs(this.problem.b().get(i))) / (1f + norms[i - 1]);
+				scales[i - 1] = this.problem.n() * (1.0 + java.lang.Math.abs(this.problem.b().get(i))) / (1.0 + norms[i - 1]);
 				i++;
 			}
 			double xScale = DoubleArrayMath.max(scales);
 			double maxNorm = DoubleArrayMath.max(norms);
 			// S is set to a multiple of the identity whose size is derived from the largest data
 			// norm divided by sqrt(n).
-			double sScale = (1f + DoubleArrayMath.max(new double[]
+			double sScale = (1.0 + DoubleArrayMath.max(new double[]
 			{
 				maxNorm,
 				MatrixMeasure.Frobenius(this.problem.C())
@@ -152,7 +152,7 @@ public partial class HomogeneousPathFollowingMinimizer : global::java.lang.Objec
 				return java.lang.Boolean.valueOf(false);
 			}
 			double mu = this.sigma * this.delta;
-			double oneMinusSigma = 1f - this.sigma;
+			double oneMinusSigma = 1.0 - this.sigma;
 			SymmetricKronecker.das();
 			SymmetricKronecker kroneckerS = new SymmetricKronecker(this.path.S, this.I);
 			SymmetricKronecker.das();
@@ -247,7 +247,7 @@ public partial class HomogeneousPathFollowingMinimizer : global::java.lang.Objec
 			// A long step (alpha near 1) pushes gamma toward 0.99 and sigma toward 0.1, which
 			// speeds up convergence. A short step keeps centring strong.
 			this.gamma = 0.9 + 0.09 * java.lang.Math.min(alphaX, alphaS);
-			this.sigma = 1f - 0.9 * java.lang.Math.min(alphaX, alphaS);
+			this.sigma = 1.0 - 0.9 * java.lang.Math.min(alphaX, alphaS);
 			return java.lang.Boolean.valueOf(true);
 		}
 
@@ -279,15 +279,15 @@ public partial class HomogeneousPathFollowingMinimizer : global::java.lang.Objec
 			// A ratio is only limited when its direction is decreasing. gamma < 1 keeps the new
 			// iterate strictly inside the cone, for example a minimum eigenvalue of -2 with gamma
 			// 0.9 gives a step of 0.45.
-			if (minEigenValue < 0f)
+			if (minEigenValue < 0.0)
 			{
 				candidates.add(java.lang.Double.valueOf(-this.gamma / minEigenValue));
 			}
-			if (tauRatio < 0f)
+			if (tauRatio < 0.0)
 			{
 				candidates.add(java.lang.Double.valueOf(-this.gamma / tauRatio));
 			}
-			if (kappaRatio < 0f)
+			if (kappaRatio < 0.0)
 			{
 				candidates.add(java.lang.Double.valueOf(-this.gamma / kappaRatio));
 			}
@@ -302,7 +302,7 @@ public partial class HomogeneousPathFollowingMinimizer : global::java.lang.Objec
 		public override CentralPath search(CentralPath initial)
 		{
 			this.path = this.initialPoint(initial);
-			this.tau = 1f;
+			this.tau = 1.0;
 			this.tau0 = this.tau;
 			// Measure of the starting point, used by the stopping test to judge relative progress.
 			this.mu0 = (MatrixMeasure.tr(this.path.X.multiply(this.path.S)) + this.tau * this.kappa) / (this.n + 1);
@@ -320,7 +320,7 @@ public partial class HomogeneousPathFollowingMinimizer : global::java.lang.Objec
 			}
 			// The homogeneous solution is divided by tau to recover X, y and S. A tau near zero
 			// makes these values blow up, which signals infeasibility.
-			double scale = 1f / this.tau;
+			double scale = 1.0 / this.tau;
 			Matrix x = this.path.X.scaled(scale);
 			Matrix s = this.path.S.scaled(scale);
 			Vector y = VectorFactory.subVector(this.yTau, 1, this.yTau.size() - 1);
