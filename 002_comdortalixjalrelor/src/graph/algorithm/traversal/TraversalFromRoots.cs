@@ -41,7 +41,7 @@ namespace com.dortalix.jalrelor.graph.algorithm.traversal
 
 		[Signature("(TV;I)Ljava/util/List<+Lcom/dortalix/jalrelor/graph/algorithm/traversal/Grap" +
 			"hTraversal$Node<TV;>;>;")]
-		public abstract List track(object obj, int i);
+		public abstract List track(object root, int time);
 
 		[Signature("(Lcom/dortalix/jalrelor/graph/Graph<+TV;+Lcom/dortalix/jalrelor/graph/" +
 			"Edge<TV;>;>;)V")]
@@ -124,9 +124,9 @@ namespace com.dortalix.jalrelor.graph.algorithm.traversal
 		{
 			// Only the vertices are returned, in the order track gives them; the node details are
 			// dropped.
-			List orderedNodes = this.track(root, time);
+			List nodes = this.track(root, time);
 			ArrayList arrayList = new ArrayList();
-			Iterator iterator = orderedNodes.iterator();
+			Iterator iterator = nodes.iterator();
 			while (true)
 			{
 				if (!iterator.hasNext())
