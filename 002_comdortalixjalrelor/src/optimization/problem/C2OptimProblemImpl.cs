@@ -61,7 +61,7 @@ namespace com.dortalix.jalrelor.optimization.problem
 			{
 				Vector v = (Vector)x;
 				int n = v.size();
-				DenseVector.czl();
+				DenseVector.clinit();
 				DenseVector result = new DenseVector(n);
 				for (int i = 1; i <= n; ++i)
 				{

@@ -74,7 +74,7 @@ namespace com.dortalix.jalrelor.optimization.multivariate.unconstrained
 				int n = initials[0].size();
 				simplex = new Vector[n + 1];
 				values = new double[n + 1];
-				DenseVector.czl();
+				DenseVector.clinit();
 				if (initials.Length == n + 1)
 				{
 					for (int i = 0; i <= n; ++i)

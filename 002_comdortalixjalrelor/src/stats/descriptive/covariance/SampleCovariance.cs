@@ -40,7 +40,7 @@ namespace com.dortalix.jalrelor.stats.descriptive.covariance
 		[HideFromJava]
 		static SampleCovariance()
 		{
-			DenseMatrix.dme();
+			DenseMatrix.clinit();
 		}
 	}
 }

@@ -268,7 +268,7 @@ internal sealed class SufficientStatistic : com.dortalix.jalrelor.analysis.funct
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 	[IKVM.Attributes.LineNumberTableAttribute(188)]
 	public override com.dortalix.jalrelor.algebra.linear.vector.doubles.Vector evaluate(double x) {
-		com.dortalix.jalrelor.algebra.linear.vector.doubles.dense.DenseVector.czl();
+		com.dortalix.jalrelor.algebra.linear.vector.doubles.dense.DenseVector.clinit();
 		// The result is (x, x^2), which pairs with the natural parameters (mu/sigma^2, -1/(2
 		// sigma^2)), so their dot product gives mu*x/sigma^2 - x^2/(2 sigma^2).
 		return new com.dortalix.jalrelor.algebra.linear.vector.doubles.dense.DenseVector(new double[]{(double)x, (double)((double)x * (double)x)});
@@ -299,7 +299,7 @@ internal sealed class NaturalParameterMap : com.dortalix.jalrelor.analysis.funct
 		// Example: mu = 1 and sigma = 2 give the parameters (0.25, -0.125). The second parameter
 		// is always negative for a finite, nonzero sigma.
 		double eta2 = (double)(-0.5 / variance);
-		com.dortalix.jalrelor.algebra.linear.vector.doubles.dense.DenseVector.czl();
+		com.dortalix.jalrelor.algebra.linear.vector.doubles.dense.DenseVector.clinit();
 		return new com.dortalix.jalrelor.algebra.linear.vector.doubles.dense.DenseVector(new double[]{eta1, eta2});
 	}
 	
@@ -436,7 +436,7 @@ internal sealed class ScaledSufficientStatistic : com.dortalix.jalrelor.analysis
 		// Dividing by sigma here and in the natural parameter gives a product of
 		// (mu/sigma)*(x/sigma) = mu*x/sigma^2, which is the cross term of the normal exponent.
 		double scaled = (double)((double)x / sigma);
-		com.dortalix.jalrelor.algebra.linear.vector.doubles.dense.DenseVector.czl();
+		com.dortalix.jalrelor.algebra.linear.vector.doubles.dense.DenseVector.clinit();
 		return new com.dortalix.jalrelor.algebra.linear.vector.doubles.dense.DenseVector(new double[]{scaled});
 	}
 }
@@ -463,7 +463,7 @@ internal sealed class ScaledNaturalParameterMap : com.dortalix.jalrelor.analysis
 		double mu = (double)theta.get(1);
 		// Example: mu = 3 and sigma = 2 give 1.5.
 		double eta = (double)(mu / sigma);
-		com.dortalix.jalrelor.algebra.linear.vector.doubles.dense.DenseVector.czl();
+		com.dortalix.jalrelor.algebra.linear.vector.doubles.dense.DenseVector.clinit();
 		return new com.dortalix.jalrelor.algebra.linear.vector.doubles.dense.DenseVector(new double[]{eta});
 	}
 	

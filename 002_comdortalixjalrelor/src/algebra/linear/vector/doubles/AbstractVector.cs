@@ -17,7 +17,7 @@ namespace com.dortalix.jalrelor.algebra.linear.vector.doubles
         /// The static setup hook that subclasses call before they are used.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void dal()
+        public static void clinit()
         {
         }
 

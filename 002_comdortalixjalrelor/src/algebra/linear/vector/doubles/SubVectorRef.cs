@@ -15,7 +15,7 @@ namespace com.dortalix.jalrelor.algebra.linear.vector.doubles
 		private int toIndex;
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		[global::System.Runtime.CompilerServices.SpecialName]
-		public static void DoNothing()
+		public static void clinit()
 		{
 		}
 
@@ -292,7 +292,7 @@ namespace com.dortalix.jalrelor.algebra.linear.vector.doubles
 		[global::IKVM.Attributes.HideFromJavaAttribute]
 		static SubVectorRef()
 		{
-			AbstractVector.dal();
+			AbstractVector.clinit();
 		}
 
 		[global::IKVM.Attributes.HideFromReflectionAttribute]

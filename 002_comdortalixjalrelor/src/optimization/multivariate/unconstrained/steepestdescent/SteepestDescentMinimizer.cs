@@ -108,7 +108,7 @@ namespace com.dortalix.jalrelor.optimization.multivariate.unconstrained.steepest
 			/// </summary>
 			public virtual void setInitials(params Vector[] initials)
 			{
-				DenseVector.czl();
+				DenseVector.clinit();
 				this.x = new DenseVector(initials[0]);
 				this.fx = f(x);
 				this.previousFx = double.NaN;

@@ -132,7 +132,7 @@ namespace com.dortalix.jalrelor.stats.regression.linear.lasso
                     break;
                 }
             }
-            DenseVector.czl();
+            DenseVector.clinit();
             this.betaHat = new LMBeta(new DenseVector(beta));
         }
 

@@ -23,9 +23,9 @@ namespace com.dortalix.jalrelor.stats.stochasticprocess.multivariate.sde {
         /// </summary>
         public MultivariateFt(MultivariateFt that) {
             timeStep = that.timeStep;
-            DenseVector.czl();
+            DenseVector.clinit();
             state = new DenseVector(that.state);
-            DenseVector.czl();
+            DenseVector.clinit();
             noise = new DenseVector(that.noise);
         }
     

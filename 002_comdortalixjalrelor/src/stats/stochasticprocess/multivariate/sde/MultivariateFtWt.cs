@@ -30,7 +30,7 @@ namespace com.dortalix.jalrelor.stats.stochasticprocess.multivariate.sde {
         public MultivariateFtWt(MultivariateFtWt that)
         : base(that) {
             time = that.time;
-            DenseVector.czl();
+            DenseVector.clinit();
             brownianPath = new DenseVector(that.brownianPath);
         }
     

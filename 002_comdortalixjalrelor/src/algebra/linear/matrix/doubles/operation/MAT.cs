@@ -16,7 +16,7 @@ namespace com.dortalix.jalrelor.algebra.linear.matrix.doubles.operation
         /// The static setup hook that callers run before they use the class.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void dbu()
+        public static void clinit()
         {
         }
 

@@ -13,7 +13,7 @@ namespace com.dortalix.jalrelor.algebra.linear.vector.doubles.dense
         /// The static setup hook that callers run before they use the class.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void czl()
+        public static void clinit()
         {
         }
 

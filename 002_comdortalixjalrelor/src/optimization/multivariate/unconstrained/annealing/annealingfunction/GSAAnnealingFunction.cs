@@ -47,7 +47,7 @@ namespace com.dortalix.jalrelor.optimization.multivariate.unconstrained.annealin
 			double scale = java.lang.Math.pow(temperature, 1.0 / (3.0 - qv)) / java.lang.Math.sqrt(3.0 - qv);
 			double W = 2.0 * nextGamma(nu / 2.0);
 			double factor = scale / java.lang.Math.sqrt(W / nu);
-			DenseVector.czl();
+			DenseVector.clinit();
 			DenseVector step = new DenseVector(D);
 			for (int i = 1; i <= D; ++i)
 			{

@@ -14,7 +14,7 @@ public abstract class SimpleAnnealingFunction : java.lang.Object, AnnealingFunct
 
   public virtual com.dortalix.jalrelor.algebra.linear.vector.doubles.Vector nextProposal(com.dortalix.jalrelor.algebra.linear.vector.doubles.Vector x0, double temperature)
   {
-    com.dortalix.jalrelor.algebra.linear.vector.doubles.dense.DenseVector.czl();
+    com.dortalix.jalrelor.algebra.linear.vector.doubles.dense.DenseVector.clinit();
     // The generated vector is wrapped in a DenseVector so it can be scaled. x0 is combined through
     // add and is not modified in place.
     com.dortalix.jalrelor.algebra.linear.vector.doubles.dense.DenseVector denseVector = new com.dortalix.jalrelor.algebra.linear.vector.doubles.dense.DenseVector(this.deltaVectorGenerator.nextVector());

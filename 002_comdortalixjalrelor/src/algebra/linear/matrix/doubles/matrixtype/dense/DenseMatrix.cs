@@ -27,7 +27,7 @@ namespace com.dortalix.jalrelor.algebra.linear.matrix.doubles.matrixtype.dense
         /// The static setup hook that callers run before they use the class.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void dme()
+        public static void clinit()
         {
         }
 

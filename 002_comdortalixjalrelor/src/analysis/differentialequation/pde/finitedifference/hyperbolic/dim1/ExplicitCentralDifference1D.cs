@@ -40,7 +40,7 @@ public class ExplicitCentralDifference1D : java.lang.Object, PDESolver
         double[] offDiagonal = new double[size - 1];
         Arrays.fill(offDiagonal, (double)mu);
 
-        TridiagonalMatrix.dlo();
+        TridiagonalMatrix.clinit();
         return new TridiagonalMatrix(new double[][] { offDiagonal, diagonal, offDiagonal });
     }
 

@@ -22,10 +22,10 @@ namespace com.dortalix.jalrelor.optimization.multivariate.constrained.convex.sdp
 				this.kappa = 1.0;
 				this.kappa0 = this.kappa;
 				int p = problem.p();
-				DenseVector.czl();
+				DenseVector.clinit();
 				this.rhs = new DenseVector(p + 1);
 				this.rhs.set(p + 1, this.kappa);
-				DenseMatrix.dme();
+				DenseMatrix.clinit();
 				this.augmentedMatrix = new DenseMatrix(p + 1, p + 1);
 				for (int i = 1; i <= p; ++i)
 				{

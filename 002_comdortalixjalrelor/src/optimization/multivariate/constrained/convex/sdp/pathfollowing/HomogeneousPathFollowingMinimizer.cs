@@ -120,7 +120,7 @@ public partial class HomogeneousPathFollowingMinimizer : global::java.lang.Objec
 			// Complementarity measure over n+1 pairs, counting tau*kappa as the extra pair. For
 			// example, tr(XS)=9, tau*kappa=1 and n=4 give delta=2.
 			this.delta = (MatrixMeasure.tr(this.path.bnb.multiply(this.path.bnc)) + this.tau * this.kappa) / (n + 1);
-			DenseVector.czl();
+			DenseVector.clinit();
 			DenseVector traces = new DenseVector(this.bmq.p());
 			int j = 1;
 			while (j <= traces.size())
@@ -153,19 +153,19 @@ public partial class HomogeneousPathFollowingMinimizer : global::java.lang.Objec
 			}
 			double mu = this.sigma * this.delta;
 			double oneMinusSigma = 1f - this.sigma;
-			SymmetricKronecker.das();
+			SymmetricKronecker.clinit();
 			SymmetricKronecker kroneckerS = new SymmetricKronecker(this.path.bnc, this.bmr);
-			SymmetricKronecker.das();
+			SymmetricKronecker.clinit();
 			SymmetricKronecker kroneckerX = new SymmetricKronecker(this.path.bnb, this.bmr);
-			SVEC.dat();
+			SVEC.clinit();
 			SVEC rc = new SVEC(this.bmr.scaled(mu).minus(HomogeneousPathFollowingMinimizer.GetProjector(this.Owner).evaluate(this.path.bnb.multiply(this.path.bnc))));
 			double rTau = mu - this.tau * this.kappa;
-			SVEC.dat();
+			SVEC.clinit();
 			SVEC svecX = new SVEC(this.path.bnb);
 			Vector rp = this.rhs.minus(this.augmentedMatrix.multiply(this.yTau)).minus(this.bmn.multiply(svecX));
-			SVEC.dat();
+			SVEC.clinit();
 			Matrix negS = this.path.bnc.scaled(-1.0);
-			MAT.dbu();
+			MAT.clinit();
 			SVEC rd = new SVEC(negS.minus(new MAT(this.bmn.t().multiply(this.yTau))));
 			Inverse inverseS = new Inverse(kroneckerS);
 			Matrix aEinv = this.bmn.multiply(inverseS);
@@ -211,7 +211,7 @@ public partial class HomogeneousPathFollowingMinimizer : global::java.lang.Objec
 			}
 			Matrix nextX = this.path.bnb.add(dX.scaled(alphaX)).scaled(this.tau / tauX);
 			Matrix nextS = this.path.bnc.add(dS.scaled(alphaS)).scaled(this.tau / tauS);
-			DenseVector.czl();
+			DenseVector.clinit();
 			DenseVector nextYTau = new DenseVector(this.yTau);
 			nextYTau.set(nextYTau.size(), this.tau);
 			for (int i = 1; i < nextYTau.size(); i++)
@@ -232,7 +232,7 @@ public partial class HomogeneousPathFollowingMinimizer : global::java.lang.Objec
 				// tau equals tauX here, so this rescale factor is exactly 1.
 				nextX = this.path.bnb.add(dX.scaled(alphaX)).scaled(this.tau / tauX);
 				nextS = this.path.bnc.add(dS.scaled(alphaX)).scaled(this.tau / tauX);
-				DenseVector.czl();
+				DenseVector.clinit();
 				nextYTau = new DenseVector(this.yTau);
 				nextYTau.set(nextYTau.size(), this.tau);
 				for (int i = 1; i < nextYTau.size(); i++)
@@ -254,7 +254,7 @@ public partial class HomogeneousPathFollowingMinimizer : global::java.lang.Objec
 		protected internal override Matrix svecA()
 		{
 			Matrix matrix = base.svecA();
-			SVEC.dat();
+			SVEC.clinit();
 			// An extra row holding -svec(C) is appended, which couples tau into the primal
 			// equations of the embedded system.
 			SVEC sVEC = new SVEC(this.bmq.C().scaled(-1.0));
@@ -308,7 +308,7 @@ public partial class HomogeneousPathFollowingMinimizer : global::java.lang.Objec
 			this.mu0 = (MatrixMeasure.tr(this.path.bnb.multiply(this.path.bnc)) + this.tau * this.kappa) / (this.bmp + 1);
 			Vector[] parts = new Vector[2];
 			parts[0] = this.path.bna;
-			DenseVector.czl();
+			DenseVector.clinit();
 			parts[1] = new DenseVector(new double[]
 			{
 				this.tau

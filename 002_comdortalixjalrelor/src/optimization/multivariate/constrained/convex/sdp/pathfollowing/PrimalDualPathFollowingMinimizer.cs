@@ -127,7 +127,7 @@ namespace com.dortalix.jalrelor.optimization.multivariate.constrained.convex.sdp
 				DenseMatrix result = new DenseMatrix(bmq.p(), m);
 				for (int i = 1; i <= bmq.p(); ++i)
 				{
-					SVEC.dat();
+					SVEC.clinit();
 					SVEC row = new SVEC(bmq.A(i));
 					for (int j = 1; j <= m; ++j)
 					{
@@ -145,7 +145,7 @@ namespace com.dortalix.jalrelor.optimization.multivariate.constrained.convex.sdp
 				Matrix S = path.bnc;
 				double gap = MatrixMeasure.tr(X.multiply(S));
 				delta = gap / bmp;
-				DenseVector.czl();
+				DenseVector.clinit();
 				DenseVector AX = new DenseVector(bmq.p());
 				Matrix Ay = new DenseMatrix(bmp, bmp);
 				for (int i = 1; i <= bmq.p(); ++i)
@@ -161,10 +161,10 @@ namespace com.dortalix.jalrelor.optimization.multivariate.constrained.convex.sdp
 					return java.lang.Boolean.valueOf(false);
 				}
 				double mu = sigma * delta;
-				SymmetricKronecker.das();
+				SymmetricKronecker.clinit();
 				Matrix E = new SymmetricKronecker(S, bmr);
 				Matrix F = new SymmetricKronecker(X, bmr);
-				SVEC.dat();
+				SVEC.clinit();
 				Vector rc = new SVEC(bmr.scaled(mu).minus(new SymmetricProjector().evaluate(X.multiply(S))));
 				Vector rd = new SVEC(dualResidual);
 				Matrix Einv = new Inverse(E);
@@ -173,7 +173,7 @@ namespace com.dortalix.jalrelor.optimization.multivariate.constrained.convex.sdp
 				Vector dy = new Inverse(schur).multiply(rp.add(AEinv.multiply(F.multiply(rd).minus(rc))));
 				Vector svecDS = rd.minus(bmn.t().multiply(dy));
 				Vector svecDX = Einv.multiply(rc.minus(F.multiply(svecDS)));
-				MAT.dbu();
+				MAT.clinit();
 				Matrix dX = new MAT(svecDX);
 				Matrix dS = new MAT(svecDS);
 				double alphaX = stepLength(X, dX);

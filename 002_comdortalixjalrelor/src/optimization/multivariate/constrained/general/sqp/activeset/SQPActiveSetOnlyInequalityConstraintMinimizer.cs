@@ -117,7 +117,7 @@ namespace com.dortalix.jalrelor.optimization.multivariate.constrained.general.sq
 			/// </summary>
 			public virtual void setInitials(params Vector[] initials)
 			{
-				DenseVector.czl();
+				DenseVector.clinit();
 				this.x = new DenseVector(initials[0]);
 				this.B = MatrixFactory.identity(x.size(), x.size());
 				this.rho = 0.0;

@@ -65,7 +65,7 @@ namespace com.dortalix.jalrelor.stats.timeseries.linear.univariate.stationarypro
 			global::com.dortalix.jalrelor.analysis.function.rn2rm.RealVectorFunction grad2 = this.createGradient(array, p, q);
 			// Start point: every parameter is 0.05, except index 1 (the first ARCH coefficient).
 			// For p = q = 1 and a sample variance of 2, index 1 becomes 2 * (0.8 - 0.1) = 1.4.
-			global::com.dortalix.jalrelor.algebra.linear.vector.doubles.dense.DenseVector.czl();
+			global::com.dortalix.jalrelor.algebra.linear.vector.doubles.dense.DenseVector.clinit();
 			global::com.dortalix.jalrelor.algebra.linear.vector.doubles.dense.DenseVector denseVector = new global::com.dortalix.jalrelor.algebra.linear.vector.doubles.dense.DenseVector(parameterCount, 0.05);
 			denseVector.set(1, sampleVariance * (0.8 - 0.05 * (double)(q + p)));
 			// Numerical mode passes only the objective, so the solver differentiates it itself.

@@ -45,7 +45,7 @@ namespace com.dortalix.jalrelor.stats.timeseries.linear.univariate.stationarypro
 			for (int i = 0; i < maxPQ; i++) {
 				com.dortalix.jalrelor.algebra.linear.vector.doubles.Vector[] array2 = d_et2;
 				int array3 = i;
-				com.dortalix.jalrelor.algebra.linear.vector.doubles.dense.DenseVector.czl();
+				com.dortalix.jalrelor.algebra.linear.vector.doubles.dense.DenseVector.clinit();
 				array2[array3] = new com.dortalix.jalrelor.algebra.linear.vector.doubles.dense.DenseVector(GARCHFit.GetParameterCount(owner), 0.0);
 				d_et2[i].set(1, 1.0);
 			}
@@ -55,7 +55,7 @@ namespace com.dortalix.jalrelor.stats.timeseries.linear.univariate.stationarypro
 			for (int j = 0; j < maxPQ; j++) {
 				sigma2[j] = GARCHFit.GetSampleVariance(owner);
 			}
-			com.dortalix.jalrelor.algebra.linear.vector.doubles.dense.DenseVector.czl();
+			com.dortalix.jalrelor.algebra.linear.vector.doubles.dense.DenseVector.clinit();
 			object obj = new com.dortalix.jalrelor.algebra.linear.vector.doubles.dense.DenseVector(GARCHFit.GetParameterCount(owner), 0.0);
 			for (int l = maxPQ; l < Data.Length; l++) {
 				double[] aa_et2 = java.util.Arrays.copyOfRange(Data, l - ArchOrder, l);
@@ -66,7 +66,7 @@ namespace com.dortalix.jalrelor.stats.timeseries.linear.univariate.stationarypro
 				sigma2[l] = garchModel.sigma2(aa_et2, asigma);
 				com.dortalix.jalrelor.algebra.linear.vector.doubles.Vector[] array4 = d_et2;
 				int array5 = l;
-				com.dortalix.jalrelor.algebra.linear.vector.doubles.dense.DenseVector.czl();
+				com.dortalix.jalrelor.algebra.linear.vector.doubles.dense.DenseVector.clinit();
 				// The direct derivative of sigma2 at l is [1, lagged e^2, lagged sigma2], in the
 				// same order as the parameter layout.
 				array4[array5] = new com.dortalix.jalrelor.algebra.linear.vector.doubles.dense.DenseVector(com.dortalix.jalrelor.number.DoubleUtils.concat(new double[][] { (new double[]

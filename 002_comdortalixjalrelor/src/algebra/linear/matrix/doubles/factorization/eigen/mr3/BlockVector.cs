@@ -33,7 +33,7 @@ namespace com.dortalix.jalrelor.algebra.linear.matrix.doubles.factorization.eige
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [global::System.Runtime.CompilerServices.SpecialName]
-        public static void NoOp()
+        public static void clinit()
         {
         }
 

@@ -28,7 +28,7 @@ namespace com.dortalix.jalrelor.algebra.linear.matrix.doubles.factorization.eige
 		/// The static setup hook that callers run before they use the class.
 		/// </summary>
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		public static void dsh()
+		public static void clinit()
 		{
 		}
 

@@ -38,7 +38,7 @@ namespace com.dortalix.jalrelor.algebra.linear.matrix.doubles.factorization.eige
 			// Keep Q so that getEigenvectorMatrix can turn eigenvectors of T into eigenvectors of
 			// A.
 			this.q = symmetricTridiagonalDecomposition.Q();
-			MR3.dsh();
+			MR3.clinit();
 			this.eigenSolver = new MR3((com.dortalix.jalrelor.algebra.linear.vector.doubles.Vector)tridiagonalMatrix.getDiagonal(), (com.dortalix.jalrelor.algebra.linear.vector.doubles.Vector)tridiagonalMatrix.getSubDiagonal(), wantEigenvector);
 		}
 

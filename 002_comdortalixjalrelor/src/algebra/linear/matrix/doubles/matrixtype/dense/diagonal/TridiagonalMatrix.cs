@@ -13,7 +13,7 @@ namespace com.dortalix.jalrelor.algebra.linear.matrix.doubles.matrixtype.dense.d
         /// The static setup hook that callers run before they use the class.
         /// </summary>
         [MethodImpl(MethodImplOptions.NoInlining)]
-        public static void dlo()
+        public static void clinit()
         {
         }
 
