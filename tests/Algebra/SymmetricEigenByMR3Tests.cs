@@ -208,7 +208,7 @@ namespace jalrelor.Tests.Algebra
         public void EigenGivesRealEigenvaluesInDescendingOrder()
         {
             Matrix A = new DenseMatrix(new double[][] { new[] { 2.0, 1.0 }, new[] { 1.0, 2.0 } });
-            double[] values = new Eigen(A, Eigen.Method.dtv, 1e-12).getRealEigenvalues();
+            double[] values = new Eigen(A, Eigen.Method.MR3, 1e-12).getRealEigenvalues();
             Assert.Equal(3.0, values[0], 14);
             Assert.Equal(1.0, values[1], 14);
         }

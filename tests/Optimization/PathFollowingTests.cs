@@ -28,7 +28,7 @@ namespace jalrelor.Tests.Optimization
 
         private static double LeastEigenvalue(Matrix A)
         {
-            double[] values = new Eigen(new SymmetricMatrix(A), Eigen.Method.dtv, 1e-10).getRealEigenvalues();
+            double[] values = new Eigen(new SymmetricMatrix(A), Eigen.Method.MR3, 1e-10).getRealEigenvalues();
             return values[values.Length - 1];
         }
 

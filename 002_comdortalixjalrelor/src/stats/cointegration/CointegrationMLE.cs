@@ -81,7 +81,7 @@ namespace com.dortalix.jalrelor.stats.cointegration
             Matrix Linv = new Inverse(new Chol(S11).L());
             Matrix Q = Linv.multiply(S01.t()).multiply(new Inverse(S00)).multiply(S01).multiply(Linv.t());
             Q = Q.add(Q.t()).scaled(0.5);
-            double[] values = new Eigen(Q, Eigen.Method.dtv, 1e-8).getRealEigenvalues();
+            double[] values = new Eigen(Q, Eigen.Method.MR3, 1e-8).getRealEigenvalues();
             // the m largest; a restricted term adds one more, which is 0
             eigenvalues = new ImmutableVector(new DenseVector(java.util.Arrays.copyOf(values, m)));
         }

@@ -36,7 +36,7 @@ namespace com.dortalix.jalrelor.stats.cointegration
                 Matrix M = simulate(trend, dim, nT, rnorm);
                 if (test == Test.EIGEN)
                 {
-                    sample[s] = dim == 1 ? M.get(1, 1) : new Eigen(M, Eigen.Method.dtv, 1e-8 * (1.0 + java.lang.Math.abs(M.get(1, 1)))).getRealEigenvalues()[0];
+                    sample[s] = dim == 1 ? M.get(1, 1) : new Eigen(M, Eigen.Method.MR3, 1e-8 * (1.0 + java.lang.Math.abs(M.get(1, 1)))).getRealEigenvalues()[0];
                 }
                 else
                 {

@@ -41,7 +41,7 @@ namespace com.dortalix.jalrelor.algebra.linear.matrix.doubles.factorization.eige
 			/// <summary>
 			/// multiple relatively robust representations, for symmetric matrices
 			/// </summary>
-			public static readonly Method dtv = new Method("MR3", 0);
+			public static readonly Method MR3 = new Method("MR3", 0);
 
 			private Method(string name, int ordinal) : base(name, ordinal)
 			{

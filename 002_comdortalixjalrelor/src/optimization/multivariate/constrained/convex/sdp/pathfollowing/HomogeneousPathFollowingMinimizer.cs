@@ -48,7 +48,7 @@ public partial class HomogeneousPathFollowingMinimizer : global::java.lang.Objec
 
 	protected internal static double getMinEigenValue(Matrix A, double epsilon)
 	{
-		Eigen eigen = new Eigen(new SymmetricMatrix(A), Eigen.Method.dtv, epsilon);
+		Eigen eigen = new Eigen(new SymmetricMatrix(A), Eigen.Method.MR3, epsilon);
 		double[] realEigenvalues = eigen.getRealEigenvalues();
 		// Takes the last entry of the eigenvalue array. This is the minimum only if Eigen returns
 		// the values in descending order.

@@ -195,7 +195,7 @@ namespace com.dortalix.jalrelor.optimization.multivariate.constrained.convex.sdp
 			{
 				Matrix Linv = new Inverse(new Chol(X).L());
 				Matrix M = Linv.multiply(dX).multiply(Linv.t());
-				Eigen eigen = new Eigen(new SymmetricMatrix(M), Eigen.Method.dtv, minimizer.epsilon);
+				Eigen eigen = new Eigen(new SymmetricMatrix(M), Eigen.Method.MR3, minimizer.epsilon);
 				double[] values = eigen.getRealEigenvalues();
 				double least = values[values.Length - 1];
 				return least < 0.0 ? java.lang.Math.min(1.0, -gamma / least) : 1.0;
