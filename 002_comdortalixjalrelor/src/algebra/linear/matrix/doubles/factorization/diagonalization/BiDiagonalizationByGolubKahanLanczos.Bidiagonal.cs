@@ -7,6 +7,6 @@ namespace com.dortalix.jalrelor.algebra.linear.matrix.doubles.factorization.diag
 		/// <summary>
 		/// the upper bidiagonal matrix B of A = U B V^t
 		/// </summary>
-		private BidiagonalMatrix dvp;
+		private BidiagonalMatrix bidiagonal;
 	}
 }

@@ -43,7 +43,7 @@ namespace com.dortalix.jalrelor.algebra.linear.matrix.doubles.factorization.diag
 				double[] array = VectorFactory.diagonal(A).toArray();
 				// With a single column there is no superdiagonal, so null is passed in its place.
 				double[] array2 = (this.columnCount <= 1) ? null : VectorFactory.superDiagonal(A).toArray();
-				this.dvp = new BidiagonalMatrix(new double[][] { array2, array });
+				this.bidiagonal = new BidiagonalMatrix(new double[][] { array2, array });
 				// An input that is already upper bidiagonal within epsilon needs no iteration, so
 				// identity factors give A = U B V' directly.
 				this.leftVectors = MatrixFactory.identity(this.rowCount, this.rowCount);
@@ -112,7 +112,7 @@ namespace com.dortalix.jalrelor.algebra.linear.matrix.doubles.factorization.diag
 			// minDimension is 3, next to minDimension diagonal values.
 			double[] superDiagonalEntries = java.util.Arrays.copyOfRange(superDiagonal, 1, this.minDimension);
 			double[] diagonalEntries = java.util.Arrays.copyOfRange(diagonal, 1, this.minDimension + 1);
-			this.dvp = new BidiagonalMatrix(new double[][] { superDiagonalEntries, diagonalEntries });
+			this.bidiagonal = new BidiagonalMatrix(new double[][] { superDiagonalEntries, diagonalEntries });
 			// Only normalized vectors are kept. On left breakdown u_step was never normalized, so
 			// it is excluded. On right breakdown u_step is complete, so it is included. After a
 			// full run step is minDimension+1.
@@ -215,7 +215,7 @@ namespace com.dortalix.jalrelor.algebra.linear.matrix.doubles.factorization.diag
 
 		public virtual BidiagonalMatrix GetBidiagonal()
 		{
-			return this.dvp.deepCopy();
+			return this.bidiagonal.deepCopy();
 		}
 
 		public virtual Matrix GetRightVectors()
