@@ -4,7 +4,6 @@ using System.Diagnostics;
 namespace com.dortalix.jalrelor.algebra.linear.vector.doubles.dense
 {
 	using RandomStandardNormalNumberGenerator = com.dortalix.jalrelor.stats.random.rng.univariate.normal.RandomStandardNormalNumberGenerator;
-	using AbstractUnivariateRealFunction = com.dortalix.jalrelor.analysis.function.rn2r1.univariate.AbstractUnivariateRealFunction;
 	using UnivariateRealFunction = com.dortalix.jalrelor.analysis.function.rn2r1.univariate.UnivariateRealFunction;
 	using MatrixPropertyUtils = com.dortalix.jalrelor.algebra.linear.matrix.doubles.MatrixPropertyUtils;
 	using Vector = com.dortalix.jalrelor.algebra.linear.vector.doubles.Vector;
@@ -444,56 +443,4 @@ namespace com.dortalix.jalrelor.algebra.linear.vector.doubles.dense
 			return VectorFactory.@foreach(v, new ExpFunction());
 		}
 	}
-
-	/// <summary>
-	/// These function classes are internal helpers for VectorFactory.@foreach and hold no state.
-	/// </summary>
-	internal sealed class LogFunction : AbstractUnivariateRealFunction
-	{
-		public override double evaluate(double a)
-		{
-			return java.lang.Math.log(a);
-		}
-	}
-
-	internal sealed class ExpFunction : AbstractUnivariateRealFunction
-	{
-		public override double evaluate(double a)
-		{
-			return java.lang.Math.exp(a);
-		}
-	}
-
-	internal sealed class CosFunction : AbstractUnivariateRealFunction
-	{
-		public override double evaluate(double a)
-		{
-			return java.lang.Math.cos(a);
-		}
-	}
-
-	internal sealed class SinFunction : AbstractUnivariateRealFunction
-	{
-		public override double evaluate(double a)
-		{
-			return java.lang.Math.sin(a);
-		}
-	}
-
-	internal sealed class AbsFunction : AbstractUnivariateRealFunction
-	{
-		public override double evaluate(double a)
-		{
-			return java.lang.Math.abs(a);
-		}
-	}
-
-	internal sealed class SqrtFunction : AbstractUnivariateRealFunction
-	{
-		public override double evaluate(double a)
-		{
-			return java.lang.Math.sqrt(a);
-		}
-	}
-
 }
