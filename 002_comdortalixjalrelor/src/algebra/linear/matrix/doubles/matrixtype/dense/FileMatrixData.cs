@@ -71,13 +71,13 @@ namespace com.dortalix.jalrelor.algebra.linear.matrix.doubles.matrixtype.dense
                 long totalBytes = 8L * (long)nRows * (long)nCols;
                 // Only a capacity hint; the loop below decides the real count, e.g. 3,200,000,000
                 // bytes give three full 1 GiB chunks and one of 978,774,528 bytes.
-                int bufferCount = (int)(totalBytes / 1073741824L) + 1;
+                int bufferCount = (int)(totalBytes / MaxBufferSize) + 1;
                 this.buffers = new ArrayList(bufferCount);
-                for (long offset = 0L; offset < totalBytes; offset += 1073741824L)
+                for (long offset = 0L; offset < totalBytes; offset += MaxBufferSize)
                 {
                     // The last chunk holds just the remaining bytes, so no chunk ever maps past
                     // the end of the data.
-                    long size = Math.min(totalBytes - offset, 1073741824L);
+                    long size = Math.min(totalBytes - offset, MaxBufferSize);
                     this.buffers.add(this.randomAccessFile.getChannel().map(FileChannel.MapMode.READ_WRITE, offset, size));
                 }
             }
@@ -130,8 +130,8 @@ namespace com.dortalix.jalrelor.algebra.linear.matrix.doubles.matrixtype.dense
             // straddles two chunks.
             long position = this.index(row, col) << 3;
             // E.g. position 1,073,741,832 maps to chunk 1 at offset 8.
-            int bufferIndex = (int)(position / 1073741824L);
-            int offset = (int)(position % 1073741824L);
+            int bufferIndex = (int)(position / MaxBufferSize);
+            int offset = (int)(position % MaxBufferSize);
             return ((ByteBuffer)this.getBuffer(bufferIndex)).getDouble(offset);
         }
 
@@ -191,8 +191,8 @@ namespace com.dortalix.jalrelor.algebra.linear.matrix.doubles.matrixtype.dense
             // Same position arithmetic as get: 8 bytes per entry, split into chunk index and
             // offset within the chunk.
             long position = this.index(row, col) << 3;
-            int bufferIndex = (int)(position / 1073741824L);
-            int offset = (int)(position % 1073741824L);
+            int bufferIndex = (int)(position / MaxBufferSize);
+            int offset = (int)(position % MaxBufferSize);
             ((ByteBuffer)this.getBuffer(bufferIndex)).putDouble(offset, value);
         }
 
