@@ -16,28 +16,28 @@ namespace com.dortalix.jalrelor.algebra.linear.matrix.doubles.factorization.eige
 		private readonly UnreducedBlock ub;
 
 		private readonly double looseRelativeFactor;
-		private readonly double outerLooksFactor;
-		private readonly int numberOfEigenvalues;
+		private readonly double magnitudeFactor;
+		private readonly int twistIndex;
 
 		/// <param name="looseRelativeFactor"> a tolerance factor applied to the gaps in the convergence criterion </param>
-		/// <param name="outerLooksFactor"> a tolerance factor applied to the absolute tolerance in the convergence criterion </param>
+		/// <param name="magnitudeFactor"> a tolerance factor applied to the magnitude of the interval's ends in the convergence criterion </param>
 		/// <param name="absoluteTolerance"> the absolute tolerance of the base eigenvalue </param>
-		/// <param name="numberOfEigenvalues"> used by the Sturm counts.
-		/// The range of numberOfEigenvalues is one to the size of the block, inclusively. </param>
+		/// <param name="twistIndex"> the twist index of the Sturm counts.
+		/// The range of twistIndex is one to the size of the block, inclusively. </param>
 		/// <param name="LDLt"> the decomposition </param>
-		internal EigenvalueRefinementForRRR(UnreducedBlock ub, int from, int to, double looseRelativeFactor, double outerLooksFactor, double absoluteTolerance, double bzdTolerance, int numberOfEigenvalues, LDDecomposition LDLt) : base(ub, from, to, absoluteTolerance, bzdTolerance)
+		internal EigenvalueRefinementForRRR(UnreducedBlock ub, int from, int to, double looseRelativeFactor, double magnitudeFactor, double absoluteTolerance, double spectralDiameter, int twistIndex, LDDecomposition LDLt) : base(ub, from, to, absoluteTolerance, spectralDiameter)
 		{
 			this.from = from;
 			this.to = to;
 			this.looseRelativeFactor = looseRelativeFactor;
-			this.outerLooksFactor = outerLooksFactor;
+			this.magnitudeFactor = magnitudeFactor;
 			this.ub = ub;
 			// Stored doubled, and used alone as a fallback stop test in isConverged. The base
 			// class receives the value as passed.
 			this.absoluteTolerance = 2.0 * absoluteTolerance;
-			// Out-of-range counts, including zero and negative ones, fall back to the full block
+			// Out-of-range indices, including zero and negative ones, fall back to the full block
 			// size.
-			this.numberOfEigenvalues = (numberOfEigenvalues >= 1 && numberOfEigenvalues <= ub.size) ? numberOfEigenvalues : ub.size;
+			this.twistIndex = (twistIndex >= 1 && twistIndex <= ub.size) ? twistIndex : ub.size;
 			this.LDLt = LDLt;
 		}
 
@@ -74,33 +74,33 @@ namespace com.dortalix.jalrelor.algebra.linear.matrix.doubles.factorization.eige
 			return new RealInterval(initialLow, initialHigh);
 		}
 
-		internal override bool isConverged(int i, double length, double absoluteTolerance)
+		internal override bool isConverged(int i, double length, double magnitude)
 		{
-			double gamma;
+			double leftGap;
 			// The first index has no left neighbour, so its own right gap serves as both gaps.
 			if (i <= 1)
 			{
-				gamma = ub.getEigenInfo(i).getRightGap();
+				leftGap = ub.getEigenInfo(i).getRightGap();
 			}
 			else
 			{
 				//Quote: The right gap of the (i-1)"th eigenvalue is stored in GAPS(2*(i-1))
-				gamma = ub.getEigenInfo(i - 1).getRightGap();
+				leftGap = ub.getEigenInfo(i - 1).getRightGap();
 			}
 
-			double left = ub.getEigenInfo(i).getRightGap();
-			double right = Math.Min(gamma, left);
+			double rightGap = ub.getEigenInfo(i).getRightGap();
+			double gap = Math.Min(leftGap, rightGap);
 
-			// The tolerance is the looser of the relative gap bound and the scaled absolute
-			// tolerance.
-			double halfwidth = Math.Max(looseRelativeFactor * right, outerLooksFactor * absoluteTolerance);
+			// The tolerance is the looser of the relative gap bound and the bound relative to the
+			// magnitude.
+			double halfwidth = Math.Max(looseRelativeFactor * gap, magnitudeFactor * magnitude);
 
 			return length <= halfwidth || length <= this.absoluteTolerance;
 		}
 
 		internal override int computeEigenCount(double lambda)
 		{
-			SturmCount sc = new SturmCount(LDLt, numberOfEigenvalues);
+			SturmCount sc = new SturmCount(LDLt, twistIndex);
 			return sc.count(lambda);
 		}
 
@@ -120,7 +120,7 @@ namespace com.dortalix.jalrelor.algebra.linear.matrix.doubles.factorization.eige
 
 			do
 			{
-				SturmCount sc = new SturmCount(LDLt, numberOfEigenvalues);
+				SturmCount sc = new SturmCount(LDLt, twistIndex);
 				count = sc.count(initialLowerBound);
 				// The interval is widened by doubling steps until the count shows the bound lies
 				// left of eigenvalue i. For example, with an error of e the bound moves by e, then
@@ -138,7 +138,7 @@ namespace com.dortalix.jalrelor.algebra.linear.matrix.doubles.factorization.eige
 			//continue until we are right of the ith eigenvalue
 			do
 			{
-				SturmCount sc = new SturmCount(LDLt, numberOfEigenvalues);
+				SturmCount sc = new SturmCount(LDLt, twistIndex);
 				count = sc.count(initialUpperBound);
 				// The upper bound is widened the same way until at least i eigenvalues lie below
 				// it.
