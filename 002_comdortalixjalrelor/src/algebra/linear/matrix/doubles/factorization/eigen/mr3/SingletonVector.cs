@@ -93,7 +93,7 @@ namespace com.dortalix.jalrelor.algebra.linear.matrix.doubles.factorization.eige
 			double left = lEigenvalue - accuracy;
 			double right = lEigenvalue + accuracy;
 
-			double rightGap = leftGap(left, right);
+			double rightGap = nearestGap(left, right);
 			double aimerror = exactError(rightGap);
 			// The old right gap is read before it is overwritten, because scale() needs it as the
 			// lower limit for the new gap to the right neighbour.
@@ -123,8 +123,8 @@ namespace com.dortalix.jalrelor.algebra.linear.matrix.doubles.factorization.eige
 
 		/// <param name="left"> left margin - previously defined, accounted for </param>
 		/// <param name="right"> right margin </param>
-		/// <returns> gap estimation of the eigenvalueRayleigh on the left </returns>
-		private double leftGap(double left, double right)
+		/// <returns> the gap to the nearer neighbouring eigenvalue </returns>
+		private double nearestGap(double left, double right)
 		{
 			double prevGap;
 			// An end of the block has no neighbour on one side. There the gap is a relative
@@ -217,9 +217,9 @@ namespace com.dortalix.jalrelor.algebra.linear.matrix.doubles.factorization.eige
 			return newLambda;
 		}
 
-		private Getvec getvec(double mu, double pivot)
+		private Getvec getvec(double mu, double gapTolerance)
 		{
-			Getvec g = new Getvec(ldDecomposition, mu, twistedIndex, pivot, PRECISION);
+			Getvec g = new Getvec(ldDecomposition, mu, twistedIndex, gapTolerance, PRECISION);
 			Vector w = g.getEigenvector();
 			// The block's vector entries j = 1..size go to z at begin + j - 1. Entries of z
 			// outside the block are not touched.
