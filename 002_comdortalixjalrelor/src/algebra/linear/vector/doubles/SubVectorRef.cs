@@ -285,8 +285,7 @@ namespace com.dortalix.jalrelor.algebra.linear.vector.doubles
 		{
 			// Every write is refused, whatever the index or value, so the parent can never be
 			// changed through this view.
-			string msg = "this vector is read-only";
-			throw new global::java.lang.UnsupportedOperationException(msg);
+			throw new global::java.lang.UnsupportedOperationException("this vector is read-only");
 		}
 
 		[global::IKVM.Attributes.HideFromJavaAttribute]

@@ -375,9 +375,7 @@ namespace com.dortalix.jalrelor.algebra.linear.vector.doubles.dense
 		public static Vector rbinom(int n, int nTrials, Vector p)
 		{
 			// Uses the shared uniform generator from RNGUtils.
-			Vector @out = rbinom(n, nTrials, p, RNGUtils.UniformLongRng);
-
-			return @out;
+			return rbinom(n, nTrials, p, RNGUtils.UniformLongRng);
 		}
 
 		/// <summary>

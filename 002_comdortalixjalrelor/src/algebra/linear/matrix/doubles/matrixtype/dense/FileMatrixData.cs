@@ -108,8 +108,7 @@ namespace com.dortalix.jalrelor.algebra.linear.matrix.doubles.matrixtype.dense
             // that has been cleared.
             if (!this.valid)
             {
-                string text = "this instance is closed";
-                throw new IllegalStateException(text);
+                throw new IllegalStateException("this instance is closed");
             }
             return (MappedByteBuffer)this.buffers.get(bufferIndex);
         }

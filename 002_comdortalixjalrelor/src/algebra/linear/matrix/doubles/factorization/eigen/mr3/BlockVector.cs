@@ -97,8 +97,7 @@ namespace com.dortalix.jalrelor.algebra.linear.matrix.doubles.factorization.eige
                 // looping forever.
                 if (level > dimension)
                 {
-                    var message = "compute eigenvector fails, cannot find RRR of a child";
-                    throw new global::java.lang.RuntimeException(message);
+                    throw new global::java.lang.RuntimeException("compute eigenvector fails, cannot find RRR of a child");
                 }
                 processLevel(level, queue, block);
             }
@@ -239,8 +238,7 @@ namespace com.dortalix.jalrelor.algebra.linear.matrix.doubles.factorization.eige
                 return null;
             }
             LDDecomposition representation = computeChildRepresentation(block, parent, begin, end, leftGap, rightGap);
-            Cluster child = new Cluster(representation, begin, end, (AccessTag)null);
-            return child;
+            return new Cluster(representation, begin, end, (AccessTag)null);
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -150,8 +150,7 @@ namespace com.dortalix.jalrelor.algebra.linear.matrix.doubles.factorization.eige
 			}
 
 			// The smaller of the two gaps is used, so the tolerance follows the nearest neighbour.
-			double gap = Math.Min(prevGap, nextGap);
-			return gap;
+			return Math.Min(prevGap, nextGap);
 		}
 
 		private double exactError(double gap)
@@ -282,8 +281,7 @@ namespace com.dortalix.jalrelor.algebra.linear.matrix.doubles.factorization.eige
 					}
 					else
 					{
-						const string message = "Compute eigenvector fails, maximum number of iteration is reached.";
-						throw new java.lang.RuntimeException(message);
+						throw new java.lang.RuntimeException("Compute eigenvector fails, maximum number of iteration is reached.");
 					}
 				}
 			}
@@ -367,7 +365,7 @@ namespace com.dortalix.jalrelor.algebra.linear.matrix.doubles.factorization.eige
 				block.getEigenInfo(position).setShiftedEigenvalue(FPVectorParameter.GetShift(p));
 				loopend = 1;
 			}
-			return loopend != 0 ? true : false;
+			return loopend != 0;
 		}
 
 		/// <summary>
@@ -552,8 +550,7 @@ namespace com.dortalix.jalrelor.algebra.linear.matrix.doubles.factorization.eige
 		/// <returns> whether the guess was accurate or not </returns>
 		private bool isForApproximationChecked()
 		{
-			bool isAccurateGuess = false;
-			return isAccurateGuess;
+			return false;
 		}
 	}
 }

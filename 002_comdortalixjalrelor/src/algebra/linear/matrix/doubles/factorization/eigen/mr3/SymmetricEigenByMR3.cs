@@ -56,8 +56,7 @@ namespace com.dortalix.jalrelor.algebra.linear.matrix.doubles.factorization.eige
 		{
 			// Each column of the eigenvector matrix is one eigenvector, in the same order as the
 			// solver's eigenvalues.
-			java.util.List vectorList = java.util.Arrays.asList((object[])MatrixUtils.toColumns(this.getEigenvectorMatrix()));
-			return vectorList;
+			return java.util.Arrays.asList((object[])MatrixUtils.toColumns(this.getEigenvectorMatrix()));
 		}
 
 		[LineNumberTable(119), Signature("()Ljava/util/List<Ljava/lang/Double;>;"), MethodImpl(MethodImplOptions.NoInlining)]
