@@ -131,7 +131,7 @@ namespace com.dortalix.jalrelor.algebra.linear.matrix.doubles.matrixtype.dense
             // E.g. position 1,073,741,832 maps to chunk 1 at offset 8.
             int bufferIndex = (int)(position / MaxBufferSize);
             int offset = (int)(position % MaxBufferSize);
-            return ((ByteBuffer)this.getBuffer(bufferIndex)).getDouble(offset);
+            return this.getBuffer(bufferIndex).getDouble(offset);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -192,7 +192,7 @@ namespace com.dortalix.jalrelor.algebra.linear.matrix.doubles.matrixtype.dense
             long position = this.index(row, col) << 3;
             int bufferIndex = (int)(position / MaxBufferSize);
             int offset = (int)(position % MaxBufferSize);
-            ((ByteBuffer)this.getBuffer(bufferIndex)).putDouble(offset, value);
+            this.getBuffer(bufferIndex).putDouble(offset, value);
         }
 
         public virtual int nRows()

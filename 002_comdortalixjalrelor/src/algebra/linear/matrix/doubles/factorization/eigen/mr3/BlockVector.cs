@@ -66,7 +66,7 @@ namespace com.dortalix.jalrelor.algebra.linear.matrix.doubles.factorization.eige
                 if (block.size == 1)
                 {
                     global::com.dortalix.jalrelor.algebra.linear.vector.doubles.dense.DenseVector vector = new global::com.dortalix.jalrelor.algebra.linear.vector.doubles.dense.DenseVector(dimension);
-                    ((global::com.dortalix.jalrelor.algebra.linear.vector.doubles.Vector)vector).@set(block.begin, 1.0);
+                    vector.@set(block.begin, 1.0);
                     // A size-1 block is already diagonal, so its eigenvector is the unit vector at
                     // its own row. The vector is set with the 1-based row block.begin, while the
                     // list slot is the zero-based block.begin - 1.
@@ -158,7 +158,7 @@ namespace com.dortalix.jalrelor.algebra.linear.matrix.doubles.factorization.eige
                     Cluster child = createChildCluster(block, cluster, begin, end);
                     if (child != null)
                     {
-                        ((global::java.util.List)children).@add(child);
+                        children.@add(child);
                     }
                 }
                 else
@@ -385,7 +385,7 @@ namespace com.dortalix.jalrelor.algebra.linear.matrix.doubles.factorization.eige
             [global::IKVM.Attributes.LineNumberTableAttribute((ushort)370)]
             private int size()
             {
-                return ((global::java.util.Collection)queue).size();
+                return queue.size();
             }
 
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -39,7 +39,7 @@ namespace com.dortalix.jalrelor.algebra.linear.matrix.doubles.factorization.eige
 			// A.
 			this.q = symmetricTridiagonalDecomposition.Q();
 			MR3.clinit();
-			this.eigenSolver = new MR3((com.dortalix.jalrelor.algebra.linear.vector.doubles.Vector)tridiagonalMatrix.getDiagonal(), (com.dortalix.jalrelor.algebra.linear.vector.doubles.Vector)tridiagonalMatrix.getSubDiagonal(), wantEigenvector);
+			this.eigenSolver = new MR3(tridiagonalMatrix.getDiagonal(), tridiagonalMatrix.getSubDiagonal(), wantEigenvector);
 		}
 
 		[LineNumberTable(275), MethodImpl(MethodImplOptions.NoInlining)]
@@ -47,7 +47,7 @@ namespace com.dortalix.jalrelor.algebra.linear.matrix.doubles.factorization.eige
 		{
 			// If z is an eigenvector of T, then Q z is an eigenvector of A with the same
 			// eigenvalue.
-			return ((global::com.dortalix.jalrelor.algebra.linear.matrix.doubles.MatrixRing)q).multiply(eigenSolver.getEigenvectorMatrix());
+			return q.multiply(eigenSolver.getEigenvectorMatrix());
 		}
 
 		[LineNumberTable(new byte[] { 159, 178, 241, 160, 150 }), MethodImpl(MethodImplOptions.NoInlining)]

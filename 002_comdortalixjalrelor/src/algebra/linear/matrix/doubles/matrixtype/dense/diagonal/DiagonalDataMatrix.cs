@@ -99,15 +99,14 @@ namespace com.dortalix.jalrelor.algebra.linear.matrix.doubles.matrixtype.dense.d
         [LineNumberTable(266)]
         public virtual Matrix multiply(Matrix that)
         {
-            // The casts select the MatrixAccess overloads of the engine.
-            return DiagonalDataMatrix.multiOperator.multiply((MatrixAccess)this, (MatrixAccess)that);
+            return DiagonalDataMatrix.multiOperator.multiply(this, that);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
         [LineNumberTable(100)]
         public virtual Vector multiply(Vector v)
         {
-            return DiagonalDataMatrix.multiOperator.multiply((MatrixAccess)this, v);
+            return DiagonalDataMatrix.multiOperator.multiply(this, v);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
