@@ -20,34 +20,34 @@ namespace com.dortalix.jalrelor.algebra.linear.matrix.doubles.factorization.eige
 		{
 			int N = LDLt.size();
 
-			double[] intermediate = new double[N + 1];
+			double[] subDiagonal = new double[N + 1];
 			int negCount = 0;
-			double[] dPlus = new double[N + 1];
+			double[] p = new double[N + 1];
 
 			Vector D = LDLt.D();
 			Vector L = LDLt.L();
 			Vector LLD = LDLt.LLD();
 
 			// Seeds the backward recurrence at the last diagonal entry, shifted by lambda.
-			dPlus[N] = D.get(N) - lambda;
+			p[N] = D.get(N) - lambda;
 
 			for (int i = N - 1; i >= twistIndex; --i)
 			{
-				double ld = LLD.get(i) + dPlus[i + 1];
-				double oplus = D.get(i) / ld;
+				double pivot = LLD.get(i) + p[i + 1];
+				double oplus = D.get(i) / pivot;
 
-				if (ld < 0.0)
+				if (pivot < 0.0)
 				{
 					negCount++;
 				}
 
-				intermediate[i] = L.get(i) * oplus;
-				dPlus[i] = dPlus[i + 1] * oplus - lambda;
+				subDiagonal[i] = L.get(i) * oplus;
+				p[i] = p[i + 1] * oplus - lambda;
 			}
 
 			// Only the term at the twist is checked, because NaN carries forward to it through the
 			// recurrence.
-			bool sawNaN = double.IsNaN(dPlus[twistIndex]);
+			bool sawNaN = double.IsNaN(p[twistIndex]);
 
 			if (sawNaN) //fall back to overflow protected version
 			{
@@ -55,31 +55,31 @@ namespace com.dortalix.jalrelor.algebra.linear.matrix.doubles.factorization.eige
 
 				for (int i = N - 1; i >= twistIndex; --i)
 				{
-					double ld = LLD.get(i) + dPlus[i + 1];
-					if (Math.Abs(ld) < minPivot)
+					double pivot = LLD.get(i) + p[i + 1];
+					if (Math.Abs(pivot) < minPivot)
 					{
-						ld = -minPivot;
+						pivot = -minPivot;
 					}
 
-					double oplus = D.get(i) / ld;
+					double oplus = D.get(i) / pivot;
 
-					if (ld < 0.0)
+					if (pivot < 0.0)
 					{
 						negCount++;
 					}
 
-					intermediate[i] = L.get(i) * oplus;
-					dPlus[i] = dPlus[i + 1] * oplus - lambda;
+					subDiagonal[i] = L.get(i) * oplus;
+					p[i] = p[i + 1] * oplus - lambda;
 					// A zero ratio means the product could be infinite times zero, so the term is
 					// rebuilt from D(i) alone.
 					if (oplus == 0.0)
 					{
-						dPlus[i] = D.get(i) - lambda;
+						p[i] = D.get(i) - lambda;
 					}
 				}
 			}
 
-			return new QDDecomposition(intermediate, negCount, dPlus, sawNaN);
+			return new QDDecomposition(subDiagonal, negCount, p, sawNaN);
 		}
 	}
 }

@@ -18,52 +18,52 @@ namespace com.dortalix.jalrelor.algebra.linear.matrix.doubles.factorization.eige
 		{
 			int N = LDLt.size();
 
-			double[] intermediate = new double[N + 1];
-			double[] dPlus = new double[N + 1];
+			double[] subDiagonal = new double[N + 1];
+			double[] s = new double[N + 1];
 
 			Vector D = LDLt.D();
 			Vector L = LDLt.L();
 			Vector LD = LDLt.LD();
 			Vector LLD = LDLt.LLD();
 
-			// Stationary recurrence, where dPlus(i) holds the running shifted term s(i). It starts
+			// Stationary recurrence of the running shifted term s(i). It starts
 			// from -lambda because nothing precedes index 1.
-			dPlus[1] = -lambda;
+			s[1] = -lambda;
 			for (int i = 1; i <= N - 1; ++i)
 			{
-				double ld = D.get(i) + dPlus[i];
-				intermediate[i] = LD.get(i) / ld;
-				dPlus[i + 1] = dPlus[i] * intermediate[i] * L.get(i) - lambda;
+				double pivot = D.get(i) + s[i];
+				subDiagonal[i] = LD.get(i) / pivot;
+				s[i + 1] = s[i] * subDiagonal[i] * L.get(i) - lambda;
 			}
 
 			// A NaN in the final term marks an overflow or a 0/0 somewhere along the way, so the
 			// whole sweep is recomputed in the guarded form.
-			bool sawNaN = double.IsNaN(dPlus[N]);
+			bool sawNaN = double.IsNaN(s[N]);
 
 			if (sawNaN) //fall back to overflow protected version
 			{
 				for (int i = 1; i <= N - 1; ++i)
 				{
-					double ld = D.get(i) + dPlus[i];
+					double pivot = D.get(i) + s[i];
 					// A pivot that is too small is replaced by -minPivot, so the division stays
 					// finite and the pivot counts as negative.
-					if (Math.Abs(ld) < minPivot)
+					if (Math.Abs(pivot) < minPivot)
 					{
-						ld = -minPivot;
+						pivot = -minPivot;
 					}
-					intermediate[i] = LD.get(i) / ld;
-					dPlus[i + 1] = dPlus[i] * intermediate[i] * L.get(i);
+					subDiagonal[i] = LD.get(i) / pivot;
+					s[i + 1] = s[i] * subDiagonal[i] * L.get(i);
 					// A zero ratio here would turn an infinite times zero into NaN, so the term is
 					// taken directly from LLD(i).
-					if (intermediate[i] == 0.0)
+					if (subDiagonal[i] == 0.0)
 					{
-						dPlus[i + 1] = LLD.get(i);
+						s[i + 1] = LLD.get(i);
 					}
-					dPlus[i + 1] -= lambda;
+					s[i + 1] -= lambda;
 				}
 			}
 
-			return new QDDecomposition(intermediate, 0, dPlus, sawNaN);
+			return new QDDecomposition(subDiagonal, 0, s, sawNaN);
 		}
 
 		/// <summary>
@@ -74,59 +74,59 @@ namespace com.dortalix.jalrelor.algebra.linear.matrix.doubles.factorization.eige
 		{
 			int N = LDLt.size();
 
-			double[] intermediate = new double[N + 1];
+			double[] subDiagonal = new double[N + 1];
 			int negCount = 0;
-			double[] dPlus = new double[N + 1];
+			double[] s = new double[N + 1];
 
 			Vector D = LDLt.D();
 			Vector L = LDLt.L();
 			Vector LD = LDLt.LD();
 			Vector LLD = LDLt.LLD();
 
-			dPlus[1] = -lambda;
+			s[1] = -lambda;
 			for (int i = 1; i <= twistIndex - 1; ++i)
 			{
-				double ld = D.get(i) + dPlus[i];
-				if (ld < 0.0)
+				double pivot = D.get(i) + s[i];
+				if (pivot < 0.0)
 				{
 					negCount++;
 				}
-				intermediate[i] = LD.get(i) / ld;
-				dPlus[i + 1] = dPlus[i] * intermediate[i] * L.get(i) - lambda;
+				subDiagonal[i] = LD.get(i) / pivot;
+				s[i + 1] = s[i] * subDiagonal[i] * L.get(i) - lambda;
 			}
 
-			bool sawNaN = double.IsNaN(dPlus[twistIndex]);
+			bool sawNaN = double.IsNaN(s[twistIndex]);
 
 			if (sawNaN) //fall back to overflow protected version
 			{
 				// The counts from the unguarded pass are discarded, since the guarded pass
 				// recounts every pivot.
 				negCount = 0;
-				dPlus[1] = -lambda;
+				s[1] = -lambda;
 
 				for (int i = 1; i <= twistIndex - 1; ++i)
 				{
-					double ld = D.get(i) + dPlus[i];
-					if (Math.Abs(ld) < minPivot)
+					double pivot = D.get(i) + s[i];
+					if (Math.Abs(pivot) < minPivot)
 					{
-						ld = -minPivot;
+						pivot = -minPivot;
 					}
 
-					if (ld < 0.0)
+					if (pivot < 0.0)
 					{
 						negCount++;
 					}
-					intermediate[i] = LD.get(i) / ld;
-					dPlus[i + 1] = dPlus[i] * intermediate[i] * L.get(i);
-					if (intermediate[i] == 0.0)
+					subDiagonal[i] = LD.get(i) / pivot;
+					s[i + 1] = s[i] * subDiagonal[i] * L.get(i);
+					if (subDiagonal[i] == 0.0)
 					{
-						dPlus[i + 1] = LLD.get(i);
+						s[i + 1] = LLD.get(i);
 					}
-					dPlus[i + 1] -= lambda;
+					s[i + 1] -= lambda;
 				}
 			}
 
-			return new QDDecomposition(intermediate, negCount, dPlus, sawNaN);
+			return new QDDecomposition(subDiagonal, negCount, s, sawNaN);
 		}
 	}
 }
