@@ -20,24 +20,24 @@ namespace com.dortalix.jalrelor.algebra.linear.matrix.doubles.factorization.eige
 		{
 			// Forward recurrence of the shifted factorization, using 1-based indices 1 to
 			// twistIndex-1. Each negative pivot d(i)+s adds one to the count.
-			double num1 = -shift;
-			int num2 = 0;
+			double s = -shift;
+			int negatives = 0;
 			for (int index = 1; index <= this.twistIndex - 1; ++index)
 			{
-				double num3 = d.get(index) + num1;
-				if (num3 < 0.0)
-					++num2;
-				double num4 = num1 / num3;
+				double pivot = d.get(index) + s;
+				if (pivot < 0.0)
+					++negatives;
+				double ratio = s / pivot;
 				// A 0/0 or inf/inf ratio gives NaN. Using 1 instead keeps the recurrence finite,
 				// so later signs can still be counted.
-				if (double.IsNaN(num4))
-					num4 = 1.0;
-				num1 = num4 * lld.get(index) - shift;
+				if (double.IsNaN(ratio))
+					ratio = 1.0;
+				s = ratio * lld.get(index) - shift;
 			}
 			// Negatives are added to the shared count. count() clears it first, so the two sweeps
 			// add up within a single call.
-			this.negativeCount += num2;
-			return num1;
+			this.negativeCount += negatives;
+			return s;
 		}
 
 		[LineNumberTable(new byte[] { 113, 231, 2, 236, 160, 150, 226, 46, 237, 159, 140, 236, 47, 233, 107, 228, 
@@ -45,22 +45,22 @@ namespace com.dortalix.jalrelor.algebra.linear.matrix.doubles.factorization.eige
 		private double backwardSweep(double shift, com.dortalix.jalrelor.algebra.linear.vector.doubles.Vector d, com.dortalix.jalrelor.algebra.linear.vector.doubles.Vector lld)
 		{
 			int length = d.size();
-			double num1 = d.get(length) - shift;
-			int num2 = 0;
+			double p = d.get(length) - shift;
+			int negatives = 0;
 			// Backward recurrence from the last index down to twistIndex, so the two sweeps meet
 			// at the twist.
 			for (int index = length - 1; index >= this.twistIndex; --index)
 			{
-				double num3 = lld.get(index) + num1;
-				if (num3 < 0.0)
-					++num2;
-				double num4 = num1 / num3;
-				if (double.IsNaN(num4))
-					num4 = 1.0;
-				num1 = num4 * d.get(index) - shift;
+				double pivot = lld.get(index) + p;
+				if (pivot < 0.0)
+					++negatives;
+				double ratio = p / pivot;
+				if (double.IsNaN(ratio))
+					ratio = 1.0;
+				p = ratio * d.get(index) - shift;
 			}
-			this.negativeCount += num2;
-			return num1;
+			this.negativeCount += negatives;
+			return p;
 		}
 
 		[LineNumberTable(new byte[] { 160, 169, 231, 41, 236, 31, 236, 159, 110, 236, 160, 111, 236, 159, 121, 233, 
@@ -69,14 +69,14 @@ namespace com.dortalix.jalrelor.algebra.linear.matrix.doubles.factorization.eige
 		{
 			// Start from zero on each call, because both sweeps add to this field.
 			this.negativeCount = 0;
-			com.dortalix.jalrelor.algebra.linear.vector.doubles.Vector vector1 = this.ldl.D();
-			com.dortalix.jalrelor.algebra.linear.vector.doubles.Vector vector2 = this.ldl.LLD();
-			double num1 = this.forwardSweep(sigma, vector1, vector2);
-			double num2 = this.backwardSweep(sigma, vector1, vector2);
+			com.dortalix.jalrelor.algebra.linear.vector.doubles.Vector d = this.ldl.D();
+			com.dortalix.jalrelor.algebra.linear.vector.doubles.Vector lld = this.ldl.LLD();
+			double forward = this.forwardSweep(sigma, d, lld);
+			double backward = this.backwardSweep(sigma, d, lld);
 			// The pivot at the twist is the forward term plus sigma plus the backward term. Its
 			// sign is counted like any other pivot.
-			double num3 = num1 + sigma + num2;
-			if (num3 < 0.0)
+			double twistPivot = forward + sigma + backward;
+			if (twistPivot < 0.0)
 				++this.negativeCount;
 			return this.negativeCount;
 		}
