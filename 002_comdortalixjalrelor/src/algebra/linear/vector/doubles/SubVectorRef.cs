@@ -56,9 +56,9 @@ namespace com.dortalix.jalrelor.algebra.linear.vector.doubles
 		{
 			// This returns a new dense vector holding the values as they are now. Later changes to
 			// the parent do not affect the result.
-			int num = this.size();
-			double[] array = new double[num];
-			for (int i = 1; i <= num; i++)
+			int n = this.size();
+			double[] array = new double[n];
+			for (int i = 1; i <= n; i++)
 			{
 				array[i - 1] = this.get(i) + c;
 			}
@@ -70,9 +70,9 @@ namespace com.dortalix.jalrelor.algebra.linear.vector.doubles
 		public override Vector scaled(double c)
 		{
 			// Each element is multiplied by c into a new array, so the parent is never written.
-			int num = this.size();
-			double[] array = new double[num];
-			for (int i = 1; i <= num; i++)
+			int n = this.size();
+			double[] array = new double[n];
+			for (int i = 1; i <= n; i++)
 			{
 				array[i - 1] = this.get(i) * c;
 			}
@@ -83,15 +83,15 @@ namespace com.dortalix.jalrelor.algebra.linear.vector.doubles
 		[global::IKVM.Attributes.LineNumberTableAttribute(new byte[] { 160, 135, 231, 159, 143, 230, 160, 76, 230, 159, 163, 243, 160, 93, 230, 92 })]
 		public override double innerProduct(Vector that)
 		{
-			int num = this.size();
-			double num2 = 0.0;
-			for (int i = 1; i <= num; i++)
+			int n = this.size();
+			double sum = 0.0;
+			for (int i = 1; i <= n; i++)
 			{
 				// Only the first size() elements of that are read, and its length is not compared
 				// with this one.
-				num2 += this.get(i) * that.get(i);
+				sum += this.get(i) * that.get(i);
 			}
-			return num2;
+			return sum;
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -181,9 +181,9 @@ namespace com.dortalix.jalrelor.algebra.linear.vector.doubles
 		[global::IKVM.Attributes.LineNumberTableAttribute(new byte[] { 160, 113, 231, 159, 65, 231, 160, 150, 230, 160, 78, 244, 159, 178, 230, 159, 80 })]
 		public override Vector pow(double c)
 		{
-			int num = this.size();
-			double[] array = new double[num];
-			for (int i = 1; i <= num; i++)
+			int n = this.size();
+			double[] array = new double[n];
+			for (int i = 1; i <= n; i++)
 			{
 				// This follows java.lang.Math.pow rules for each element. For example, a negative
 				// element with exponent 0.5 gives NaN, and 0 with a negative exponent gives
@@ -245,17 +245,17 @@ namespace com.dortalix.jalrelor.algebra.linear.vector.doubles
 		public override double norm()
 		{
 			// The loop runs 1 to size() because get is 1-based.
-			int num = this.size();
-			double num2 = 0.0;
-			for (int i = 1; i <= num; i++)
+			int n = this.size();
+			double sum = 0.0;
+			for (int i = 1; i <= n; i++)
 			{
 				// The squares are summed directly, with no rescaling first. An element around
 				// 1e155 or larger makes its square overflow to infinity, and the result is then
 				// infinity.
-				double num3 = this.get(i);
-				num2 += num3 * num3;
+				double x = this.get(i);
+				sum += x * x;
 			}
-			return global::System.Math.Sqrt(num2);
+			return global::System.Math.Sqrt(sum);
 		}
 
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

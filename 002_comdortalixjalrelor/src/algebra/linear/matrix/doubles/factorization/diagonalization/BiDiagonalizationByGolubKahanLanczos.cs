@@ -135,22 +135,22 @@ namespace com.dortalix.jalrelor.algebra.linear.matrix.doubles.factorization.diag
 		/// </summary>
 		private void Orthogonalize(Vector[] vectors, int index)
 		{
-			int num = 1;
-			while (num < index)
+			int j = 1;
+			while (j < index)
 			{
-				vectors[index] = vectors[index].minus(vectors[num].scaled(vectors[index].innerProduct(vectors[num])));
-				num++;
+				vectors[index] = vectors[index].minus(vectors[j].scaled(vectors[index].innerProduct(vectors[j])));
+				j++;
 			}
 		}
 
 		private Matrix BuildLeftVectors(Vector[] vectors, int index)
 		{
 			java.util.List list = new java.util.ArrayList(this.rowCount);
-			int num = 1;
-			while (num < index)
+			int j = 1;
+			while (j < index)
 			{
-				list.add(vectors[num]);
-				num++;
+				list.add(vectors[j]);
+				j++;
 			}
 			this.CompleteBasis(list, this.rowCount);
 			return MatrixFactory.cbind(list);
@@ -159,11 +159,11 @@ namespace com.dortalix.jalrelor.algebra.linear.matrix.doubles.factorization.diag
 		private Matrix BuildRightVectors(Vector[] vectors, int index)
 		{
 			java.util.List list = new java.util.ArrayList(this.columnCount);
-			int num = 1;
-			while (num < index)
+			int j = 1;
+			while (j < index)
 			{
-				list.add(vectors[num]);
-				num++;
+				list.add(vectors[j]);
+				j++;
 			}
 			this.CompleteBasis(list, this.columnCount);
 			return MatrixFactory.cbind(list);

@@ -247,12 +247,12 @@ namespace com.dortalix.jalrelor.algebra.linear.matrix.doubles.matrixtype.dense.d
         })]
         public override int hashCode()
         {
-            int num = 7;
-            num = 79 * num + this.storage.nRows();
+            int hash = 7;
+            hash = 79 * hash + this.storage.nRows();
             // This null check runs only after nRows has already been read from the store on the
             // line above.
-            num = 79 * num + ((this.storage == null) ? 0 : this.storage.hashCode());
-            return num;
+            hash = 79 * hash + ((this.storage == null) ? 0 : this.storage.hashCode());
+            return hash;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
