@@ -40,10 +40,10 @@ namespace com.dortalix.jalrelor.algebra.linear.matrix.doubles.factorization.diag
 			this.rng = rng;
 			if (MatrixPropertyUtils.isUpperBidiagonal(A, epsilon))
 			{
-				double[] array = VectorFactory.diagonal(A).toArray();
+				double[] diagonal = VectorFactory.diagonal(A).toArray();
 				// With a single column there is no superdiagonal, so null is passed in its place.
-				double[] array2 = (this.columnCount <= 1) ? null : VectorFactory.superDiagonal(A).toArray();
-				this.bidiagonal = new BidiagonalMatrix(new double[][] { array2, array });
+				double[] superDiagonal = (this.columnCount <= 1) ? null : VectorFactory.superDiagonal(A).toArray();
+				this.bidiagonal = new BidiagonalMatrix(new double[][] { superDiagonal, diagonal });
 				// An input that is already upper bidiagonal within epsilon needs no iteration, so
 				// identity factors give A = U B V' directly.
 				this.leftVectors = MatrixFactory.identity(this.rowCount, this.rowCount);
