@@ -40,10 +40,10 @@ namespace com.dortalix.jalrelor.algebra.linear.matrix.doubles.factorization.diag
 			this.rng = rng;
 			if (MatrixPropertyUtils.isUpperBidiagonal(A, epsilon))
 			{
-				double[] array = VectorFactory.diagonal(A).toArray();
+				double[] diagonal = VectorFactory.diagonal(A).toArray();
 				// With a single column there is no superdiagonal, so null is passed in its place.
-				double[] array2 = (this.columnCount <= 1) ? null : VectorFactory.superDiagonal(A).toArray();
-				this.dvp = new BidiagonalMatrix(new double[][] { array2, array });
+				double[] superDiagonal = (this.columnCount <= 1) ? null : VectorFactory.superDiagonal(A).toArray();
+				this.bidiagonal = new BidiagonalMatrix(new double[][] { superDiagonal, diagonal });
 				// An input that is already upper bidiagonal within epsilon needs no iteration, so
 				// identity factors give A = U B V' directly.
 				this.leftVectors = MatrixFactory.identity(this.rowCount, this.rowCount);
@@ -112,7 +112,7 @@ namespace com.dortalix.jalrelor.algebra.linear.matrix.doubles.factorization.diag
 			// minDimension is 3, next to minDimension diagonal values.
 			double[] superDiagonalEntries = java.util.Arrays.copyOfRange(superDiagonal, 1, this.minDimension);
 			double[] diagonalEntries = java.util.Arrays.copyOfRange(diagonal, 1, this.minDimension + 1);
-			this.dvp = new BidiagonalMatrix(new double[][] { superDiagonalEntries, diagonalEntries });
+			this.bidiagonal = new BidiagonalMatrix(new double[][] { superDiagonalEntries, diagonalEntries });
 			// Only normalized vectors are kept. On left breakdown u_step was never normalized, so
 			// it is excluded. On right breakdown u_step is complete, so it is included. After a
 			// full run step is minDimension+1.
@@ -135,22 +135,22 @@ namespace com.dortalix.jalrelor.algebra.linear.matrix.doubles.factorization.diag
 		/// </summary>
 		private void Orthogonalize(Vector[] vectors, int index)
 		{
-			int num = 1;
-			while (num < index)
+			int j = 1;
+			while (j < index)
 			{
-				vectors[index] = vectors[index].minus(vectors[num].scaled(vectors[index].innerProduct(vectors[num])));
-				num++;
+				vectors[index] = vectors[index].minus(vectors[j].scaled(vectors[index].innerProduct(vectors[j])));
+				j++;
 			}
 		}
 
 		private Matrix BuildLeftVectors(Vector[] vectors, int index)
 		{
 			java.util.List list = new java.util.ArrayList(this.rowCount);
-			int num = 1;
-			while (num < index)
+			int j = 1;
+			while (j < index)
 			{
-				list.add(vectors[num]);
-				num++;
+				list.add(vectors[j]);
+				j++;
 			}
 			this.CompleteBasis(list, this.rowCount);
 			return MatrixFactory.cbind(list);
@@ -159,11 +159,11 @@ namespace com.dortalix.jalrelor.algebra.linear.matrix.doubles.factorization.diag
 		private Matrix BuildRightVectors(Vector[] vectors, int index)
 		{
 			java.util.List list = new java.util.ArrayList(this.columnCount);
-			int num = 1;
-			while (num < index)
+			int j = 1;
+			while (j < index)
 			{
-				list.add(vectors[num]);
-				num++;
+				list.add(vectors[j]);
+				j++;
 			}
 			this.CompleteBasis(list, this.columnCount);
 			return MatrixFactory.cbind(list);
@@ -215,7 +215,7 @@ namespace com.dortalix.jalrelor.algebra.linear.matrix.doubles.factorization.diag
 
 		public virtual BidiagonalMatrix GetBidiagonal()
 		{
-			return this.dvp.deepCopy();
+			return this.bidiagonal.deepCopy();
 		}
 
 		public virtual Matrix GetRightVectors()

@@ -127,7 +127,7 @@ namespace com.dortalix.jalrelor.optimization.multivariate.constrained.convex.sdp
 				DenseMatrix result = new DenseMatrix(problem.p(), m);
 				for (int i = 1; i <= problem.p(); ++i)
 				{
-					SVEC.dat();
+					SVEC.clinit();
 					SVEC row = new SVEC(problem.A(i));
 					for (int j = 1; j <= m; ++j)
 					{
@@ -145,7 +145,7 @@ namespace com.dortalix.jalrelor.optimization.multivariate.constrained.convex.sdp
 				Matrix S = path.S;
 				double gap = MatrixMeasure.tr(X.multiply(S));
 				delta = gap / n;
-				DenseVector.czl();
+				DenseVector.clinit();
 				DenseVector AX = new DenseVector(problem.p());
 				Matrix Ay = new DenseMatrix(n, n);
 				for (int i = 1; i <= problem.p(); ++i)
@@ -161,10 +161,10 @@ namespace com.dortalix.jalrelor.optimization.multivariate.constrained.convex.sdp
 					return java.lang.Boolean.valueOf(false);
 				}
 				double mu = sigma * delta;
-				SymmetricKronecker.das();
+				SymmetricKronecker.clinit();
 				Matrix E = new SymmetricKronecker(S, I);
 				Matrix F = new SymmetricKronecker(X, I);
-				SVEC.dat();
+				SVEC.clinit();
 				Vector rc = new SVEC(I.scaled(mu).minus(new SymmetricProjector().evaluate(X.multiply(S))));
 				Vector rd = new SVEC(dualResidual);
 				Matrix Einv = new Inverse(E);
@@ -173,7 +173,7 @@ namespace com.dortalix.jalrelor.optimization.multivariate.constrained.convex.sdp
 				Vector dy = new Inverse(schur).multiply(rp.add(AEinv.multiply(F.multiply(rd).minus(rc))));
 				Vector svecDS = rd.minus(A.t().multiply(dy));
 				Vector svecDX = Einv.multiply(rc.minus(F.multiply(svecDS)));
-				MAT.dbu();
+				MAT.clinit();
 				Matrix dX = new MAT(svecDX);
 				Matrix dS = new MAT(svecDS);
 				double alphaX = stepLength(X, dX);
@@ -195,7 +195,7 @@ namespace com.dortalix.jalrelor.optimization.multivariate.constrained.convex.sdp
 			{
 				Matrix Linv = new Inverse(new Chol(X).L());
 				Matrix M = Linv.multiply(dX).multiply(Linv.t());
-				Eigen eigen = new Eigen(new SymmetricMatrix(M), Eigen.Method.dtv, minimizer.epsilon);
+				Eigen eigen = new Eigen(new SymmetricMatrix(M), Eigen.Method.MR3, minimizer.epsilon);
 				double[] values = eigen.getRealEigenvalues();
 				double least = values[values.Length - 1];
 				return least < 0.0 ? java.lang.Math.min(1.0, -gamma / least) : 1.0;

@@ -33,7 +33,7 @@ namespace com.dortalix.jalrelor.algebra.linear.matrix.doubles.factorization.eige
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [global::System.Runtime.CompilerServices.SpecialName]
-        public static void NoOp()
+        public static void clinit()
         {
         }
 
@@ -66,7 +66,7 @@ namespace com.dortalix.jalrelor.algebra.linear.matrix.doubles.factorization.eige
                 if (block.size == 1)
                 {
                     global::com.dortalix.jalrelor.algebra.linear.vector.doubles.dense.DenseVector vector = new global::com.dortalix.jalrelor.algebra.linear.vector.doubles.dense.DenseVector(dimension);
-                    ((global::com.dortalix.jalrelor.algebra.linear.vector.doubles.Vector)vector).@set(block.begin, 1.0);
+                    vector.@set(block.begin, 1.0);
                     // A size-1 block is already diagonal, so its eigenvector is the unit vector at
                     // its own row. The vector is set with the 1-based row block.begin, while the
                     // list slot is the zero-based block.begin - 1.
@@ -97,8 +97,7 @@ namespace com.dortalix.jalrelor.algebra.linear.matrix.doubles.factorization.eige
                 // looping forever.
                 if (level > dimension)
                 {
-                    var message = "compute eigenvector fails, cannot find RRR of a child";
-                    throw new global::java.lang.RuntimeException(message);
+                    throw new global::java.lang.RuntimeException("compute eigenvector fails, cannot find RRR of a child");
                 }
                 processLevel(level, queue, block);
             }
@@ -159,7 +158,7 @@ namespace com.dortalix.jalrelor.algebra.linear.matrix.doubles.factorization.eige
                     Cluster child = createChildCluster(block, cluster, begin, end);
                     if (child != null)
                     {
-                        ((global::java.util.List)children).@add(child);
+                        children.@add(child);
                     }
                 }
                 else
@@ -239,8 +238,7 @@ namespace com.dortalix.jalrelor.algebra.linear.matrix.doubles.factorization.eige
                 return null;
             }
             LDDecomposition representation = computeChildRepresentation(block, parent, begin, end, leftGap, rightGap);
-            Cluster child = new Cluster(representation, begin, end, (AccessTag)null);
-            return child;
+            return new Cluster(representation, begin, end, (AccessTag)null);
         }
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -387,7 +385,7 @@ namespace com.dortalix.jalrelor.algebra.linear.matrix.doubles.factorization.eige
             [global::IKVM.Attributes.LineNumberTableAttribute((ushort)370)]
             private int size()
             {
-                return ((global::java.util.Collection)queue).size();
+                return queue.size();
             }
 
             [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

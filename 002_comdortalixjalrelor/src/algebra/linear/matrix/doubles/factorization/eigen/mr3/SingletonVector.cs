@@ -93,7 +93,7 @@ namespace com.dortalix.jalrelor.algebra.linear.matrix.doubles.factorization.eige
 			double left = lEigenvalue - accuracy;
 			double right = lEigenvalue + accuracy;
 
-			double rightGap = leftGap(left, right);
+			double rightGap = nearestGap(left, right);
 			double aimerror = exactError(rightGap);
 			// The old right gap is read before it is overwritten, because scale() needs it as the
 			// lower limit for the new gap to the right neighbour.
@@ -123,8 +123,8 @@ namespace com.dortalix.jalrelor.algebra.linear.matrix.doubles.factorization.eige
 
 		/// <param name="left"> left margin - previously defined, accounted for </param>
 		/// <param name="right"> right margin </param>
-		/// <returns> gap estimation of the eigenvalueRayleigh on the left </returns>
-		private double leftGap(double left, double right)
+		/// <returns> the gap to the nearer neighbouring eigenvalue </returns>
+		private double nearestGap(double left, double right)
 		{
 			double prevGap;
 			// An end of the block has no neighbour on one side. There the gap is a relative
@@ -150,8 +150,7 @@ namespace com.dortalix.jalrelor.algebra.linear.matrix.doubles.factorization.eige
 			}
 
 			// The smaller of the two gaps is used, so the tolerance follows the nearest neighbour.
-			double gap = Math.Min(prevGap, nextGap);
-			return gap;
+			return Math.Min(prevGap, nextGap);
 		}
 
 		private double exactError(double gap)
@@ -217,9 +216,9 @@ namespace com.dortalix.jalrelor.algebra.linear.matrix.doubles.factorization.eige
 			return newLambda;
 		}
 
-		private Getvec getvec(double mu, double pivot)
+		private Getvec getvec(double mu, double gapTolerance)
 		{
-			Getvec g = new Getvec(ldDecomposition, mu, twistedIndex, pivot, PRECISION);
+			Getvec g = new Getvec(ldDecomposition, mu, twistedIndex, gapTolerance, PRECISION);
 			Vector w = g.getEigenvector();
 			// The block's vector entries j = 1..size go to z at begin + j - 1. Entries of z
 			// outside the block are not touched.
@@ -282,8 +281,7 @@ namespace com.dortalix.jalrelor.algebra.linear.matrix.doubles.factorization.eige
 					}
 					else
 					{
-						const string message = "Compute eigenvector fails, maximum number of iteration is reached.";
-						throw new java.lang.RuntimeException(message);
+						throw new java.lang.RuntimeException("Compute eigenvector fails, maximum number of iteration is reached.");
 					}
 				}
 			}
@@ -367,7 +365,7 @@ namespace com.dortalix.jalrelor.algebra.linear.matrix.doubles.factorization.eige
 				block.getEigenInfo(position).setShiftedEigenvalue(FPVectorParameter.GetShift(p));
 				loopend = 1;
 			}
-			return loopend != 0 ? true : false;
+			return loopend != 0;
 		}
 
 		/// <summary>
@@ -552,8 +550,7 @@ namespace com.dortalix.jalrelor.algebra.linear.matrix.doubles.factorization.eige
 		/// <returns> whether the guess was accurate or not </returns>
 		private bool isForApproximationChecked()
 		{
-			bool isAccurateGuess = false;
-			return isAccurateGuess;
+			return false;
 		}
 	}
 }

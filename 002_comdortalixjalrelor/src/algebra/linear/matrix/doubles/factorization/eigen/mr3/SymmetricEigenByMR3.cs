@@ -38,8 +38,8 @@ namespace com.dortalix.jalrelor.algebra.linear.matrix.doubles.factorization.eige
 			// Keep Q so that getEigenvectorMatrix can turn eigenvectors of T into eigenvectors of
 			// A.
 			this.q = symmetricTridiagonalDecomposition.Q();
-			MR3.dsh();
-			this.eigenSolver = new MR3((com.dortalix.jalrelor.algebra.linear.vector.doubles.Vector)tridiagonalMatrix.getDiagonal(), (com.dortalix.jalrelor.algebra.linear.vector.doubles.Vector)tridiagonalMatrix.getSubDiagonal(), wantEigenvector);
+			MR3.clinit();
+			this.eigenSolver = new MR3(tridiagonalMatrix.getDiagonal(), tridiagonalMatrix.getSubDiagonal(), wantEigenvector);
 		}
 
 		[LineNumberTable(275), MethodImpl(MethodImplOptions.NoInlining)]
@@ -47,7 +47,7 @@ namespace com.dortalix.jalrelor.algebra.linear.matrix.doubles.factorization.eige
 		{
 			// If z is an eigenvector of T, then Q z is an eigenvector of A with the same
 			// eigenvalue.
-			return ((global::com.dortalix.jalrelor.algebra.linear.matrix.doubles.MatrixRing)q).multiply(eigenSolver.getEigenvectorMatrix());
+			return q.multiply(eigenSolver.getEigenvectorMatrix());
 		}
 
 		[LineNumberTable(new byte[] { 159, 178, 241, 160, 150 }), MethodImpl(MethodImplOptions.NoInlining)]
@@ -56,8 +56,7 @@ namespace com.dortalix.jalrelor.algebra.linear.matrix.doubles.factorization.eige
 		{
 			// Each column of the eigenvector matrix is one eigenvector, in the same order as the
 			// solver's eigenvalues.
-			java.util.List vectorList = java.util.Arrays.asList((object[])MatrixUtils.toColumns(this.getEigenvectorMatrix()));
-			return vectorList;
+			return java.util.Arrays.asList((object[])MatrixUtils.toColumns(this.getEigenvectorMatrix()));
 		}
 
 		[LineNumberTable(119), Signature("()Ljava/util/List<Ljava/lang/Double;>;"), MethodImpl(MethodImplOptions.NoInlining)]
