@@ -12,7 +12,7 @@ namespace com.dortalix.jalrelor.stats.descriptive.covariance
 	{
 		[System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.NoInlining)]
 		[System.Runtime.CompilerServices.SpecialName]
-		public static void EnsureInitialized()
+		public static void clinit()
 		{
 		}
 

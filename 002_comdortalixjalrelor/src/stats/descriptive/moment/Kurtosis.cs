@@ -111,7 +111,7 @@ namespace com.dortalix.jalrelor.stats.descriptive.moment
 		{
 			this.moments = new Moments(4);
 			Kurtosis kurtosis = this;
-			Moments.EnsureInitialized();
+			Moments.clinit();
 			kurtosis.moments = new Moments(that.moments);
 		}
 

@@ -16,7 +16,7 @@ namespace com.dortalix.jalrelor.stats.descriptive.moment
 	{
 		[System.Runtime.CompilerServices.MethodImpl(MethodImplOptions.NoInlining)]
 		[System.Runtime.CompilerServices.SpecialName]
-		public static void EnsureInitialized()
+		public static void clinit()
 		{
 		}
 

@@ -18,7 +18,7 @@ public class FDistribution : java.lang.Object, ProbabilityDistribution {
     
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     [System.Runtime.CompilerServices.SpecialName]
-    public static void InitializeStatics() {
+    public static void clinit() {
     }
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -195,7 +195,7 @@ public class NormalOfExpFamily2 : ExponentialFamily {
 	
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 	[System.Runtime.CompilerServices.SpecialName]
-	public static void InitializeStatics() {
+	public static void clinit() {
 	}
 	
 	[IKVM.Attributes.LineNumberTableAttribute(new byte[] { (byte)47, (byte)234, (byte)88, (byte)236, (byte)160, (byte)134, (byte)235, (byte)89 })]
@@ -321,7 +321,7 @@ internal sealed class BaseMeasure : com.dortalix.jalrelor.analysis.function.rn2r
 	
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 	[System.Runtime.CompilerServices.SpecialName]
-	public static void InitializeStatics() {
+	public static void clinit() {
 	}
 	
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -487,7 +487,7 @@ internal sealed class ScaledBaseMeasure : com.dortalix.jalrelor.analysis.functio
 	
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 	[System.Runtime.CompilerServices.SpecialName]
-	public static void InitializeStatics() {
+	public static void clinit() {
 	}
 	
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]

@@ -12,7 +12,7 @@ namespace com.dortalix.jalrelor.stats.stochasticprocess.multivariate.sde {
     
         private DiffusionMatrix diffusion;
     
-        public static void Initialize() {
+        public static void clinit() {
         }
     
         public virtual DiffusionMatrix sigma() {

@@ -1,6 +1,6 @@
 namespace com.dortalix.jalrelor.stats.stochasticprocess.univariate.filtration {
     public class BrownianFunction : global::com.dortalix.jalrelor.stats.stochasticprocess.univariate.filtration.FiltrationFunction {
-        public static void Initialize() {
+        public static void clinit() {
         }
     
         public BrownianFunction() {
@@ -15,7 +15,7 @@ namespace com.dortalix.jalrelor.stats.stochasticprocess.univariate.filtration {
         }
     
         static BrownianFunction() {
-            FiltrationFunction.aud();
+            FiltrationFunction.clinit();
         }
     }
 }

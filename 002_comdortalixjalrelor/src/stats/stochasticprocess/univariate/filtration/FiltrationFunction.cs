@@ -11,7 +11,7 @@ namespace com.dortalix.jalrelor.stats.stochasticprocess.univariate.filtration
         /// <summary>
         /// The static initialiser callers call before first use; it has nothing to set up.
         /// </summary>
-        public static void aud()
+        public static void clinit()
         {
         }
 

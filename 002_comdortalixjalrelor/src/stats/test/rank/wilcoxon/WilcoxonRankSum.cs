@@ -122,7 +122,7 @@ namespace com.dortalix.jalrelor.stats.test.rank.wilcoxon
 
         // Methods
 
-        public static void EnsureStaticInit()
+        public static void clinit()
         {
         }
     }

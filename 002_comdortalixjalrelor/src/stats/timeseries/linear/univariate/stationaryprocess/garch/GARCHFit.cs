@@ -26,7 +26,7 @@ namespace com.dortalix.jalrelor.stats.timeseries.linear.univariate.stationarypro
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private global::com.dortalix.jalrelor.stats.timeseries.linear.univariate.stationaryprocess.garch.GARCHModel createModel(double[] parameters, int p, int q) {
 			try {
-				GARCHModel.aiz();
+				GARCHModel.clinit();
 				return new global::com.dortalix.jalrelor.stats.timeseries.linear.univariate.stationaryprocess.garch.GARCHModel(parameters[0], java.util.Arrays.copyOfRange(parameters, 1, q + 1), java.util.Arrays.copyOfRange(parameters, q + 1, parameterCount));
 			}
 			catch (global::System.Exception exx) {
@@ -165,7 +165,7 @@ namespace com.dortalix.jalrelor.stats.timeseries.linear.univariate.stationarypro
 
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			[global::System.Runtime.CompilerServices.SpecialName]
-			public static void EnsureInitialized() {
+			public static void clinit() {
 			}
 
 			[global::IKVM.Attributes.LineNumberTable(2)]

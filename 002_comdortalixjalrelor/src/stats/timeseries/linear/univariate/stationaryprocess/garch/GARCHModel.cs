@@ -18,7 +18,7 @@ namespace com.dortalix.jalrelor.stats.timeseries.linear.univariate.stationarypro
         /// <summary>
         /// The static initialiser callers call before first use; it has nothing to set up.
         /// </summary>
-        public static void aiz()
+        public static void clinit()
         {
         }
 

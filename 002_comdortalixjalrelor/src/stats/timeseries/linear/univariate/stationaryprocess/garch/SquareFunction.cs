@@ -15,7 +15,7 @@ namespace com.dortalix.jalrelor.stats.timeseries.linear.univariate.stationarypro
 
         [global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
         [global::System.Runtime.CompilerServices.SpecialName]
-        public static void EnsureLoaded() {
+        public static void clinit() {
 		}
 
 		public override double evaluate(double x) {
