@@ -10,7 +10,7 @@ public class ExponentialFamily : java.lang.Object {
 		// theta goes to the multivariate family unchanged. The returned distribution wraps that
 		// result for use as a univariate distribution.
 		com.dortalix.jalrelor.stats.distribution.multivariate.MultivariateProbabilityDistribution multivariate = family.getDistribution(theta);
-		lv distribution = new lv(this, multivariate);
+		ExponentialFamilyDistribution distribution = new ExponentialFamilyDistribution(this, multivariate);
 		return distribution;
 	}
 	
@@ -20,8 +20,8 @@ public class ExponentialFamily : java.lang.Object {
 		// The domain dimension 1 fixes the observation to a scalar. The statistic's range
 		// dimension is taken from T itself, so T can be 2-dimensional as in the two-parameter
 		// normal or 1-dimensional as in the fixed-sigma normal.
-		lx baseMeasure = new lx(this, 1, h);
-		lw statistic = new lw(this, 1, T.dimensionOfRange(), T);
+		VectorBaseMeasure baseMeasure = new VectorBaseMeasure(this, 1, h);
+		VectorSufficientStatistic statistic = new VectorSufficientStatistic(this, 1, T.dimensionOfRange(), T);
 		family = new com.dortalix.jalrelor.stats.distribution.multivariate.exponentialfamily.MultivariateExponentialFamily(baseMeasure, eta, statistic, A);
 	}
 }

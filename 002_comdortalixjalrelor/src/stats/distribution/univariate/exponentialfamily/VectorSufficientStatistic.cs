@@ -6,12 +6,12 @@ namespace com.dortalix.jalrelor.stats.distribution.univariate.exponentialfamily
     /// <summary>
     /// An ExponentialFamily's sufficient statistic T(x) as a function of a vector of size 1.
     /// </summary>
-    internal sealed class lw : AbstractRealVectorFunction
+    internal sealed class VectorSufficientStatistic : AbstractRealVectorFunction
     {
         internal ExponentialFamily owner;
         private readonly AbstractR1RnFunction T;
 
-        internal lw(ExponentialFamily owner, int dimensionOfDomain, int dimensionOfRange, AbstractR1RnFunction T) : base(dimensionOfDomain, dimensionOfRange)
+        internal VectorSufficientStatistic(ExponentialFamily owner, int dimensionOfDomain, int dimensionOfRange, AbstractR1RnFunction T) : base(dimensionOfDomain, dimensionOfRange)
         {
             this.owner = owner;
             this.T = T;

@@ -7,12 +7,12 @@ namespace com.dortalix.jalrelor.stats.distribution.univariate.exponentialfamily
     /// The member of an ExponentialFamily for one theta: the family's multivariate distribution
     /// seen as a distribution of a scalar x. Only the density is known.
     /// </summary>
-    internal sealed class lv : java.lang.Object, ProbabilityDistribution
+    internal sealed class ExponentialFamilyDistribution : java.lang.Object, ProbabilityDistribution
     {
         internal ExponentialFamily owner;
         private readonly MultivariateProbabilityDistribution distribution;
 
-        internal lv(ExponentialFamily owner, MultivariateProbabilityDistribution distribution)
+        internal ExponentialFamilyDistribution(ExponentialFamily owner, MultivariateProbabilityDistribution distribution)
         {
             this.owner = owner;
             this.distribution = distribution;

@@ -7,12 +7,12 @@ namespace com.dortalix.jalrelor.stats.distribution.univariate.exponentialfamily
     /// <summary>
     /// An ExponentialFamily's base measure h(x) as a function of a vector of size 1.
     /// </summary>
-    internal sealed class lx : AbstractRealScalarFunction
+    internal sealed class VectorBaseMeasure : AbstractRealScalarFunction
     {
         internal ExponentialFamily owner;
         private readonly UnivariateRealFunction h;
 
-        internal lx(ExponentialFamily owner, int dimensionOfDomain, UnivariateRealFunction h) : base(dimensionOfDomain)
+        internal VectorBaseMeasure(ExponentialFamily owner, int dimensionOfDomain, UnivariateRealFunction h) : base(dimensionOfDomain)
         {
             this.owner = owner;
             this.h = h;
