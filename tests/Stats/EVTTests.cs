@@ -67,10 +67,10 @@ namespace jalrelor.Tests.Stats
             AssertRefused(() => new BivariateEVDAsymmetricNegativeLogistic(2.0, 0.3, 0.8));
             AssertRefused(() => new BivariateEVDNegativeBilogistic(0.5, 2.0));
             // the root functions read their distribution's parameters and equations
-            AssertRefused(() => new bj(null, 0.3).evaluate(0.5));
-            AssertRefused(() => new bk(null, 0.3).evaluate(0.5));
-            AssertRefused(() => new bl(null, 1.0, 2.0).evaluate(0.5));
-            AssertRefused(() => new bm(null, 1.0, 2.0).evaluate(0.5));
+            AssertRefused(() => new DependenceRootFunction(null, 0.3).evaluate(0.5));
+            AssertRefused(() => new SpectralDensityRootFunction(null, 0.3).evaluate(0.5));
+            AssertRefused(() => new CdfRootFunction(null, 1.0, 2.0).evaluate(0.5));
+            AssertRefused(() => new DensityRootFunction(null, 1.0, 2.0).evaluate(0.5));
             AssertRefused(() => new ConditionalCdfRoot(null, 1.0, 2.0).evaluate(0.5));
             AssertRefused(() => new NextVectorRootFunction(null, new[] { 0.4, 0.6 }).evaluate(0.5));
         }

@@ -277,7 +277,7 @@ namespace com.dortalix.jalrelor.stats.evt.evd.bivariate
 
 	  private double invertForDensity(double a, double b)
 	  {
-		bm f = new bm(this, a, b);
+		DensityRootFunction f = new DensityRootFunction(this, a, b);
 		double y;
 		try
 		{
@@ -311,7 +311,7 @@ namespace com.dortalix.jalrelor.stats.evt.evd.bivariate
 		  return double.PositiveInfinity;
 		}
 
-		bl f = new bl(this, a, b);
+		CdfRootFunction f = new CdfRootFunction(this, a, b);
 		double y;
 		try
 		{
@@ -339,7 +339,7 @@ namespace com.dortalix.jalrelor.stats.evt.evd.bivariate
 		  return 0;
 		}
 
-		bk f = new bk(this, x);
+		SpectralDensityRootFunction f = new SpectralDensityRootFunction(this, x);
 		double y;
 		try
 		{
@@ -365,7 +365,7 @@ namespace com.dortalix.jalrelor.stats.evt.evd.bivariate
 		  return 0;
 		}
 
-		bj f = new bj(this, x);
+		DependenceRootFunction f = new DependenceRootFunction(this, x);
 		double y;
 		try
 		{

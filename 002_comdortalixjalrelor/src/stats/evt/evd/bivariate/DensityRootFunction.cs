@@ -5,12 +5,12 @@ namespace com.dortalix.jalrelor.stats.evt.evd.bivariate {
     /// Wraps jointEquationForward of the negative bilogistic model as a one-variable function with two arguments held fixed,
     /// for use with a univariate root finder.
     /// </summary>
-    internal class bm : AbstractUnivariateRealFunction {
+    internal class DensityRootFunction : AbstractUnivariateRealFunction {
         internal readonly double SecondFixed;
         internal readonly global::com.dortalix.jalrelor.stats.evt.evd.bivariate.BivariateEVDNegativeBilogistic Owner;
         internal readonly double FirstFixed;
         
-        internal bm(global::com.dortalix.jalrelor.stats.evt.evd.bivariate.BivariateEVDNegativeBilogistic owner, double firstFixed, double secondFixed) {
+        internal DensityRootFunction(global::com.dortalix.jalrelor.stats.evt.evd.bivariate.BivariateEVDNegativeBilogistic owner, double firstFixed, double secondFixed) {
             this.Owner = owner;
             this.FirstFixed = firstFixed;
             this.SecondFixed = secondFixed;

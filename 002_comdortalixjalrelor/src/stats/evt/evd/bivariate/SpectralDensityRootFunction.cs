@@ -5,12 +5,12 @@ namespace com.dortalix.jalrelor.stats.evt.evd.bivariate {
     /// Wraps marginalEquationB of the negative bilogistic model as a one-variable function with one argument held fixed,
     /// so a root finder can search over x.
     /// </summary>
-    internal class bk : AbstractUnivariateRealFunction
+    internal class SpectralDensityRootFunction : AbstractUnivariateRealFunction
     {
         internal readonly global::com.dortalix.jalrelor.stats.evt.evd.bivariate.BivariateEVDNegativeBilogistic Owner;
         internal readonly double FixedValue;
         
-        internal bk(global::com.dortalix.jalrelor.stats.evt.evd.bivariate.BivariateEVDNegativeBilogistic owner, double fixedValue)
+        internal SpectralDensityRootFunction(global::com.dortalix.jalrelor.stats.evt.evd.bivariate.BivariateEVDNegativeBilogistic owner, double fixedValue)
         {
             this.Owner = owner;
             this.FixedValue = fixedValue;

@@ -5,11 +5,11 @@ namespace com.dortalix.jalrelor.stats.evt.evd.bivariate {
     /// Wraps one formula of the negative bilogistic model as a function of a single variable, so a
     /// univariate root finder can search over x while the other argument stays fixed.
     /// </summary>
-    internal class bj : AbstractUnivariateRealFunction {
+    internal class DependenceRootFunction : AbstractUnivariateRealFunction {
         internal readonly double FixedValue;
         internal readonly global::com.dortalix.jalrelor.stats.evt.evd.bivariate.BivariateEVDNegativeBilogistic Owner;
         
-        internal bj(global::com.dortalix.jalrelor.stats.evt.evd.bivariate.BivariateEVDNegativeBilogistic owner, double fixedValue) {
+        internal DependenceRootFunction(global::com.dortalix.jalrelor.stats.evt.evd.bivariate.BivariateEVDNegativeBilogistic owner, double fixedValue) {
             this.Owner = owner;
             this.FixedValue = fixedValue;
         }

@@ -5,13 +5,13 @@ namespace com.dortalix.jalrelor.stats.evt.evd.bivariate {
     /// Wraps jointEquation of the negative bilogistic model as a one-variable function, holding two arguments fixed so
     /// a root finder can vary only x.
     /// </summary>
-    internal class bl : AbstractUnivariateRealFunction
+    internal class CdfRootFunction : AbstractUnivariateRealFunction
     {
         internal readonly global::com.dortalix.jalrelor.stats.evt.evd.bivariate.BivariateEVDNegativeBilogistic Owner;
         internal readonly double SecondFixed;
         internal readonly double FirstFixed;
         
-        internal bl(global::com.dortalix.jalrelor.stats.evt.evd.bivariate.BivariateEVDNegativeBilogistic owner, double firstFixed, double secondFixed)
+        internal CdfRootFunction(global::com.dortalix.jalrelor.stats.evt.evd.bivariate.BivariateEVDNegativeBilogistic owner, double firstFixed, double secondFixed)
         {
             this.Owner = owner;
             this.FirstFixed = firstFixed;
