@@ -151,7 +151,7 @@ namespace jalrelor.Tests.Stats
             // minimizer and start
             WeightedRssLoss loss = new WeightedRssLoss(eta, logEpsilon, weights);
             GeneralGreaterThanConstraints constraints = new GeneralGreaterThanConstraints(
-                new SecondParameterFunction(null, 4), new ThirdParameterGapFunction(null, 4, 0.5), new FourthParameterFunction(null, 4),
+                new FirstParameterFunction(null, 4), new SecondParameterGapFunction(null, 4, 0.5), new ThirdParameterFunction(null, 4),
                 new LastParameterFunction(null, 4), new ThresholdGapFunction(null, 4, 1.0), new UpperBoundFunction(null, 4));
             Vector minimum = (Vector)new SQPActiveSetOnlyInequalityConstraintMinimizer(1e-8, 1e-8, int.MaxValue).solve(loss, constraints)
                 .search(new DenseVector(Math.Max(initial.q(), 0), Math.Max(initial.b(), 0.5), Math.Max(initial.a(), 0), Math.Max(initial.c(), 0)));

@@ -126,7 +126,7 @@ public class NonlinearFit
 		RealScalarFunction loss = new WeightedRssFunction(this, 4, eta, epsilon, weights);
 
 		GreaterThanConstraints constraint = new GeneralGreaterThanConstraints(
-		new SecondParameterFunction(this, 4), new ThirdParameterGapFunction(this, 4, minLevel), new FourthParameterFunction(this, 4), new LastParameterFunction(this, 4), new ThresholdGapFunction(this, 4, maxMinLevel), new UpperBoundFunction(this, 4));
+		new FirstParameterFunction(this, 4), new SecondParameterGapFunction(this, 4, minLevel), new ThirdParameterFunction(this, 4), new LastParameterFunction(this, 4), new ThresholdGapFunction(this, 4, maxMinLevel), new UpperBoundFunction(this, 4));
 
 		// The tolerances are 1e-8, and the iteration limit is int.MaxValue, so convergence depends
 		// only on the tolerances.
@@ -232,11 +232,11 @@ internal class WeightedRssFunction : AbstractRealScalarFunction
 	}
 }
 
-internal class SecondParameterFunction : AbstractRealScalarFunction
+internal class FirstParameterFunction : AbstractRealScalarFunction
 {
 	internal readonly NonlinearFit owner;
 
-	internal SecondParameterFunction(NonlinearFit owner, int dimension) : base(dimension)
+	internal FirstParameterFunction(NonlinearFit owner, int dimension) : base(dimension)
 	{
 		this.owner = owner;
 	}
@@ -254,13 +254,13 @@ internal class SecondParameterFunction : AbstractRealScalarFunction
 /// <summary>
 /// Constrains component 2 so that it stays at or above minLevel.
 /// </summary>
-internal class ThirdParameterGapFunction : AbstractRealScalarFunction
+internal class SecondParameterGapFunction : AbstractRealScalarFunction
 {
 	internal readonly NonlinearFit owner;
 
 	internal readonly double offset;
 
-	internal ThirdParameterGapFunction(NonlinearFit owner, int dimension, double minLevel) : base(dimension)
+	internal SecondParameterGapFunction(NonlinearFit owner, int dimension, double minLevel) : base(dimension)
 	{
 		this.owner = owner;
 		this.offset = minLevel;
@@ -277,11 +277,11 @@ internal class ThirdParameterGapFunction : AbstractRealScalarFunction
 	}
 }
 
-internal class FourthParameterFunction : AbstractRealScalarFunction
+internal class ThirdParameterFunction : AbstractRealScalarFunction
 {
 	internal readonly NonlinearFit owner;
 
-	internal FourthParameterFunction(NonlinearFit owner, int dimension) : base(dimension)
+	internal ThirdParameterFunction(NonlinearFit owner, int dimension) : base(dimension)
 	{
 		this.owner = owner;
 	}
@@ -316,7 +316,7 @@ internal class LastParameterFunction : AbstractRealScalarFunction
 }
 
 /// <summary>
-/// Together with ThirdParameterGapFunction, this bounds component 2 from above by max(tailMarker,
+/// Together with SecondParameterGapFunction, this bounds component 2 from above by max(tailMarker,
 /// minLevel).
 /// </summary>
 internal class ThresholdGapFunction : AbstractRealScalarFunction
