@@ -100,14 +100,14 @@ namespace com.dortalix.jalrelor.stats.covarianceselection
 								originalRowJJ = originalRowJJ.add(W.getColumn(ii).scaled(B.get(ii, jj)));
 							}
 						}
-						Vector newColJJ = wuw(jj, originalRowJJ, B, W);
+						Vector newColJJ = coordinateDescent(jj, originalRowJJ, B, W);
 						Vector oldColJJ = W.getColumn(jj);
 						// The diagonal of W stays fixed at S plus delta; only off-diagonal entries
 						// are updated.
 						newColJJ.set(jj, oldColJJ.get(jj));
 						double change = newColJJ.minus(oldColJJ).norm(1);
 						w = java.lang.Math.max(w, change);
-						undoQR(newColJJ, jj, W);
+						setRowAndColumn(newColJJ, jj, W);
 					}
 					if (w <= thr)
 					{
@@ -118,7 +118,7 @@ namespace com.dortalix.jalrelor.stats.covarianceselection
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private Vector wuw(int j, Vector lastW, Matrix B, Matrix A)
+		private Vector coordinateDescent(int j, Vector lastW, Matrix B, Matrix A)
 		{
 
 			while (true)
@@ -153,7 +153,7 @@ namespace com.dortalix.jalrelor.stats.covarianceselection
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
-		private Matrix undoQR(Vector W_j, int j, Matrix B)
+		private Matrix setRowAndColumn(Vector W_j, int j, Matrix B)
 		{
 			// Writes W_j into both row and column j to keep the matrix symmetric, then restores
 			// the diagonal entry.
