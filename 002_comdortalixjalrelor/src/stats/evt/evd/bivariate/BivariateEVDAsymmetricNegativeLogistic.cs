@@ -35,7 +35,7 @@ namespace com.dortalix.jalrelor.stats.evt.evd.bivariate
 		/// Shared body of the conditional copula; x and y in (0, 1) become unit-exponential scales
 		/// by -log, so each log must stay finite.
 		/// </summary>
-		private double innerSpectralDensity(double x, double y)
+		private double innerConditionalCopula(double x, double y)
 		{
 			double nu12 = -Math.log(x);
 			double nu21 = -Math.log(y);
@@ -89,12 +89,12 @@ namespace com.dortalix.jalrelor.stats.evt.evd.bivariate
 		{
 			ArgumentAssertion.assertRangeOpen(Double.valueOf(x1), Double.valueOf(0.0), Double.valueOf(1.0), "x1");
 			ArgumentAssertion.assertRangeOpen(Double.valueOf(x2), Double.valueOf(0.0), Double.valueOf(1.0), "x2");
-			return innerSpectralDensity(x1, x2);
+			return innerConditionalCopula(x1, x2);
 		}
 
 		internal static double EvaluateConditionalCopula(BivariateEVDAsymmetricNegativeLogistic owner, double x, double y)
 		{
-			return owner.innerSpectralDensity(x, y);
+			return owner.innerConditionalCopula(x, y);
 		}
 
 		/// <summary>
