@@ -33,7 +33,7 @@ namespace com.dortalix.jalrelor.stats.descriptive.moment
 
 		public virtual double value()
 		{
-			return this.count >= 1L ? this.mean : BitConverter.Int64BitsToDouble(9221120237041090560L);
+			return this.count >= 1L ? this.mean : double.NaN;
 		}
 
 		[LineNumberTable(new byte[]

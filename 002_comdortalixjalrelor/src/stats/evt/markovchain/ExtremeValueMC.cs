@@ -58,7 +58,7 @@ namespace com.dortalix.jalrelor.stats.evt.markovchain
 			Package.validate("EVT");
 			// The iteration limit is set to int.MaxValue, so the solver stops on tolerance rather
 			// than on a count.
-			solver = new BrentRoot(Constants.ckr, 2147483647);
+			solver = new BrentRoot(Constants.ckr, int.MaxValue);
 		}
 
 		[Modifiers(Modifiers.Static | Modifiers.Synthetic)]

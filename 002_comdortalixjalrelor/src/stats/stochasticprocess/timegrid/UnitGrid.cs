@@ -23,7 +23,7 @@ namespace com.dortalix.jalrelor.stats.stochasticprocess.timegrid {
         /// unbounded.
         /// </summary>
         public UnitGrid()
-        : this(2147483647) {
+        : this(int.MaxValue) {
         }
     
         public virtual int size() {

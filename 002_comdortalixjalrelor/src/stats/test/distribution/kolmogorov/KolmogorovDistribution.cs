@@ -217,7 +217,7 @@ namespace com.dortalix.jalrelor.stats.test.distribution.kolmogorov
         {
             // Term k of the series, with x kept in scale. Small x makes the terms decay slowly, so
             // more terms are needed.
-            double t = ((2.0 * k - 1.0) * 3.1415926535897931 / this.scale);
+            double t = ((2.0 * k - 1.0) * Math.PI / this.scale);
             return Math.Exp(-t * t / 8.0);
         }
 
