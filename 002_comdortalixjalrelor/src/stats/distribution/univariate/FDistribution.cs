@@ -28,26 +28,26 @@ public class FDistribution : java.lang.Object, ProbabilityDistribution {
     public FDistribution(double df1, double df2) {
         // Both degrees of freedom must be positive; the assertions run before any field is set, so
         // a bad value leaves no half-built object.
-        com.dortalix.jalrelor.misc.ArgumentAssertion.assertPositive(java.lang.Double.valueOf((double)df1), "df1");
-        com.dortalix.jalrelor.misc.ArgumentAssertion.assertPositive(java.lang.Double.valueOf((double)df2), "df2");
-        this.df1 = (double)(double)df1;
-        this.df2 = (double)(double)df2;
+        com.dortalix.jalrelor.misc.ArgumentAssertion.assertPositive(java.lang.Double.valueOf(df1), "df1");
+        com.dortalix.jalrelor.misc.ArgumentAssertion.assertPositive(java.lang.Double.valueOf(df2), "df2");
+        this.df1 = df1;
+        this.df2 = df2;
         // The F variable maps onto a beta variable with shape parameters df1/2 and df2/2. For
         // example, df1 = 2 and df2 = 4 give shapes 1 and 2. The forward and inverse beta functions
         // are built once here and reused by cdf and quantile.
-        betaRegularized = new com.dortalix.jalrelor.analysis.function.special.beta.BetaRegularized((double)df1 / 2d, (double)df2 / 2d);
-        betaRegularizedInverse = new com.dortalix.jalrelor.analysis.function.special.beta.BetaRegularizedInverse((double)df1 / 2d, (double)df2 / 2d);
+        betaRegularized = new com.dortalix.jalrelor.analysis.function.special.beta.BetaRegularized(df1 / 2d, df2 / 2d);
+        betaRegularizedInverse = new com.dortalix.jalrelor.analysis.function.special.beta.BetaRegularizedInverse(df1 / 2d, df2 / 2d);
     }
 
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     [IKVM.Attributes.LineNumberTableAttribute(new byte[] { (byte)25, (byte)241, (byte)160, (byte)115 })]
     public virtual double cdf(double x) { 
-        com.dortalix.jalrelor.misc.ArgumentAssertion.assertNonNegative(java.lang.Double.valueOf((double)x), "x");
+        com.dortalix.jalrelor.misc.ArgumentAssertion.assertNonNegative(java.lang.Double.valueOf(x), "x");
         // This uses the transform y = df1*x / (df1*x + df2), which maps [0, infinity) into [0, 1).
         // For example, df1 = 2, df2 = 4 and x = 1 give y = 2 / 6 = 1/3, so the result is the
         // regularized beta with shapes (1, 2) evaluated at 1/3. Negative x is rejected above
         // because the transform only covers the support x >= 0.
-        return betaRegularized.evaluate(df1 * (double)x / (df1 * (double)x + df2));
+        return betaRegularized.evaluate(df1 * x / (df1 * x + df2));
     }
 
     [IKVM.Attributes.LineNumberTableAttribute(42)]
@@ -62,10 +62,10 @@ public class FDistribution : java.lang.Object, ProbabilityDistribution {
     (byte)8, (byte)160, (byte)196, (byte)237, (byte)159, (byte)141, (byte)235, (byte)34, (byte)255, (byte)15, 
     (byte)12, (byte)232, (byte)160, (byte)187 })]
     public virtual double density(double x) {
-        com.dortalix.jalrelor.misc.ArgumentAssertion.assertNonNegative(java.lang.Double.valueOf((double)x), "x");
+        com.dortalix.jalrelor.misc.ArgumentAssertion.assertNonNegative(java.lang.Double.valueOf(x), "x");
         // At x = 0 the general formula would take log(0), so the limit of the density is returned
         // directly, and its value depends only on df1.
-        if(com.dortalix.jalrelor.number.DoubleUtils.isZero((double)x, 0f))
+        if(com.dortalix.jalrelor.number.DoubleUtils.isZero(x, 0f))
         {
             if(df1 < 2f)
             {
@@ -85,18 +85,18 @@ public class FDistribution : java.lang.Object, ProbabilityDistribution {
         // The density is built in log space and exponentiated only at the end, so large degrees of
         // freedom do not overflow the powers. The log density is [df1*ln(df1*x) + df2*ln(df2) -
         // (df1+df2)*ln(df1*x+df2)] / 2 - ln(x) - lnB(df1/2, df2/2).
-        double logDensity = (double)(df1 * java.lang.Math.log(df1 * (double)x));
-        logDensity = (double)(logDensity + df2 * java.lang.Math.log(df2));
-        logDensity = (double)(logDensity - (df1 + df2) * java.lang.Math.log(df1 * (double)x + df2));
+        double logDensity = df1 * java.lang.Math.log(df1 * x);
+        logDensity = logDensity + df2 * java.lang.Math.log(df2);
+        logDensity = logDensity - (df1 + df2) * java.lang.Math.log(df1 * x + df2);
         // Only the three terms above are halved. The -ln(x) and log-beta terms are subtracted
         // after this step, so moving this line would change the result.
-        logDensity = (double)(logDensity / 2);
-        logDensity = (double)(logDensity - java.lang.Math.log((double)x));
-        logDensity = (double)(logDensity - logBeta.evaluate(df1 / 2f, df2 / 2f));
+        logDensity = logDensity / 2;
+        logDensity = logDensity - java.lang.Math.log(x);
+        logDensity = logDensity - logBeta.evaluate(df1 / 2f, df2 / 2f);
         // Worked example for df1 = 2, df2 = 4, x = 1. The bracket is 1.386 + 5.545 - 10.751 =
         // -3.820, which halves to -1.910. Subtracting ln(1) = 0 and lnB(1, 2) = -0.693 gives
         // -1.217, and exp of that is 0.296. This matches (1.5)^-3.
-        logDensity = (double)java.lang.Math.exp(logDensity);
+        logDensity = java.lang.Math.exp(logDensity);
         return logDensity;
     }
 
@@ -107,10 +107,10 @@ public class FDistribution : java.lang.Object, ProbabilityDistribution {
         // Skewness is finite only for df2 > 6. Smaller values throw instead of returning a
         // meaningless number.
         com.dortalix.jalrelor.misc.ExceptionUtils.throwIfNotNull(!(df2 > 6f) ? new java.lang.UnsupportedOperationException("only supported for df2 > 6") : null);
-        double result = (double)((2 * df1 + df2 - 2) * java.lang.Math.sqrt(8 * (df2 - 4)));
+        double result = (2 * df1 + df2 - 2) * java.lang.Math.sqrt(8 * (df2 - 4));
         // Example: df1 = 2, df2 = 10 gives (4 + 10 - 2) * sqrt(48) / (4 * sqrt(20)) = 83.14 /
         // 17.89, which is about 4.65.
-        result = (double)(result / ((df2 - 6) * java.lang.Math.sqrt(df1 * (df1 + df2 - 2))));
+        result = result / ((df2 - 6) * java.lang.Math.sqrt(df1 * (df1 + df2 - 2)));
         return result;
     }
 
@@ -126,10 +126,10 @@ public class FDistribution : java.lang.Object, ProbabilityDistribution {
     public virtual double variance() {
         // Variance is finite only for df2 > 4. It does not depend on df1 being above any bound.
         com.dortalix.jalrelor.misc.ExceptionUtils.throwIfNotNull(!(df2 > 4f) ? new java.lang.UnsupportedOperationException("only supported for df2 > 4") : null);
-        double result = (double)(2 * df2 * df2 * (df1 + df2 - 2));
+        double result = 2 * df2 * df2 * (df1 + df2 - 2);
         // Example: df1 = 2, df2 = 10 gives 2*100*10 / (2*8*8*6) = 2000 / 768, which is about
         // 2.604.
-        result = (double)(result / (df1 * (df2 - 2) * (df2 - 2) * (df2 - 4)));
+        result = result / (df1 * (df2 - 2) * (df2 - 2) * (df2 - 4));
         return result;
     }
 
@@ -145,7 +145,7 @@ public class FDistribution : java.lang.Object, ProbabilityDistribution {
     [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
     [IKVM.Attributes.LineNumberTableAttribute(new byte[] { (byte)159, (byte)148, (byte)239, (byte)160, (byte)121 })]
     public virtual double quantile(double u) { 
-        double beta = (double)betaRegularizedInverse.evaluate(u);
+        double beta = betaRegularizedInverse.evaluate(u);
         // Example: df1 = 2 and df2 = 4 with beta value 1/3 give (4/3) / (4/3) = 1, which is the
         // point used in the cdf example. A beta value of 1 makes the denominator 0, which in
         // double arithmetic yields infinity.
@@ -157,11 +157,11 @@ public class FDistribution : java.lang.Object, ProbabilityDistribution {
     public virtual double kurtosis() {
         // Kurtosis needs df2 > 8 because the divisor contains a (df2 - 8) factor.
         com.dortalix.jalrelor.misc.ExceptionUtils.throwIfNotNull(!(df2 > 8f) ? new java.lang.UnsupportedOperationException("only supported for df2 > 8") : null);
-        double partial = (double)(5 * df2 * df2 * df1 - 22 * df1 * df1 + 5 * df2 * df1 * df1 - 16);
-        double result = (double)(20 * df2 - 8 * df2 * df2 + df2 * df2 * df2 + 44 * df1 - 32 * df1 * df2 + partial);
+        double partial = 5 * df2 * df2 * df1 - 22 * df1 * df1 + 5 * df2 * df1 * df1 - 16;
+        double result = 20 * df2 - 8 * df2 * df2 + df2 * df2 * df2 + 44 * df1 - 32 * df1 * df2 + partial;
         // Dividing by the product over 12 is the same as multiplying the polynomial by 12 and
         // dividing by the product.
-        result = (double)(result / (df1 * (df2 - 6) * (df2 - 8) * (df1 + df2 - 2) / 12));
+        result = result / (df1 * (df2 - 6) * (df2 - 8) * (df1 + df2 - 2) / 12);
         return result;
     }
 

@@ -13,14 +13,14 @@ internal sealed class NaturalParameterMap : com.dortalix.jalrelor.analysis.funct
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 	[IKVM.Attributes.LineNumberTableAttribute(new byte[] { (byte)55, (byte)233, (byte)118, (byte)105, (byte)229, (byte)160, (byte)109, (byte)229, (byte)159, (byte)31, (byte)238, (byte)160, (byte)153 })]
 	public com.dortalix.jalrelor.algebra.linear.vector.doubles.Vector evaluate(com.dortalix.jalrelor.algebra.linear.vector.doubles.Vector theta) {
-		double mu = (double)theta.get(1);
-		double sigma = (double)theta.get(2);
+		double mu = theta.get(1);
+		double sigma = theta.get(2);
 		// Only sigma squared is used here, so the sign of sigma does not change the parameters.
-		double variance = (double)(sigma * sigma);
-		double eta1 = (double)(mu / variance);
+		double variance = sigma * sigma;
+		double eta1 = mu / variance;
 		// Example: mu = 1 and sigma = 2 give the parameters (0.25, -0.125). The second parameter
 		// is always negative for a finite, nonzero sigma.
-		double eta2 = (double)(-0.5 / variance);
+		double eta2 = -0.5 / variance;
 		com.dortalix.jalrelor.algebra.linear.vector.doubles.dense.DenseVector.czl();
 		return new com.dortalix.jalrelor.algebra.linear.vector.doubles.dense.DenseVector(new double[]{eta1, eta2});
 	}
@@ -29,7 +29,7 @@ internal sealed class NaturalParameterMap : com.dortalix.jalrelor.analysis.funct
 	[IKVM.Attributes.ModifiersAttribute((IKVM.Attributes.Modifiers)4161)]
 	[IKVM.Attributes.LineNumberTableAttribute(121)]
 	public override object evaluate(object theta) {
-		return evaluate((com.dortalix.jalrelor.algebra.linear.vector.doubles.Vector)((com.dortalix.jalrelor.algebra.linear.vector.doubles.Vector)theta));
+		return evaluate((com.dortalix.jalrelor.algebra.linear.vector.doubles.Vector)theta);
 	}
 }
 

@@ -16,16 +16,16 @@ internal sealed class NormalLogPartition : com.dortalix.jalrelor.analysis.functi
 	public java.lang.Double evaluate(com.dortalix.jalrelor.algebra.linear.vector.doubles.Vector theta) {
 		// theta is read at indices 1 and 2, so mu is the first entry and sigma the second, using
 		// the vector's 1-based indexing.
-		double mu = (double)theta.get(1);
-		double sigma = (double)theta.get(2);
+		double mu = theta.get(1);
+		double sigma = theta.get(2);
 		// This step divides by sigma twice. A sigma of 0 gives infinity or NaN, since no check is
 		// made here.
-		double quadratic = (double)(mu * mu / 2 / sigma / sigma);
+		double quadratic = mu * mu / 2 / sigma / sigma;
 		// The absolute value lets a negative sigma give the same log partition as its positive
 		// counterpart.
-		double logSigma = (double)java.lang.Math.log(java.lang.Math.abs(sigma));
+		double logSigma = java.lang.Math.log(java.lang.Math.abs(sigma));
 		// Example: mu = 1 and sigma = 2 give 1/8 + ln 2, which is about 0.818.
-		double value = (double)(quadratic + logSigma);
+		double value = quadratic + logSigma;
 		return java.lang.Double.valueOf(value);
 	}
 	
@@ -33,7 +33,7 @@ internal sealed class NormalLogPartition : com.dortalix.jalrelor.analysis.functi
 	[IKVM.Attributes.ModifiersAttribute((IKVM.Attributes.Modifiers)4161)]
 	[IKVM.Attributes.LineNumberTableAttribute(280)]
 	public override object evaluate(object theta) {
-		return evaluate((com.dortalix.jalrelor.algebra.linear.vector.doubles.Vector)((com.dortalix.jalrelor.algebra.linear.vector.doubles.Vector)theta));
+		return evaluate((com.dortalix.jalrelor.algebra.linear.vector.doubles.Vector)theta);
 	}
 }
 

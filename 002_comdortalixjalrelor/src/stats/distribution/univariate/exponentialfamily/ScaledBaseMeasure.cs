@@ -15,7 +15,7 @@ internal sealed class ScaledBaseMeasure : com.dortalix.jalrelor.analysis.functio
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 	[IKVM.Attributes.LineNumberTableAttribute(173)]
 	internal ScaledBaseMeasure(double sigmaSquared) {
-		this.sigmaSquared = (double)(double)sigmaSquared;
+		this.sigmaSquared = sigmaSquared;
 	}
 	
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -24,8 +24,8 @@ internal sealed class ScaledBaseMeasure : com.dortalix.jalrelor.analysis.functio
 		// This is the zero-mean normal density with variance sigmaSquared, which carries the
 		// exp(-x^2/(2 sigma^2)) factor and the normalizer. Example: with sigmaSquared = 1 and x =
 		// 0 it returns 1/sqrt(2*pi), about 0.399.
-		double density = (double)java.lang.Math.exp(-(double)x * (double)x / 2 / sigmaSquared);
-		density = (double)(density / java.lang.Math.sqrt(6.283185307179586 * sigmaSquared));
+		double density = java.lang.Math.exp(-x * x / 2 / sigmaSquared);
+		density = density / java.lang.Math.sqrt(6.283185307179586 * sigmaSquared);
 		return density;
 	}
 

@@ -10,16 +10,16 @@ internal sealed class ScaledLogPartition : com.dortalix.jalrelor.analysis.functi
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 	[IKVM.Attributes.LineNumberTableAttribute(136)]
 	internal ScaledLogPartition(int dimension, double sigma) : base(dimension) {
-		this.sigma = (double)(double)sigma;
+		this.sigma = sigma;
 	}
 	
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 	[IKVM.Attributes.LineNumberTableAttribute(new byte[] { (byte)160, (byte)126, (byte)233, (byte)159, (byte)79, (byte)253, (byte)160, (byte)212 })]
 	public java.lang.Double evaluate(com.dortalix.jalrelor.algebra.linear.vector.doubles.Vector theta) {
-		double mu = (double)theta.get(1);
+		double mu = theta.get(1);
 		// The ln(sigma) term found in the two-parameter form is absent because it sits in the base
 		// measure's normalizer. Example: mu = 1 and sigma = 2 give 0.125.
-		double value = (double)(mu * mu / 2 / sigma / sigma);
+		double value = mu * mu / 2 / sigma / sigma;
 		return java.lang.Double.valueOf(value);
 	}
 	
@@ -27,7 +27,7 @@ internal sealed class ScaledLogPartition : com.dortalix.jalrelor.analysis.functi
 	[IKVM.Attributes.ModifiersAttribute((IKVM.Attributes.Modifiers)4161)]
 	[IKVM.Attributes.LineNumberTableAttribute(136)]
 	public override object evaluate(object theta) {
-		return evaluate((com.dortalix.jalrelor.algebra.linear.vector.doubles.Vector)((com.dortalix.jalrelor.algebra.linear.vector.doubles.Vector)theta));
+		return evaluate((com.dortalix.jalrelor.algebra.linear.vector.doubles.Vector)theta);
 	}
 }
 

@@ -10,15 +10,15 @@ internal sealed class ScaledNaturalParameterMap : com.dortalix.jalrelor.analysis
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 	[IKVM.Attributes.LineNumberTableAttribute(160)]
 	internal ScaledNaturalParameterMap(int dimensionOfDomain, int dimensionOfRange, double sigma) : base(dimensionOfDomain, dimensionOfRange) {
-		this.sigma = (double)(double)sigma;
+		this.sigma = sigma;
 	}
 	
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 	[IKVM.Attributes.LineNumberTableAttribute(new byte[] { (byte)160, (byte)83, (byte)233, (byte)159, (byte)132, (byte)234, (byte)125 })]
 	public com.dortalix.jalrelor.algebra.linear.vector.doubles.Vector evaluate(com.dortalix.jalrelor.algebra.linear.vector.doubles.Vector theta) {
-		double mu = (double)theta.get(1);
+		double mu = theta.get(1);
 		// Example: mu = 3 and sigma = 2 give 1.5.
-		double eta = (double)(mu / sigma);
+		double eta = mu / sigma;
 		com.dortalix.jalrelor.algebra.linear.vector.doubles.dense.DenseVector.czl();
 		return new com.dortalix.jalrelor.algebra.linear.vector.doubles.dense.DenseVector(new double[]{eta});
 	}
@@ -27,7 +27,7 @@ internal sealed class ScaledNaturalParameterMap : com.dortalix.jalrelor.analysis
 	[IKVM.Attributes.ModifiersAttribute((IKVM.Attributes.Modifiers)4161)]
 	[IKVM.Attributes.LineNumberTableAttribute(160)]
 	public override object evaluate(object theta) {
-		return evaluate((com.dortalix.jalrelor.algebra.linear.vector.doubles.Vector)((com.dortalix.jalrelor.algebra.linear.vector.doubles.Vector)theta));
+		return evaluate((com.dortalix.jalrelor.algebra.linear.vector.doubles.Vector)theta);
 	}
 }
 

@@ -10,7 +10,7 @@ internal sealed class ScaledSufficientStatistic : com.dortalix.jalrelor.analysis
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 	[IKVM.Attributes.LineNumberTableAttribute(188)]
 	internal ScaledSufficientStatistic(int dimension, double sigma) : base(dimension) {
-		this.sigma = (double)(double)sigma;
+		this.sigma = sigma;
 	}
 	
 	[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
@@ -18,7 +18,7 @@ internal sealed class ScaledSufficientStatistic : com.dortalix.jalrelor.analysis
 	public override com.dortalix.jalrelor.algebra.linear.vector.doubles.Vector evaluate(double x) {
 		// Dividing by sigma here and in the natural parameter gives a product of
 		// (mu/sigma)*(x/sigma) = mu*x/sigma^2, which is the cross term of the normal exponent.
-		double scaled = (double)((double)x / sigma);
+		double scaled = x / sigma;
 		com.dortalix.jalrelor.algebra.linear.vector.doubles.dense.DenseVector.czl();
 		return new com.dortalix.jalrelor.algebra.linear.vector.doubles.dense.DenseVector(new double[]{scaled});
 	}

@@ -16,7 +16,7 @@ internal sealed class SufficientStatistic : com.dortalix.jalrelor.analysis.funct
 		com.dortalix.jalrelor.algebra.linear.vector.doubles.dense.DenseVector.czl();
 		// The result is (x, x^2), which pairs with the natural parameters (mu/sigma^2, -1/(2
 		// sigma^2)), so their dot product gives mu*x/sigma^2 - x^2/(2 sigma^2).
-		return new com.dortalix.jalrelor.algebra.linear.vector.doubles.dense.DenseVector(new double[]{(double)x, (double)((double)x * (double)x)});
+		return new com.dortalix.jalrelor.algebra.linear.vector.doubles.dense.DenseVector(new double[]{x, x * x});
 	}
 }
 
