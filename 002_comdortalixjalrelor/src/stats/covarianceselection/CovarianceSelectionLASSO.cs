@@ -108,8 +108,7 @@ namespace com.dortalix.jalrelor.stats.covarianceselection
 		{
 			// Keeps every index except removeIndex, giving a vector of length size-1 aligned with
 			// the rows of the j-th minor.
-			Vector retVector = VectorFactory.subVector(vector, DoubleUtils.select(DoubleUtils.seq(1, vector.size()), new ColumnExcludingPredicate(this, removeIndex)));
-			return retVector;
+			return VectorFactory.subVector(vector, DoubleUtils.select(DoubleUtils.seq(1, vector.size()), new ColumnExcludingPredicate(this, removeIndex)));
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]

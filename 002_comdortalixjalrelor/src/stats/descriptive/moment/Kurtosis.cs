@@ -63,8 +63,7 @@ namespace com.dortalix.jalrelor.stats.descriptive.moment
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public virtual double variance()
 		{
-			double num = this.moments.centralMoment(2) * ((double)this.N() / (double)(this.N() - 1L));
-			return num;
+			return this.moments.centralMoment(2) * ((double)this.N() / (double)(this.N() - 1L));
 		}
 
 		[LineNumberTable((ushort)250)]

@@ -83,8 +83,7 @@ namespace com.dortalix.jalrelor.stats.test.distribution
                 logit = (minLogit + (tm - maxCriticalValue) * (beta.get(1) + 2.0 * beta.get(2) * maxCriticalValue));
             else if (tm < minCriticalValue)
                 logit = (maxLogit + (tm - minCriticalValue) * (beta.get(1) + 2.0 * beta.get(2) * minCriticalValue));
-            double probability = Math.exp(logit) / (1.0 + Math.exp(logit));
-            return probability;
+            return Math.exp(logit) / (1.0 + Math.exp(logit));
         }
     }
 }

@@ -41,8 +41,7 @@ namespace com.dortalix.jalrelor.stats.evt.evd.bivariate
 			double nu21 = -Math.log(y);
 			double o1 = 1 / dependenceParameter;
 			double taolambda1 = Math.pow(asymmetry1 * nu12, -dependenceParameter) + Math.pow(asymmetry2 * nu21, -dependenceParameter);
-			double density1 = Math.exp(Math.pow(taolambda1, -o1)) * (double)x * (1 - Math.pow(asymmetry2, -dependenceParameter) * Math.pow(nu21, -dependenceParameter - 1) * Math.pow(taolambda1, -o1 - 1));
-			return density1;
+			return Math.exp(Math.pow(taolambda1, -o1)) * x * (1 - Math.pow(asymmetry2, -dependenceParameter) * Math.pow(nu21, -dependenceParameter - 1) * Math.pow(taolambda1, -o1 - 1));
 		}
 
 		public BivariateEVDAsymmetricNegativeLogistic(double dependence, double asymmetry1, double asymmetry2) : this(dependence, asymmetry1, asymmetry2, new GeneralizedEVD())

@@ -250,9 +250,7 @@ namespace com.dortalix.jalrelor.stats.evt.evd.bivariate
 
 		// Derivative of the joint cdf with respect to the second margin divided by the density of
 		// that margin, i.e. P(U1 <= a | U2 = b).
-		double ln = Math.Exp(exponent) * (1.0 / b) * (1 - Math.Pow(1 - e, 1 + beta));
-
-		return ln;
+		return Math.Exp(exponent) * (1.0 / b) * (1 - Math.Pow(1 - e, 1 + beta));
 	  }
 
 	  private double marginalEquationA(double a, double b)

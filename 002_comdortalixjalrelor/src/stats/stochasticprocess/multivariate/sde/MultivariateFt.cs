@@ -30,8 +30,7 @@ namespace com.dortalix.jalrelor.stats.stochasticprocess.multivariate.sde {
         }
     
         public virtual global::com.dortalix.jalrelor.stats.stochasticprocess.multivariate.sde.MultivariateFt deepCopy() {
-            var copy = new MultivariateFt(this);
-            return copy;
+            return new MultivariateFt(this);
         }
     
         /// <summary>

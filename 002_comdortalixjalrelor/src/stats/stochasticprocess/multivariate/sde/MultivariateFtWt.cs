@@ -35,8 +35,7 @@ namespace com.dortalix.jalrelor.stats.stochasticprocess.multivariate.sde {
         }
     
         public new virtual global::com.dortalix.jalrelor.stats.stochasticprocess.multivariate.sde.MultivariateFtWt deepCopy() {
-            var copy = new MultivariateFtWt(this);
-            return copy;
+            return new MultivariateFtWt(this);
         }
     
         /// <summary>

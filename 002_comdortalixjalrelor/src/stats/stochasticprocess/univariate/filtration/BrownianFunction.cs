@@ -10,8 +10,7 @@ namespace com.dortalix.jalrelor.stats.stochasticprocess.univariate.filtration {
         /// Returns the path value itself at index i, not its increment.
         /// </summary>
         public override double evaluate(int i) {
-            var num = getFt().ValueAt(i);
-            return num;
+            return getFt().ValueAt(i);
         }
     
         static BrownianFunction() {

@@ -125,8 +125,7 @@ namespace com.dortalix.jalrelor.stats.test.distribution.kolmogorov
             }
             // Applies the scaling collected above. The exponent may be negative here, so the final
             // power can underflow to zero for very small probabilities.
-            double probability = result * Math.Pow(pow.@base(), (double)exponent);
-            return probability;
+            return result * Math.Pow(pow.@base(), (double)exponent);
         }
 
         static KolmogorovDistribution()
