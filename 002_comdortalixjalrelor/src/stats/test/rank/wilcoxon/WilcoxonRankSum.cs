@@ -10,7 +10,7 @@ namespace com.dortalix.jalrelor.stats.test.rank.wilcoxon
     {
         [LineNumberTable(new byte[] { 160, 129, 246, 159, 50 }), MethodImpl(MethodImplOptions.NoInlining)]
         public WilcoxonRankSum(double[] sample1, double[] sample2, double mu)
-            : this(sample1, sample2, (double)mu, (bool)(sample1.Length + sample2.Length < 50), false)
+            : this(sample1, sample2, mu, sample1.Length + sample2.Length < 50, false)
         {
         }
 
@@ -57,7 +57,7 @@ namespace com.dortalix.jalrelor.stats.test.rank.wilcoxon
                 double z = (u - this.mean) / this.stdev;
                 p = HypothesisTest.oneSidedPvalue(this.normal, z);
             }
-            return (double)p;
+            return p;
         }
         
         [LineNumberTable(new byte[] { 127, 239, 100 }), MethodImpl(MethodImplOptions.NoInlining)]
@@ -97,7 +97,7 @@ namespace com.dortalix.jalrelor.stats.test.rank.wilcoxon
             {
                 p = 2.0 * global::java.lang.Math.min(this.leftOneSidedPvalue(), this.rightOneSidedPvalue());
             }
-            return (double)p;
+            return p;
         }
 
         // Fields

@@ -10,34 +10,28 @@ namespace com.dortalix.jalrelor.stats.test.rank.wilcoxon
     {
         [LineNumberTable(new byte[] { 160, 81, 242, 123 }), MethodImpl(MethodImplOptions.NoInlining)]
         public WilcoxonSignedRank(double[] sample, int mu)
-            : this(sample, (double[])null, (double)mu, (bool)(sample.Length < 50))
+            : this(sample, (double[])null, (double)mu, sample.Length < 50)
         {
         }
         
         [LineNumberTable(new byte[] { 160, 132, 232, 159, 154, 245, 89, 243, 109 }), MethodImpl(MethodImplOptions.NoInlining)]
         public virtual double rightOneSidedPvalue()
         {
-            double p;
             if (this.exact)
             {
-                p = (double)this.exactDistribution.rightOneSidedPvalue((double)this.statistic);
-                return (double)p;
+                return this.exactDistribution.rightOneSidedPvalue(this.statistic);
             }
-            p = (double)HypothesisTest.oneSidedPvalue(this.normal, this.z);
-            return (double)p;
+            return HypothesisTest.oneSidedPvalue(this.normal, this.z);
         }
         
         [LineNumberTable(new byte[] { 160, 125, 232, 159, 165, 245, 98, 238, 54 }), MethodImpl(MethodImplOptions.NoInlining)]
         public virtual double leftOneSidedPvalue()
         {
-            double p;
             if (this.exact)
             {
-                p = (double)this.exactDistribution.cdf((double)this.statistic);
-                return (double)p;
+                return this.exactDistribution.cdf(this.statistic);
             }
-            p = (double)(1.0 - this.rightOneSidedPvalue());
-            return (double)p;
+            return 1.0 - this.rightOneSidedPvalue();
         }
         
         public override string getNullHypothesis()
@@ -47,7 +41,7 @@ namespace com.dortalix.jalrelor.stats.test.rank.wilcoxon
         
         [LineNumberTable(new byte[] { 160, 145, 248, 10 }), MethodImpl(MethodImplOptions.NoInlining)]
         public WilcoxonSignedRank(double[] sample1, double[] sample2)
-            : this(sample1, sample2, (double)0L, (bool)(sample1.Length + sample2.Length < 50))
+            : this(sample1, sample2, (double)0L, sample1.Length + sample2.Length < 50)
         {
         }
         
@@ -64,20 +58,17 @@ namespace com.dortalix.jalrelor.stats.test.rank.wilcoxon
         
         public override double statistics()
         {
-            return (double)this.statistic;
+            return this.statistic;
         }
         
         [LineNumberTable(new byte[] { 160, 108, 232, 159, 159, 245, 159, 182, 253, 115 }), MethodImpl(MethodImplOptions.NoInlining)]
         public override double pValue()
         {
-            double p;
             if (this.exact)
             {
-                p = (double)this.exactDistribution.pValue((double)this.statistic);
-                return (double)p;
+                return this.exactDistribution.pValue(this.statistic);
             }
-            p = (double)(2.0 * global::java.lang.Math.min(this.rightOneSidedPvalue(), this.leftOneSidedPvalue()));
-            return (double)p;
+            return 2.0 * global::java.lang.Math.min(this.rightOneSidedPvalue(), this.leftOneSidedPvalue());
         }
 
         // Fields

@@ -133,11 +133,10 @@ namespace com.dortalix.jalrelor.stats.test.rank.wilcoxon
         [LineNumberTable(new byte[] { 160, 95, 234, 24, 234, 48, 243, 125 }), MethodImpl(MethodImplOptions.NoInlining)]
         public virtual double pValue(double x)
         {
-            double left = (double)this.cdf((double)x);
-            double right = (double)this.rightOneSidedPvalue((double)x);
+            double left = this.cdf(x);
+            double right = this.rightOneSidedPvalue(x);
             // Both tails hold the observed point, so twice the smaller can pass 1.
-            double p = (double)global::java.lang.Math.min(1.0, 2.0 * global::java.lang.Math.min((double)right, (double)left));
-            return (double)p;
+            return global::java.lang.Math.min(1.0, 2.0 * global::java.lang.Math.min(right, left));
         }
         
         [LineNumberTable(251)]
