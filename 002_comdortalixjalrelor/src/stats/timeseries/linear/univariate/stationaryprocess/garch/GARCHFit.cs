@@ -70,18 +70,15 @@ namespace com.dortalix.jalrelor.stats.timeseries.linear.univariate.stationarypro
 			denseVector.set(1, sampleVariance * (0.8 - 0.05 * (double)(q + p)));
 			// Numerical mode passes only the objective, so the solver differentiates it itself.
 			// Any other value also passes the analytical gradient.
-			global::com.dortalix.jalrelor.optimization.problem.C2OptimProblemImpl c2OptimProblemImpl = (grad == com.dortalix.jalrelor.stats.timeseries.linear.univariate.stationaryprocess.garch.GARCHFit.GRADIENT.NumericalGradientMode ? (new global::com.dortalix.jalrelor.optimization.problem.C2OptimProblemImpl((global::com.dortalix.jalrelor.analysis.function.rn2r1.RealScalarFunction)obj)) : new global::com.dortalix.jalrelor.optimization.problem.C2OptimProblemImpl((global::com.dortalix.jalrelor.analysis.function.rn2r1.RealScalarFunction)obj, grad2));
-			global::com.dortalix.jalrelor.optimization.problem.C2OptimProblemImpl optProblem = c2OptimProblemImpl;
+			global::com.dortalix.jalrelor.optimization.problem.C2OptimProblemImpl optProblem = (grad == com.dortalix.jalrelor.stats.timeseries.linear.univariate.stationaryprocess.garch.GARCHFit.GRADIENT.NumericalGradientMode ? (new global::com.dortalix.jalrelor.optimization.problem.C2OptimProblemImpl((global::com.dortalix.jalrelor.analysis.function.rn2r1.RealScalarFunction)obj)) : new global::com.dortalix.jalrelor.optimization.problem.C2OptimProblemImpl((global::com.dortalix.jalrelor.analysis.function.rn2r1.RealScalarFunction)obj, grad2));
 			global::com.dortalix.jalrelor.optimization.multivariate.unconstrained.NelderMeadMinimizer nelderMeadMinimizer = new global::com.dortalix.jalrelor.optimization.multivariate.unconstrained.NelderMeadMinimizer(epsilon, maxIterations);
-			global::com.dortalix.jalrelor.optimization.multivariate.unconstrained.NelderMeadMinimizer nelderMeadMinimizer2 = nelderMeadMinimizer;
-			global::com.dortalix.jalrelor.optimization.multivariate.unconstrained.NelderMeadMinimizer.Solution minimum = nelderMeadMinimizer2.solve(optProblem);
+			global::com.dortalix.jalrelor.optimization.multivariate.unconstrained.NelderMeadMinimizer.Solution minimum = nelderMeadMinimizer.solve(optProblem);
 			// The simplex search needs no gradient. Its result is where the quasi-Newton stage
 			// starts, and the fallback answer if that stage fails.
 			global::com.dortalix.jalrelor.algebra.linear.vector.doubles.Vector vector = minimum.search(new global::com.dortalix.jalrelor.algebra.linear.vector.doubles.Vector[1] { denseVector });
 			try {
 				global::com.dortalix.jalrelor.optimization.multivariate.unconstrained.quasinewton.BFGSMinimizer bFGSMinimizer = new global::com.dortalix.jalrelor.optimization.multivariate.unconstrained.quasinewton.BFGSMinimizer(false, epsilon, maxIterations);
-				global::com.dortalix.jalrelor.optimization.multivariate.unconstrained.quasinewton.BFGSMinimizer bFGSMinimizer2 = bFGSMinimizer;
-				global::com.dortalix.jalrelor.optimization.problem.IterativeMinimizer iterativeMinimizer2 = bFGSMinimizer2.solve(optProblem);
+				global::com.dortalix.jalrelor.optimization.problem.IterativeMinimizer iterativeMinimizer2 = bFGSMinimizer.solve(optProblem);
 				iterativeMinimizer2.setInitials(vector);
 				// Quasi-Newton iterates are accepted one at a time. The loop stops at the first
 				// one that yields no valid model, so the kept vector is always the last accepted

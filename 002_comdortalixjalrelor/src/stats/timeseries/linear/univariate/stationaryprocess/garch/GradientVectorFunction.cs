@@ -43,10 +43,8 @@ namespace com.dortalix.jalrelor.stats.timeseries.linear.univariate.stationarypro
 			// The first max(p, q) derivative vectors are 1 at index 1 and 0 elsewhere. They seed
 			// the recursion and are never scored.
 			for (int i = 0; i < maxPQ; i++) {
-				com.dortalix.jalrelor.algebra.linear.vector.doubles.Vector[] array2 = d_et2;
-				int array3 = i;
 				com.dortalix.jalrelor.algebra.linear.vector.doubles.dense.DenseVector.czl();
-				array2[array3] = new com.dortalix.jalrelor.algebra.linear.vector.doubles.dense.DenseVector(GARCHFit.GetParameterCount(owner), 0.0);
+				d_et2[i] = new com.dortalix.jalrelor.algebra.linear.vector.doubles.dense.DenseVector(GARCHFit.GetParameterCount(owner), 0.0);
 				d_et2[i].set(1, 1.0);
 			}
 			double[] sigma2 = new double[Data.Length];
@@ -64,12 +62,10 @@ namespace com.dortalix.jalrelor.stats.timeseries.linear.univariate.stationarypro
 				double[] asigma = java.util.Arrays.copyOfRange(sigma2, l - GarchOrder, l);
 				com.dortalix.jalrelor.number.DoubleUtils.reverse(asigma);
 				sigma2[l] = garchModel.sigma2(aa_et2, asigma);
-				com.dortalix.jalrelor.algebra.linear.vector.doubles.Vector[] array4 = d_et2;
-				int array5 = l;
 				com.dortalix.jalrelor.algebra.linear.vector.doubles.dense.DenseVector.czl();
 				// The direct derivative of sigma2 at l is [1, lagged e^2, lagged sigma2], in the
 				// same order as the parameter layout.
-				array4[array5] = new com.dortalix.jalrelor.algebra.linear.vector.doubles.dense.DenseVector(com.dortalix.jalrelor.number.DoubleUtils.concat(new double[][] { (new double[]
+				d_et2[l] = new com.dortalix.jalrelor.algebra.linear.vector.doubles.dense.DenseVector(com.dortalix.jalrelor.number.DoubleUtils.concat(new double[][] { (new double[]
 				{
 					1.0
 				}), aa_et2, asigma }));
@@ -83,18 +79,13 @@ namespace com.dortalix.jalrelor.stats.timeseries.linear.univariate.stationarypro
 				// - 1).
 				com.dortalix.jalrelor.algebra.linear.vector.doubles.Vector d_sigma2 = d_et2[l].scaled(0.5 / sigma2[l]);
 				d_sigma2 = d_sigma2.scaled(Data[l] / sigma2[l] - 1.0);
-				com.dortalix.jalrelor.algebra.linear.vector.doubles.Vector vector = d_sigma2;
-				com.dortalix.jalrelor.algebra.linear.vector.doubles.Vector vector2 = (com.dortalix.jalrelor.algebra.linear.vector.doubles.Vector)obj;
-				obj = vector2.add(vector);
+				obj = ((com.dortalix.jalrelor.algebra.linear.vector.doubles.Vector)obj).add(d_sigma2);
 			}
-			object obj2 = obj;
 			// Averages over the scored observations only, negated: the minimizer's objective is
 			// the negated likelihood. This divides by zero when the series is no longer than
 			// max(p, q).
 			double num = -1.0 / (double)(Data.Length - maxPQ);
-			com.dortalix.jalrelor.algebra.linear.vector.doubles.Vector vector3 = (com.dortalix.jalrelor.algebra.linear.vector.doubles.Vector)obj2;
-			com.dortalix.jalrelor.algebra.linear.vector.doubles.Vector vector4 = vector3.scaled(num);
-			return vector4;
+			return ((com.dortalix.jalrelor.algebra.linear.vector.doubles.Vector)obj).scaled(num);
 		}
 
 		[global::IKVM.Attributes.LineNumberTable(43)]
