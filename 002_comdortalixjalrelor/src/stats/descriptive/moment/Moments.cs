@@ -32,9 +32,9 @@ namespace com.dortalix.jalrelor.stats.descriptive.moment
 			double[] array = data;
 			for (int i = 0; i < array.Length; i++)
 			{
-				double num2 = (double)array[i];
+				double num2 = array[i];
 				double num3 = num2 - mean;
-				num += (double)((power == 1) ? num3 : Math.Pow(num3, power));
+				num += (power == 1) ? num3 : Math.Pow(num3, power);
 			}
 			return num;
 		}
@@ -77,7 +77,7 @@ namespace com.dortalix.jalrelor.stats.descriptive.moment
 			{
 				Integer.valueOf(this.order)
 			});
-			return (double)this.sums[k - 1] / this.count;
+			return this.sums[k - 1] / this.count;
 		}
 
 		[LineNumberTable(new byte[]
@@ -98,11 +98,11 @@ namespace com.dortalix.jalrelor.stats.descriptive.moment
 			if (this.count == 0L)
 			{
 				this.count = (long)data.Length;
-				this.sums[0] = (double)Moments.sumsOfPowersOfDifferences(1, 0.0, data);
-				double num = (double)this.sums[0] / this.count;
+				this.sums[0] = Moments.sumsOfPowersOfDifferences(1, 0.0, data);
+				double num = this.sums[0] / this.count;
 				for (int i = 2; i <= this.order; i++)
 				{
-					this.sums[i - 1] = (double)Moments.sumsOfPowersOfDifferences(i, num, data);
+					this.sums[i - 1] = Moments.sumsOfPowersOfDifferences(i, num, data);
 				}
 			}
 			// An empty batch leaves data already held as it is.
@@ -111,7 +111,7 @@ namespace com.dortalix.jalrelor.stats.descriptive.moment
 				Moments moments = new Moments(this);
 				Moments moments2 = new Moments(this.order, data);
 				long num2 = moments.count + moments2.count;
-				double num3 = (double)moments2.sums[0] / moments2.count - moments.sums[0] / moments.count;
+				double num3 = moments2.sums[0] / moments2.count - moments.sums[0] / moments.count;
 				this.sums[0] = moments.sums[0] + moments2.sums[0];
 				for (int j = 2; j <= this.order; j++)
 				{

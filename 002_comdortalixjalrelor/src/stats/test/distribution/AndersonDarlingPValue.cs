@@ -46,7 +46,7 @@ namespace com.dortalix.jalrelor.stats.test.distribution
                     denseMatrix.set(index1 + 1, 1, x);
                     denseMatrix.set(index1 + 1, 2, x * x);
                 }
-                LMProblem lmProblem = new LMProblem((Vector)denseVector, (Matrix)denseMatrix);
+                LMProblem lmProblem = new LMProblem(denseVector, denseMatrix);
                 ImmutableVector betaHat = new OLSRegression(lmProblem).beta().betaHat();
                 double y = 1.0 / Math.sqrt((double)m);
                 criticalValues[index] = betaHat.get(1) * y + betaHat.get(2) * y * y + betaHat.get(3);
@@ -63,7 +63,7 @@ namespace com.dortalix.jalrelor.stats.test.distribution
                 denseMatrix1.set(index + 1, 1, criticalValues[index]);
                 denseMatrix1.set(index + 1, 2, criticalValues[index] * criticalValues[index]);
             }
-            LMProblem lmProblem1 = new LMProblem((Vector)denseVector1, (Matrix)denseMatrix1);
+            LMProblem lmProblem1 = new LMProblem(denseVector1, denseMatrix1);
             beta = new OLSRegression(lmProblem1).beta().betaHat();
             maxCriticalValue = DoubleArrayMath.max(criticalValues);
             minCriticalValue = DoubleArrayMath.min(criticalValues);

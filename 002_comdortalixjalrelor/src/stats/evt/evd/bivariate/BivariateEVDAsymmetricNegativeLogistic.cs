@@ -73,7 +73,7 @@ namespace com.dortalix.jalrelor.stats.evt.evd.bivariate
 		public virtual double spectralDensity(double x)
 		{
 			ArgumentAssertion.assertRange(Double.valueOf(x), Double.valueOf(0.0), Double.valueOf(1.0), "x");
-			return (1 + dependenceParameter) * Math.pow(asymmetry1 * asymmetry2, -dependenceParameter) * Math.pow((double)x * (1 - (double)x), dependenceParameter - 1) * Math.pow(Math.pow((double)x / asymmetry1, dependenceParameter) + Math.pow((1 - (double)x) / asymmetry2, dependenceParameter), -1 / dependenceParameter - 2);
+			return (1 + dependenceParameter) * Math.pow(asymmetry1 * asymmetry2, -dependenceParameter) * Math.pow(x * (1 - x), dependenceParameter - 1) * Math.pow(Math.pow(x / asymmetry1, dependenceParameter) + Math.pow((1 - x) / asymmetry2, dependenceParameter), -1 / dependenceParameter - 2);
 		}
 
 		public virtual double cdf(double x1, double x2)
@@ -182,7 +182,7 @@ namespace com.dortalix.jalrelor.stats.evt.evd.bivariate
 		public virtual double dependence(double x)
 		{
 			ArgumentAssertion.assertRange(Double.valueOf(x), Double.valueOf(0.0), Double.valueOf(1.0), "x");
-			return 1 - Math.pow(Math.pow(asymmetry1 * (double)x, -dependenceParameter) + Math.pow(asymmetry2 * (1 - (double)x), -dependenceParameter), -1 / dependenceParameter);
+			return 1 - Math.pow(Math.pow(asymmetry1 * x, -dependenceParameter) + Math.pow(asymmetry2 * (1 - x), -dependenceParameter), -1 / dependenceParameter);
 		}
 	}
 }

@@ -196,7 +196,7 @@ namespace com.dortalix.jalrelor.stats.test.distribution.kolmogorov
         public static double asymptoticCDF(double x)
         {
             Summation summation = new Summation(new KolmogorovTerm(x), 1.0E-15);
-            double sum = (double)summation.sumToInfinity(1);
+            double sum = summation.sumToInfinity(1);
             sum *= Constants.cks / x;
             return sum;
         }

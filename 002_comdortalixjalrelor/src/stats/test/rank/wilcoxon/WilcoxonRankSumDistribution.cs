@@ -80,7 +80,7 @@ namespace com.dortalix.jalrelor.stats.test.rank.wilcoxon
                     sum += this.pmf[this.M][this.N][k];
                     ++k;
                 }
-                if (sum > (double) u)
+                if (sum > u)
                     break;
                 ++q;
             }

@@ -97,7 +97,7 @@ public class NonlinearFit
 		// confint < epsilon so that downs stays positive; selectIndices enforces that.
 		double[] weights = DoubleArrayMath.pow(ops.minus(DoubleArrayMath.log(ups), DoubleArrayMath.log(downs)), -2);
 
-		double sum = (double)DoubleArrayMath.sum(weights);
+		double sum = DoubleArrayMath.sum(weights);
 		// Normalizes the weights so they sum to 1, which means the RSS does not depend on the
 		// scale of the weights. The weights cannot sum to zero, because every raw weight is
 		// positive.
