@@ -33,8 +33,7 @@ namespace com.dortalix.jalrelor.stats.test.distribution.kolmogorov
         [Obsolete]
         public virtual double density(double x)
         {
-            string message = "Not supported yet.";
-            throw new java.lang.UnsupportedOperationException(message);
+            throw new java.lang.UnsupportedOperationException("Not supported yet.");
         }
 
         public virtual double cdf(double d)
@@ -136,57 +135,49 @@ namespace com.dortalix.jalrelor.stats.test.distribution.kolmogorov
         [Obsolete]
         public virtual double median()
         {
-            string message = "Not supported yet.";
-            throw new java.lang.UnsupportedOperationException(message);
+            throw new java.lang.UnsupportedOperationException("Not supported yet.");
         }
 
         [Obsolete]
         public virtual double kurtosis()
         {
-            string message = "Not supported yet.";
-            throw new java.lang.UnsupportedOperationException(message);
+            throw new java.lang.UnsupportedOperationException("Not supported yet.");
         }
 
         [Obsolete]
         public virtual double entropy()
         {
-            string message = "Not supported yet.";
-            throw new java.lang.UnsupportedOperationException(message);
+            throw new java.lang.UnsupportedOperationException("Not supported yet.");
         }
 
         [Obsolete]
         public virtual double variance()
         {
-            string message = "Not supported yet.";
-            throw new java.lang.UnsupportedOperationException(message);
+            throw new java.lang.UnsupportedOperationException("Not supported yet.");
         }
 
         [Obsolete]
         public virtual double mean()
         {
-            string message = "Not supported yet.";
-            throw new java.lang.UnsupportedOperationException(message);
+            throw new java.lang.UnsupportedOperationException("Not supported yet.");
         }
 
         [Obsolete]
         public virtual double moment(double x)
         {
-            string message = "Not supported yet.";
-            throw new java.lang.UnsupportedOperationException(message);
+            throw new java.lang.UnsupportedOperationException("Not supported yet.");
         }
 
         [Obsolete]
         public virtual double quantile(double u)
         {
-            string message = "Not supported yet.";
-            throw new java.lang.UnsupportedOperationException(message);
+            throw new java.lang.UnsupportedOperationException("Not supported yet.");
         }
 
         [Obsolete]
         public virtual double skew()
         {
-            string message = "Not supported yet.";
-            throw new java.lang.UnsupportedOperationException(message);
+            throw new java.lang.UnsupportedOperationException("Not supported yet.");
         }
 
         /// <summary>

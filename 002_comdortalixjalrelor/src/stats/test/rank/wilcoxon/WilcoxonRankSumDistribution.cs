@@ -171,24 +171,21 @@ namespace com.dortalix.jalrelor.stats.test.rank.wilcoxon
         [DeprecatedAttribute, MethodImpl(MethodImplOptions.NoInlining), LineNumberTable(91)]
         public virtual double moment(double x)
         {
-            string str = "Not supported yet.";
-            throw new UnsupportedOperationException(str);
+            throw new UnsupportedOperationException("Not supported yet.");
         }
         
         [Obsolete]
         [DeprecatedAttribute, MethodImpl(MethodImplOptions.NoInlining), LineNumberTable(184)]
         public virtual double skew()
         {
-            string str = "Not supported yet.";
-            throw new UnsupportedOperationException(str);
+            throw new UnsupportedOperationException("Not supported yet.");
         }
         
         [Obsolete]
         [DeprecatedAttribute, MethodImpl(MethodImplOptions.NoInlining), LineNumberTable(221)]
         public virtual double kurtosis()
         {
-            string str = "Not supported yet.";
-            throw new UnsupportedOperationException(str);
+            throw new UnsupportedOperationException("Not supported yet.");
         }
         
         public virtual double variance()
@@ -200,16 +197,14 @@ namespace com.dortalix.jalrelor.stats.test.rank.wilcoxon
         [DeprecatedAttribute, MethodImpl(MethodImplOptions.NoInlining), LineNumberTable(57)]
         public virtual double median()
         {
-            string str = "Not supported yet.";
-            throw new UnsupportedOperationException(str);
+            throw new UnsupportedOperationException("Not supported yet.");
         }
 
         [Obsolete]
         [DeprecatedAttribute, MethodImpl(MethodImplOptions.NoInlining), LineNumberTable(145)]
         public virtual double entropy()
         {
-            string str = "Not supported yet.";
-            throw new UnsupportedOperationException(str);
+            throw new UnsupportedOperationException("Not supported yet.");
         }
 
         [LineNumberTable(50)]

@@ -61,8 +61,7 @@ namespace com.dortalix.jalrelor.stats.test.rank.wilcoxon
         [DeprecatedAttribute, MethodImpl(MethodImplOptions.NoInlining), LineNumberTable(283)]
         public virtual double median()
         {
-            string message = "Not supported yet.";
-            throw new UnsupportedOperationException(message);
+            throw new UnsupportedOperationException("Not supported yet.");
         }
         
         [LineNumberTable(new byte[] { 34, 226, 160, 175, 230, 159, 52, 240, 89, 242, 55, 243, 73, 230, 159, 180, 229, 160, 254, 226, 159, 53, 230, 160, 208 }), MethodImpl(MethodImplOptions.NoInlining)]
@@ -99,8 +98,7 @@ namespace com.dortalix.jalrelor.stats.test.rank.wilcoxon
         [DeprecatedAttribute, MethodImpl(MethodImplOptions.NoInlining), LineNumberTable(192)]
         public virtual double skew()
         {
-            string message = "Not supported yet.";
-            throw new UnsupportedOperationException(message);
+            throw new UnsupportedOperationException("Not supported yet.");
         }
 
 
@@ -113,16 +111,14 @@ namespace com.dortalix.jalrelor.stats.test.rank.wilcoxon
         [DeprecatedAttribute, MethodImpl(MethodImplOptions.NoInlining), LineNumberTable(230)]
         public virtual double entropy()
         {
-            string message = "Not supported yet.";
-            throw new UnsupportedOperationException(message);
+            throw new UnsupportedOperationException("Not supported yet.");
         }
 
         [Obsolete]
         [DeprecatedAttribute, MethodImpl(MethodImplOptions.NoInlining), LineNumberTable(223)]
         public virtual double kurtosis()
         {
-            string message = "Not supported yet.";
-            throw new UnsupportedOperationException(message);
+            throw new UnsupportedOperationException("Not supported yet.");
         }
 
         static WilcoxonSignedRankDistribution()
@@ -149,8 +145,7 @@ namespace com.dortalix.jalrelor.stats.test.rank.wilcoxon
         [DeprecatedAttribute, MethodImpl(MethodImplOptions.NoInlining), LineNumberTable(120)]
         public virtual double moment(double x)
         {
-            string message = "Not supported yet.";
-            throw new UnsupportedOperationException(message);
+            throw new UnsupportedOperationException("Not supported yet.");
         }
         
         public virtual double variance()
