@@ -67,10 +67,10 @@ namespace jalrelor.Tests.Stats
             AssertRefused(() => new BivariateEVDAsymmetricNegativeLogistic(2.0, 0.3, 0.8));
             AssertRefused(() => new BivariateEVDNegativeBilogistic(0.5, 2.0));
             // the root functions read their distribution's parameters and equations
-            AssertRefused(() => new bj(null, 0.3).evaluate(0.5));
-            AssertRefused(() => new bk(null, 0.3).evaluate(0.5));
-            AssertRefused(() => new bl(null, 1.0, 2.0).evaluate(0.5));
-            AssertRefused(() => new bm(null, 1.0, 2.0).evaluate(0.5));
+            AssertRefused(() => new DependenceRootFunction(null, 0.3).evaluate(0.5));
+            AssertRefused(() => new SpectralDensityRootFunction(null, 0.3).evaluate(0.5));
+            AssertRefused(() => new CdfRootFunction(null, 1.0, 2.0).evaluate(0.5));
+            AssertRefused(() => new DensityRootFunction(null, 1.0, 2.0).evaluate(0.5));
             AssertRefused(() => new ConditionalCdfRoot(null, 1.0, 2.0).evaluate(0.5));
             AssertRefused(() => new NextVectorRootFunction(null, new[] { 0.4, 0.6 }).evaluate(0.5));
         }
@@ -151,7 +151,7 @@ namespace jalrelor.Tests.Stats
             // minimizer and start
             WeightedRssLoss loss = new WeightedRssLoss(eta, logEpsilon, weights);
             GeneralGreaterThanConstraints constraints = new GeneralGreaterThanConstraints(
-                new SecondParameterFunction(null, 4), new ThirdParameterGapFunction(null, 4, 0.5), new FourthParameterFunction(null, 4),
+                new FirstParameterFunction(null, 4), new SecondParameterGapFunction(null, 4, 0.5), new ThirdParameterFunction(null, 4),
                 new LastParameterFunction(null, 4), new ThresholdGapFunction(null, 4, 1.0), new UpperBoundFunction(null, 4));
             Vector minimum = (Vector)new SQPActiveSetOnlyInequalityConstraintMinimizer(1e-8, 1e-8, int.MaxValue).solve(loss, constraints)
                 .search(new DenseVector(Math.Max(initial.q(), 0), Math.Max(initial.b(), 0.5), Math.Max(initial.a(), 0), Math.Max(initial.c(), 0)));

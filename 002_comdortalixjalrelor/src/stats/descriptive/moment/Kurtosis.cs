@@ -63,8 +63,7 @@ namespace com.dortalix.jalrelor.stats.descriptive.moment
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		public virtual double variance()
 		{
-			double num = this.moments.centralMoment(2) * ((double)this.N() / (double)(this.N() - 1L));
-			return num;
+			return this.moments.centralMoment(2) * ((double)this.N() / (double)(this.N() - 1L));
 		}
 
 		[LineNumberTable((ushort)250)]
@@ -111,7 +110,7 @@ namespace com.dortalix.jalrelor.stats.descriptive.moment
 		{
 			this.moments = new Moments(4);
 			Kurtosis kurtosis = this;
-			Moments.EnsureInitialized();
+			Moments.clinit();
 			kurtosis.moments = new Moments(that.moments);
 		}
 

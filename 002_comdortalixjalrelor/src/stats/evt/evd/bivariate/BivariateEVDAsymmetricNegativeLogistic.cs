@@ -35,14 +35,13 @@ namespace com.dortalix.jalrelor.stats.evt.evd.bivariate
 		/// Shared body of the conditional copula; x and y in (0, 1) become unit-exponential scales
 		/// by -log, so each log must stay finite.
 		/// </summary>
-		private double innerSpectralDensity(double x, double y)
+		private double innerConditionalCopula(double x, double y)
 		{
 			double nu12 = -Math.log(x);
 			double nu21 = -Math.log(y);
 			double o1 = 1 / dependenceParameter;
 			double taolambda1 = Math.pow(asymmetry1 * nu12, -dependenceParameter) + Math.pow(asymmetry2 * nu21, -dependenceParameter);
-			double density1 = Math.exp(Math.pow(taolambda1, -o1)) * (double)x * (1 - Math.pow(asymmetry2, -dependenceParameter) * Math.pow(nu21, -dependenceParameter - 1) * Math.pow(taolambda1, -o1 - 1));
-			return density1;
+			return Math.exp(Math.pow(taolambda1, -o1)) * x * (1 - Math.pow(asymmetry2, -dependenceParameter) * Math.pow(nu21, -dependenceParameter - 1) * Math.pow(taolambda1, -o1 - 1));
 		}
 
 		public BivariateEVDAsymmetricNegativeLogistic(double dependence, double asymmetry1, double asymmetry2) : this(dependence, asymmetry1, asymmetry2, new GeneralizedEVD())
@@ -74,7 +73,7 @@ namespace com.dortalix.jalrelor.stats.evt.evd.bivariate
 		public virtual double spectralDensity(double x)
 		{
 			ArgumentAssertion.assertRange(Double.valueOf(x), Double.valueOf(0.0), Double.valueOf(1.0), "x");
-			return (1 + dependenceParameter) * Math.pow(asymmetry1 * asymmetry2, -dependenceParameter) * Math.pow((double)x * (1 - (double)x), dependenceParameter - 1) * Math.pow(Math.pow((double)x / asymmetry1, dependenceParameter) + Math.pow((1 - (double)x) / asymmetry2, dependenceParameter), -1 / dependenceParameter - 2);
+			return (1 + dependenceParameter) * Math.pow(asymmetry1 * asymmetry2, -dependenceParameter) * Math.pow(x * (1 - x), dependenceParameter - 1) * Math.pow(Math.pow(x / asymmetry1, dependenceParameter) + Math.pow((1 - x) / asymmetry2, dependenceParameter), -1 / dependenceParameter - 2);
 		}
 
 		public virtual double cdf(double x1, double x2)
@@ -89,12 +88,12 @@ namespace com.dortalix.jalrelor.stats.evt.evd.bivariate
 		{
 			ArgumentAssertion.assertRangeOpen(Double.valueOf(x1), Double.valueOf(0.0), Double.valueOf(1.0), "x1");
 			ArgumentAssertion.assertRangeOpen(Double.valueOf(x2), Double.valueOf(0.0), Double.valueOf(1.0), "x2");
-			return innerSpectralDensity(x1, x2);
+			return innerConditionalCopula(x1, x2);
 		}
 
 		internal static double EvaluateConditionalCopula(BivariateEVDAsymmetricNegativeLogistic owner, double x, double y)
 		{
-			return owner.innerSpectralDensity(x, y);
+			return owner.innerConditionalCopula(x, y);
 		}
 
 		/// <summary>
@@ -183,7 +182,7 @@ namespace com.dortalix.jalrelor.stats.evt.evd.bivariate
 		public virtual double dependence(double x)
 		{
 			ArgumentAssertion.assertRange(Double.valueOf(x), Double.valueOf(0.0), Double.valueOf(1.0), "x");
-			return 1 - Math.pow(Math.pow(asymmetry1 * (double)x, -dependenceParameter) + Math.pow(asymmetry2 * (1 - (double)x), -dependenceParameter), -1 / dependenceParameter);
+			return 1 - Math.pow(Math.pow(asymmetry1 * x, -dependenceParameter) + Math.pow(asymmetry2 * (1 - x), -dependenceParameter), -1 / dependenceParameter);
 		}
 	}
 }

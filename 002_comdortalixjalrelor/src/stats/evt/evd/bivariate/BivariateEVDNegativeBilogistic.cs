@@ -250,9 +250,7 @@ namespace com.dortalix.jalrelor.stats.evt.evd.bivariate
 
 		// Derivative of the joint cdf with respect to the second margin divided by the density of
 		// that margin, i.e. P(U1 <= a | U2 = b).
-		double ln = Math.Exp(exponent) * (1.0 / b) * (1 - Math.Pow(1 - e, 1 + beta));
-
-		return ln;
+		return Math.Exp(exponent) * (1.0 / b) * (1 - Math.Pow(1 - e, 1 + beta));
 	  }
 
 	  private double marginalEquationA(double a, double b)
@@ -277,7 +275,7 @@ namespace com.dortalix.jalrelor.stats.evt.evd.bivariate
 
 	  private double invertForDensity(double a, double b)
 	  {
-		bm f = new bm(this, a, b);
+		DensityRootFunction f = new DensityRootFunction(this, a, b);
 		double y;
 		try
 		{
@@ -311,7 +309,7 @@ namespace com.dortalix.jalrelor.stats.evt.evd.bivariate
 		  return double.PositiveInfinity;
 		}
 
-		bl f = new bl(this, a, b);
+		CdfRootFunction f = new CdfRootFunction(this, a, b);
 		double y;
 		try
 		{
@@ -339,7 +337,7 @@ namespace com.dortalix.jalrelor.stats.evt.evd.bivariate
 		  return 0;
 		}
 
-		bk f = new bk(this, x);
+		SpectralDensityRootFunction f = new SpectralDensityRootFunction(this, x);
 		double y;
 		try
 		{
@@ -365,7 +363,7 @@ namespace com.dortalix.jalrelor.stats.evt.evd.bivariate
 		  return 0;
 		}
 
-		bj f = new bj(this, x);
+		DependenceRootFunction f = new DependenceRootFunction(this, x);
 		double y;
 		try
 		{

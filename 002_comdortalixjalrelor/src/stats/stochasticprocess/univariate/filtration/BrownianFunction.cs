@@ -1,6 +1,6 @@
 namespace com.dortalix.jalrelor.stats.stochasticprocess.univariate.filtration {
     public class BrownianFunction : global::com.dortalix.jalrelor.stats.stochasticprocess.univariate.filtration.FiltrationFunction {
-        public static void Initialize() {
+        public static void clinit() {
         }
     
         public BrownianFunction() {
@@ -10,12 +10,11 @@ namespace com.dortalix.jalrelor.stats.stochasticprocess.univariate.filtration {
         /// Returns the path value itself at index i, not its increment.
         /// </summary>
         public override double evaluate(int i) {
-            var num = getFt().ValueAt(i);
-            return num;
+            return getFt().ValueAt(i);
         }
     
         static BrownianFunction() {
-            FiltrationFunction.aud();
+            FiltrationFunction.clinit();
         }
     }
 }

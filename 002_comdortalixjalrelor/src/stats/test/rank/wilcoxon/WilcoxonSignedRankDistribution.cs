@@ -61,8 +61,7 @@ namespace com.dortalix.jalrelor.stats.test.rank.wilcoxon
         [DeprecatedAttribute, MethodImpl(MethodImplOptions.NoInlining), LineNumberTable(283)]
         public virtual double median()
         {
-            string message = "Not supported yet.";
-            throw new UnsupportedOperationException(message);
+            throw new UnsupportedOperationException("Not supported yet.");
         }
         
         [LineNumberTable(new byte[] { 34, 226, 160, 175, 230, 159, 52, 240, 89, 242, 55, 243, 73, 230, 159, 180, 229, 160, 254, 226, 159, 53, 230, 160, 208 }), MethodImpl(MethodImplOptions.NoInlining)]
@@ -99,8 +98,7 @@ namespace com.dortalix.jalrelor.stats.test.rank.wilcoxon
         [DeprecatedAttribute, MethodImpl(MethodImplOptions.NoInlining), LineNumberTable(192)]
         public virtual double skew()
         {
-            string message = "Not supported yet.";
-            throw new UnsupportedOperationException(message);
+            throw new UnsupportedOperationException("Not supported yet.");
         }
 
 
@@ -113,16 +111,14 @@ namespace com.dortalix.jalrelor.stats.test.rank.wilcoxon
         [DeprecatedAttribute, MethodImpl(MethodImplOptions.NoInlining), LineNumberTable(230)]
         public virtual double entropy()
         {
-            string message = "Not supported yet.";
-            throw new UnsupportedOperationException(message);
+            throw new UnsupportedOperationException("Not supported yet.");
         }
 
         [Obsolete]
         [DeprecatedAttribute, MethodImpl(MethodImplOptions.NoInlining), LineNumberTable(223)]
         public virtual double kurtosis()
         {
-            string message = "Not supported yet.";
-            throw new UnsupportedOperationException(message);
+            throw new UnsupportedOperationException("Not supported yet.");
         }
 
         static WilcoxonSignedRankDistribution()
@@ -133,11 +129,10 @@ namespace com.dortalix.jalrelor.stats.test.rank.wilcoxon
         [LineNumberTable(new byte[] { 160, 95, 234, 24, 234, 48, 243, 125 }), MethodImpl(MethodImplOptions.NoInlining)]
         public virtual double pValue(double x)
         {
-            double left = (double)this.cdf((double)x);
-            double right = (double)this.rightOneSidedPvalue((double)x);
+            double left = this.cdf(x);
+            double right = this.rightOneSidedPvalue(x);
             // Both tails hold the observed point, so twice the smaller can pass 1.
-            double p = (double)global::java.lang.Math.min(1.0, 2.0 * global::java.lang.Math.min((double)right, (double)left));
-            return (double)p;
+            return global::java.lang.Math.min(1.0, 2.0 * global::java.lang.Math.min(right, left));
         }
         
         [LineNumberTable(251)]
@@ -150,8 +145,7 @@ namespace com.dortalix.jalrelor.stats.test.rank.wilcoxon
         [DeprecatedAttribute, MethodImpl(MethodImplOptions.NoInlining), LineNumberTable(120)]
         public virtual double moment(double x)
         {
-            string message = "Not supported yet.";
-            throw new UnsupportedOperationException(message);
+            throw new UnsupportedOperationException("Not supported yet.");
         }
         
         public virtual double variance()
@@ -222,7 +216,7 @@ namespace com.dortalix.jalrelor.stats.test.rank.wilcoxon
 
         // Methods
 
-        public static void EnsureStaticInit()
+        public static void clinit()
         {
         }
     }

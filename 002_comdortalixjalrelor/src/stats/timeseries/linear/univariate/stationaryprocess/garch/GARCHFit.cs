@@ -26,7 +26,7 @@ namespace com.dortalix.jalrelor.stats.timeseries.linear.univariate.stationarypro
 		[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 		private global::com.dortalix.jalrelor.stats.timeseries.linear.univariate.stationaryprocess.garch.GARCHModel createModel(double[] parameters, int p, int q) {
 			try {
-				GARCHModel.aiz();
+				GARCHModel.clinit();
 				return new global::com.dortalix.jalrelor.stats.timeseries.linear.univariate.stationaryprocess.garch.GARCHModel(parameters[0], java.util.Arrays.copyOfRange(parameters, 1, q + 1), java.util.Arrays.copyOfRange(parameters, q + 1, parameterCount));
 			}
 			catch (global::System.Exception exx) {
@@ -70,18 +70,15 @@ namespace com.dortalix.jalrelor.stats.timeseries.linear.univariate.stationarypro
 			denseVector.set(1, sampleVariance * (0.8 - 0.05 * (double)(q + p)));
 			// Numerical mode passes only the objective, so the solver differentiates it itself.
 			// Any other value also passes the analytical gradient.
-			global::com.dortalix.jalrelor.optimization.problem.C2OptimProblemImpl c2OptimProblemImpl = (grad == com.dortalix.jalrelor.stats.timeseries.linear.univariate.stationaryprocess.garch.GARCHFit.GRADIENT.NumericalGradientMode ? (new global::com.dortalix.jalrelor.optimization.problem.C2OptimProblemImpl((global::com.dortalix.jalrelor.analysis.function.rn2r1.RealScalarFunction)obj)) : new global::com.dortalix.jalrelor.optimization.problem.C2OptimProblemImpl((global::com.dortalix.jalrelor.analysis.function.rn2r1.RealScalarFunction)obj, grad2));
-			global::com.dortalix.jalrelor.optimization.problem.C2OptimProblemImpl optProblem = c2OptimProblemImpl;
+			global::com.dortalix.jalrelor.optimization.problem.C2OptimProblemImpl optProblem = (grad == com.dortalix.jalrelor.stats.timeseries.linear.univariate.stationaryprocess.garch.GARCHFit.GRADIENT.NumericalGradientMode ? (new global::com.dortalix.jalrelor.optimization.problem.C2OptimProblemImpl((global::com.dortalix.jalrelor.analysis.function.rn2r1.RealScalarFunction)obj)) : new global::com.dortalix.jalrelor.optimization.problem.C2OptimProblemImpl((global::com.dortalix.jalrelor.analysis.function.rn2r1.RealScalarFunction)obj, grad2));
 			global::com.dortalix.jalrelor.optimization.multivariate.unconstrained.NelderMeadMinimizer nelderMeadMinimizer = new global::com.dortalix.jalrelor.optimization.multivariate.unconstrained.NelderMeadMinimizer(epsilon, maxIterations);
-			global::com.dortalix.jalrelor.optimization.multivariate.unconstrained.NelderMeadMinimizer nelderMeadMinimizer2 = nelderMeadMinimizer;
-			global::com.dortalix.jalrelor.optimization.multivariate.unconstrained.NelderMeadMinimizer.Solution minimum = nelderMeadMinimizer2.solve(optProblem);
+			global::com.dortalix.jalrelor.optimization.multivariate.unconstrained.NelderMeadMinimizer.Solution minimum = nelderMeadMinimizer.solve(optProblem);
 			// The simplex search needs no gradient. Its result is where the quasi-Newton stage
 			// starts, and the fallback answer if that stage fails.
 			global::com.dortalix.jalrelor.algebra.linear.vector.doubles.Vector vector = minimum.search(new global::com.dortalix.jalrelor.algebra.linear.vector.doubles.Vector[1] { denseVector });
 			try {
 				global::com.dortalix.jalrelor.optimization.multivariate.unconstrained.quasinewton.BFGSMinimizer bFGSMinimizer = new global::com.dortalix.jalrelor.optimization.multivariate.unconstrained.quasinewton.BFGSMinimizer(false, epsilon, maxIterations);
-				global::com.dortalix.jalrelor.optimization.multivariate.unconstrained.quasinewton.BFGSMinimizer bFGSMinimizer2 = bFGSMinimizer;
-				global::com.dortalix.jalrelor.optimization.problem.IterativeMinimizer iterativeMinimizer2 = bFGSMinimizer2.solve(optProblem);
+				global::com.dortalix.jalrelor.optimization.problem.IterativeMinimizer iterativeMinimizer2 = bFGSMinimizer.solve(optProblem);
 				iterativeMinimizer2.setInitials(vector);
 				// Quasi-Newton iterates are accepted one at a time. The loop stops at the first
 				// one that yields no valid model, so the kept vector is always the last accepted
@@ -165,7 +162,7 @@ namespace com.dortalix.jalrelor.stats.timeseries.linear.univariate.stationarypro
 
 			[global::System.Runtime.CompilerServices.MethodImpl(global::System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
 			[global::System.Runtime.CompilerServices.SpecialName]
-			public static void EnsureInitialized() {
+			public static void clinit() {
 			}
 
 			[global::IKVM.Attributes.LineNumberTable(2)]
