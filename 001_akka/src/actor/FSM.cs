@@ -22,14 +22,16 @@ namespace akka.actor {
             }
 
             /// <summary>
-            /// This method returns nothing, so any effect of consuming v1 comes only from the shared routine.
+            /// This method returns nothing, so any effect of consuming v1 comes only from the
+            /// shared routine.
             /// </summary>
             public virtual void ConsumeDouble(double v1) {
                 scala.Function1Class.ConsumeDouble(this, v1);
             }
 
             /// <summary>
-            /// The bool from the shared routine is returned as is, with no default when the helper declines.
+            /// The bool from the shared routine is returned as is, with no default when the
+            /// helper declines.
             /// </summary>
             public virtual bool TestFloat(float v1) {
                 return scala.Function1Class.TestFloat(this, v1);
@@ -44,7 +46,8 @@ namespace akka.actor {
             }
 
             /// <summary>
-            /// This method adds no cast, so any narrowing from float to int happens inside the shared routine.
+            /// This method adds no cast, so any narrowing from float to int happens inside
+            /// the shared routine.
             /// </summary>
             public virtual int MapFloatToInt(float v1) {
                 return scala.Function1Class.MapFloatToInt(this, v1);
@@ -95,7 +98,8 @@ namespace akka.actor {
             }
 
             /// <summary>
-            /// This method adds no cast, so any narrowing from long to int happens inside the shared routine.
+            /// This method adds no cast, so any narrowing from long to int happens inside
+            /// the shared routine.
             /// </summary>
             public virtual int MapLongToInt(long v1) {
                 return scala.Function1Class.MapLongToInt(this, v1);
