@@ -1,7 +1,6 @@
 namespace com.dortalix.jalrelor.stats.test.distribution
 {
     using Math = java.lang.Math;
-    using Matrix = com.dortalix.jalrelor.algebra.linear.matrix.doubles.Matrix;
     using DenseMatrix = com.dortalix.jalrelor.algebra.linear.matrix.doubles.matrixtype.dense.DenseMatrix;
     using DenseVector = com.dortalix.jalrelor.algebra.linear.vector.doubles.dense.DenseVector;
     using Vector = com.dortalix.jalrelor.algebra.linear.vector.doubles.Vector;
